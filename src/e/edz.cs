@@ -1,0 +1,364 @@
+using System;
+using System.Collections.Generic;
+using Eto.Forms;
+using Fabulous;
+
+namespace e {
+    internal static partial class edz {
+        internal sealed partial class ein<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, Eto.Forms.SegmentedItemClickEventArgs, object> {
+            public override object Invoke(Eto.Forms.SegmentedButton a, Eto.Forms.SegmentedItemClickEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedButton, Eto.Forms.SegmentedItemClickEventArgs>.InvokeFast<msg>(onItemClick, a, b);
+        }
+        [System.Serializable]
+        internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
+            /// <summary>
+            /// Public and mutable so the closure can be built once and read without accessors.
+            /// Reassigning it changes what every later event produces.
+            /// </summary>
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedButton, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onSelectedItemChanged;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal SegmentedButtonSelectedItemChangedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedButton, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onSelectedItemChanged) {
+                this.onSelectedItemChanged = onSelectedItemChanged; }
+            /// <summary>
+            /// InvokeFast applies both arguments in one call when the target is itself an optimized
+            /// two-argument closure. Otherwise it applies them one at a time, building the
+            /// intermediate function.
+            /// </summary>
+            public override object Invoke(Eto.Forms.SegmentedButton a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs>.InvokeFast<msg>(onSelectedItemChanged, a, b);
+        }
+        /// <summary>
+        /// Stateless invoker. The message function comes in as the first argument instead of a
+        /// field, so one shared Instance per msg type serves every control.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class SegmentedItemsEventInvoker<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Eto.Forms.SegmentedItem>, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>>, System.Collections.Generic.IEnumerable<Eto.Forms.SegmentedItem>, System.EventArgs, object> {
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal SegmentedItemsEventInvoker() { }
+            /// <summary>
+            /// Argument order is function, item sequence, args. The sequence is passed through as
+            /// given, so an empty or lazily evaluated sequence reaches the message function
+            /// unchanged.
+            /// </summary>
+            public override object Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Eto.Forms.SegmentedItem>, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> f, System.Collections.Generic.IEnumerable<Eto.Forms.SegmentedItem> a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Eto.Forms.SegmentedItem>, System.EventArgs>.InvokeFast<msg>(f, a, b);
+            /// <summary>
+            /// Created once per closed msg type by the static initializer. Being stateless, it can
+            /// be shared freely across threads and controls.
+            /// </summary>
+            internal static readonly SegmentedItemsEventInvoker<msg> Instance = new SegmentedItemsEventInvoker<msg>();
+        }
+        /// <summary>
+        /// Same shape as the segmented items invoker, but carries the sequence of ints it receives.
+        /// Nothing here checks that they are in range.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class IndexesEventInvoker<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<int>, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>>, System.Collections.Generic.IEnumerable<int>, System.EventArgs, object> {
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal IndexesEventInvoker() { }
+            /// <summary>
+            /// The ints are not validated or copied, so duplicates or negatives pass straight to
+            /// the message function.
+            /// </summary>
+            public override object Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<int>, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> f, System.Collections.Generic.IEnumerable<int> a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<int>, System.EventArgs>.InvokeFast<msg>(f, a, b);
+            internal static readonly IndexesEventInvoker<msg> Instance = new IndexesEventInvoker<msg>();
+        }
+        /// <summary>
+        /// Shared invoker for events that report a single int. The value is forwarded unchanged, so
+        /// a value such as -1 still produces a message.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class IntEventInvoker<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>>, int, System.EventArgs, object> {
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal IntEventInvoker() { }
+            public override object Invoke(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> f, int a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<int, System.EventArgs>.InvokeFast<msg>(f, a, b);
+            internal static readonly IntEventInvoker<msg> Instance = new IntEventInvoker<msg>();
+        }
+        /// <summary>
+        /// Same signature and behaviour as IntEventInvoker. Keeping a separate type gives it its
+        /// own Instance per msg type.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class OtherIntEventInvoker<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>>, int, System.EventArgs, object> {
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal OtherIntEventInvoker() { }
+            public override object Invoke(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> f, int a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<int, System.EventArgs>.InvokeFast<msg>(f, a, b);
+            internal static readonly OtherIntEventInvoker<msg> Instance = new OtherIntEventInvoker<msg>();
+        }
+        /// <summary>
+        /// Captures the step message function. The StepperEventArgs object is passed as is, so the
+        /// function can read the step direction from it.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class StepperStepHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.Stepper, Eto.Forms.StepperEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Stepper, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.StepperEventArgs, msg>> onStep;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal StepperStepHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Stepper, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.StepperEventArgs, msg>> onStep) {
+                this.onStep = onStep; }
+            public override object Invoke(Eto.Forms.Stepper a, Eto.Forms.StepperEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Stepper, Eto.Forms.StepperEventArgs>.InvokeFast<msg>(onStep, a, b);
+        }
+        /// <summary>
+        /// Each tree view handler below follows one pattern. It stores the curried message function
+        /// and forwards the sender and event args to it.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class TreeViewActivatedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onActivated;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewActivatedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onActivated) {
+                this.onActivated = onActivated; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs>.InvokeFast<msg>(onActivated, a, b);
+        }
+        /// <summary>
+        /// The selection change carries only EventArgs, so the message function must read the
+        /// selection from the TreeView argument.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class TreeViewSelectionChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onSelectionChanged;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewSelectionChangedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onSelectionChanged) {
+                this.onSelectionChanged = onSelectionChanged; }
+            public override object Invoke(Eto.Forms.TreeView a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, System.EventArgs>.InvokeFast<msg>(onSelectionChanged, a, b);
+        }
+        /// <summary>
+        /// The cancel args object is passed by reference before the event returns. Setting Cancel
+        /// inside the message function is therefore visible to the raiser. Anything done after this
+        /// call returns is too late.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class TreeViewExpandingHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemCancelEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemCancelEventArgs, msg>> onExpanding;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewExpandingHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemCancelEventArgs, msg>> onExpanding) {
+                this.onExpanding = onExpanding; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemCancelEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemCancelEventArgs>.InvokeFast<msg>(onExpanding, a, b);
+        }
+        [System.Serializable]
+        internal sealed class TreeViewExpandedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onExpanded;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewExpandedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onExpanded) {
+                this.onExpanded = onExpanded; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs>.InvokeFast<msg>(onExpanded, a, b);
+        }
+        /// <summary>
+        /// As with expanding, Cancel must be set synchronously inside the message function to take
+        /// effect.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class TreeViewCollapsingHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemCancelEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemCancelEventArgs, msg>> onCollapsing;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewCollapsingHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemCancelEventArgs, msg>> onCollapsing) {
+                this.onCollapsing = onCollapsing; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemCancelEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemCancelEventArgs>.InvokeFast<msg>(onCollapsing, a, b);
+        }
+        [System.Serializable]
+        internal sealed class TreeViewCollapsedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onCollapsed;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewCollapsedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onCollapsed) {
+                this.onCollapsed = onCollapsed; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs>.InvokeFast<msg>(onCollapsed, a, b);
+        }
+        /// <summary>
+        /// The edit args are forwarded as received. Any change the message function makes to them
+        /// happens before the event completes.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class TreeViewLabelEditedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEditEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEditEventArgs, msg>> onLabelEdited;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewLabelEditedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEditEventArgs, msg>> onLabelEdited) {
+                this.onLabelEdited = onLabelEdited; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemEditEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEditEventArgs>.InvokeFast<msg>(onLabelEdited, a, b);
+        }
+        /// <summary>
+        /// Cancelling the label edit works only if the message function sets Cancel during this
+        /// call.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class TreeViewLabelEditingHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemCancelEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemCancelEventArgs, msg>> onLabelEditing;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewLabelEditingHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemCancelEventArgs, msg>> onLabelEditing) {
+                this.onLabelEditing = onLabelEditing; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemCancelEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemCancelEventArgs>.InvokeFast<msg>(onLabelEditing, a, b);
+        }
+        [System.Serializable]
+        internal sealed class TreeViewNodeMouseClickHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onNodeMouseClick;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal TreeViewNodeMouseClickHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeViewItemEventArgs, msg>> onNodeMouseClick) {
+                this.onNodeMouseClick = onNodeMouseClick; }
+            public override object Invoke(Eto.Forms.TreeView a, Eto.Forms.TreeViewItemEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.TreeView, Eto.Forms.TreeViewItemEventArgs>.InvokeFast<msg>(onNodeMouseClick, a, b);
+        }
+        /// <summary>
+        /// Navigated and DocumentLoaded share WebViewLoadedEventArgs but stay separate types. Each
+        /// then holds its own field and can be told apart when debugging.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class WebViewNavigatedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewLoadedEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewLoadedEventArgs, msg>> onNavigated;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal WebViewNavigatedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewLoadedEventArgs, msg>> onNavigated) {
+                this.onNavigated = onNavigated; }
+            public override object Invoke(Eto.Forms.WebView a, Eto.Forms.WebViewLoadedEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<msg>(onNavigated, a, b);
+        }
+        [System.Serializable]
+        internal sealed class WebViewDocumentLoadedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewLoadedEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewLoadedEventArgs, msg>> onDocumentLoaded;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal WebViewDocumentLoadedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewLoadedEventArgs, msg>> onDocumentLoaded) {
+                this.onDocumentLoaded = onDocumentLoaded; }
+            public override object Invoke(Eto.Forms.WebView a, Eto.Forms.WebViewLoadedEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<msg>(onDocumentLoaded, a, b);
+        }
+        /// <summary>
+        /// The loading args are forwarded by reference. A cancel flag set by the message function
+        /// is seen by the web view when the handler returns.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class WebViewDocumentLoadingHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewLoadingEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewLoadingEventArgs, msg>> onDocumentLoading;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal WebViewDocumentLoadingHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewLoadingEventArgs, msg>> onDocumentLoading) {
+                this.onDocumentLoading = onDocumentLoading; }
+            public override object Invoke(Eto.Forms.WebView a, Eto.Forms.WebViewLoadingEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewLoadingEventArgs>.InvokeFast<msg>(onDocumentLoading, a, b);
+        }
+        /// <summary>
+        /// The new window args are forwarded by reference. Any change made to them must happen
+        /// inside the message function.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class WebViewOpenNewWindowHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewNewWindowEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewNewWindowEventArgs, msg>> onOpenNewWindow;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal WebViewOpenNewWindowHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewNewWindowEventArgs, msg>> onOpenNewWindow) {
+                this.onOpenNewWindow = onOpenNewWindow; }
+            public override object Invoke(Eto.Forms.WebView a, Eto.Forms.WebViewNewWindowEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewNewWindowEventArgs>.InvokeFast<msg>(onOpenNewWindow, a, b);
+        }
+        /// <summary>
+        /// The title args carry the new title, so the message function need not query the WebView
+        /// again.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class WebViewDocumentTitleChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewTitleEventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewTitleEventArgs, msg>> onDocumentTitleChanged;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal WebViewDocumentTitleChangedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebViewTitleEventArgs, msg>> onDocumentTitleChanged) {
+                this.onDocumentTitleChanged = onDocumentTitleChanged; }
+            public override object Invoke(Eto.Forms.WebView a, Eto.Forms.WebViewTitleEventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.WebView, Eto.Forms.WebViewTitleEventArgs>.InvokeFast<msg>(onDocumentTitleChanged, a, b);
+        }
+        /// <summary>
+        /// Context menu Opening, Closed and Closing all use plain EventArgs. The menu argument is
+        /// the only way to tell which menu raised the event.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class ContextMenuOpeningHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.ContextMenu, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onOpening;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal ContextMenuOpeningHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onOpening) {
+                this.onOpening = onOpening; }
+            public override object Invoke(Eto.Forms.ContextMenu a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, System.EventArgs>.InvokeFast<msg>(onOpening, a, b);
+        }
+        [System.Serializable]
+        internal sealed class ContextMenuClosedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.ContextMenu, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClosed;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal ContextMenuClosedHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClosed) {
+                this.onClosed = onClosed; }
+            public override object Invoke(Eto.Forms.ContextMenu a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, System.EventArgs>.InvokeFast<msg>(onClosed, a, b);
+        }
+        [System.Serializable]
+        internal sealed class ContextMenuClosingHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.ContextMenu, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClosing;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal ContextMenuClosingHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClosing) {
+                this.onClosing = onClosing; }
+            public override object Invoke(Eto.Forms.ContextMenu a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ContextMenu, System.EventArgs>.InvokeFast<msg>(onClosing, a, b);
+        }
+        /// <summary>
+        /// Click and Validate on a menu item share one signature but stay separate types. A handler
+        /// attached for one event then cannot be mistaken for the other.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class MenuItemClickHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.MenuItem, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.MenuItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal MenuItemClickHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.MenuItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick) {
+                this.onClick = onClick; }
+            public override object Invoke(Eto.Forms.MenuItem a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.MenuItem, System.EventArgs>.InvokeFast<msg>(onClick, a, b);
+        }
+        /// <summary>
+        /// Validate may be raised often, such as before a menu is shown. Every call produces a new
+        /// message.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class MenuItemValidateHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.MenuItem, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.MenuItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onValidate;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal MenuItemValidateHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.MenuItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onValidate) {
+                this.onValidate = onValidate; }
+            public override object Invoke(Eto.Forms.MenuItem a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.MenuItem, System.EventArgs>.InvokeFast<msg>(onValidate, a, b);
+        }
+        /// <summary>
+        /// Item-level click. It receives the SegmentedItem itself, not the owning button.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class SegmentedItemClickHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedItem, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal SegmentedItemClickHandler(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick) {
+                this.onClick = onClick; }
+            public override object Invoke(Eto.Forms.SegmentedItem a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedItem, System.EventArgs>.InvokeFast<msg>(onClick, a, b);
+        }
+        /// <summary>
+        /// Shared stateless invoker for bool-valued events. Both true and false produce a message;
+        /// nothing is filtered.
+        /// </summary>
+        [System.Serializable]
+        internal sealed class BoolEventInvoker<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<bool, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>>, bool, System.EventArgs, object> {
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal BoolEventInvoker() { }
+            /// <summary>
+            /// Forwards function, flag and args in that order. InvokeFast avoids the intermediate
+            /// closure when the function supports two-argument application.
+            /// </summary>
+            public override object Invoke(Microsoft.FSharp.Core.FSharpFunc<bool, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> f, bool a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<bool, System.EventArgs>.InvokeFast<msg>(f, a, b);
+            internal static readonly BoolEventInvoker<msg> Instance = new BoolEventInvoker<msg>();
+        }
+        [System.Serializable]
+        internal sealed partial class ejp<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.ToolItem, System.EventArgs, object> {
+            public Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ToolItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick;
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal ejp(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ToolItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick) {
+                this.onClick = onClick; }
+        }
+    }
+}
