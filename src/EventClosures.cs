@@ -69,14 +69,14 @@ namespace Fabulous.Eto {
         /// to one handler, so unlike the Instance-based classes a new one is built per handler.
         /// </summary>
         [Serializable]
-        internal sealed class SplitterPositionChangingInvoke<msg> : OptimizedClosures.FSharpFunc<Splitter, SplitterPositionChangingEventArgs, object> {
+        internal sealed class SplitterPositionChangingInvoke<msg> : OptimizedClosures.FSharpFunc<global::Eto.Forms.Splitter, SplitterPositionChangingEventArgs, object> {
             /// <summary>
             /// A public mutable field. Reassigning it changes which handler every later Invoke
             /// calls, including calls from places that already hold this closure.
             /// </summary>
-            public FSharpFunc<Splitter, FSharpFunc<SplitterPositionChangingEventArgs, msg>> onPositionChanging;
+            public FSharpFunc<global::Eto.Forms.Splitter, FSharpFunc<SplitterPositionChangingEventArgs, msg>> onPositionChanging;
             [DebuggerNonUserCode]
-            internal SplitterPositionChangingInvoke(FSharpFunc<Splitter, FSharpFunc<SplitterPositionChangingEventArgs, msg>> onPositionChanging) {
+            internal SplitterPositionChangingInvoke(FSharpFunc<global::Eto.Forms.Splitter, FSharpFunc<SplitterPositionChangingEventArgs, msg>> onPositionChanging) {
                 this.onPositionChanging = onPositionChanging;
             }
             /// <summary>
@@ -84,10 +84,10 @@ namespace Fabulous.Eto {
             /// decides the message, and any use it makes of the args, such as cancelling, happens
             /// inside it.
             /// </summary>
-            public override object Invoke(Splitter a, SplitterPositionChangingEventArgs b) {
+            public override object Invoke(global::Eto.Forms.Splitter a, SplitterPositionChangingEventArgs b) {
                 // Goes through InvokeFast so that a handler compiled as a two-argument function
                 // gets both arguments at once, with no partial application for the first one.
-                return FSharpFunc<Splitter, SplitterPositionChangingEventArgs>.InvokeFast<msg>(onPositionChanging, a, b);
+                return FSharpFunc<global::Eto.Forms.Splitter, SplitterPositionChangingEventArgs>.InvokeFast<msg>(onPositionChanging, a, b);
             }
         }
 
@@ -96,14 +96,14 @@ namespace Fabulous.Eto {
         /// changing and completed closures but uses plain EventArgs.
         /// </summary>
         [Serializable]
-        internal sealed class SplitterPositionChangeStartedInvoke<msg> : OptimizedClosures.FSharpFunc<Splitter, EventArgs, object> {
-            public FSharpFunc<Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeStarted;
+        internal sealed class SplitterPositionChangeStartedInvoke<msg> : OptimizedClosures.FSharpFunc<global::Eto.Forms.Splitter, EventArgs, object> {
+            public FSharpFunc<global::Eto.Forms.Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeStarted;
             [DebuggerNonUserCode]
-            internal SplitterPositionChangeStartedInvoke(FSharpFunc<Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeStarted) {
+            internal SplitterPositionChangeStartedInvoke(FSharpFunc<global::Eto.Forms.Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeStarted) {
                 this.onPositionChangeStarted = onPositionChangeStarted;
             }
-            public override object Invoke(Splitter a, EventArgs b) {
-                return FSharpFunc<Splitter, EventArgs>.InvokeFast<msg>(onPositionChangeStarted, a, b);
+            public override object Invoke(global::Eto.Forms.Splitter a, EventArgs b) {
+                return FSharpFunc<global::Eto.Forms.Splitter, EventArgs>.InvokeFast<msg>(onPositionChangeStarted, a, b);
             }
         }
 
@@ -112,14 +112,14 @@ namespace Fabulous.Eto {
         /// closure so the two can be wired up in the same way.
         /// </summary>
         [Serializable]
-        internal sealed class SplitterPositionChangeCompletedInvoke<msg> : OptimizedClosures.FSharpFunc<Splitter, EventArgs, object> {
-            public FSharpFunc<Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeCompleted;
+        internal sealed class SplitterPositionChangeCompletedInvoke<msg> : OptimizedClosures.FSharpFunc<global::Eto.Forms.Splitter, EventArgs, object> {
+            public FSharpFunc<global::Eto.Forms.Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeCompleted;
             [DebuggerNonUserCode]
-            internal SplitterPositionChangeCompletedInvoke(FSharpFunc<Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeCompleted) {
+            internal SplitterPositionChangeCompletedInvoke(FSharpFunc<global::Eto.Forms.Splitter, FSharpFunc<EventArgs, msg>> onPositionChangeCompleted) {
                 this.onPositionChangeCompleted = onPositionChangeCompleted;
             }
-            public override object Invoke(Splitter a, EventArgs b) {
-                return FSharpFunc<Splitter, EventArgs>.InvokeFast<msg>(onPositionChangeCompleted, a, b);
+            public override object Invoke(global::Eto.Forms.Splitter a, EventArgs b) {
+                return FSharpFunc<global::Eto.Forms.Splitter, EventArgs>.InvokeFast<msg>(onPositionChangeCompleted, a, b);
             }
         }
 
@@ -415,16 +415,18 @@ namespace Fabulous.Eto {
         }
 
         [Serializable]
-        internal sealed partial class ItemClickInvoke<msg> : OptimizedClosures.FSharpFunc<SegmentedButton, SegmentedItemClickEventArgs, object> {
+        internal sealed partial class ItemClickInvoke<msg> : OptimizedClosures.FSharpFunc<global::Eto.Forms.SegmentedButton, SegmentedItemClickEventArgs, object> {
             /// <summary>
             /// Holds the segment-click handler. Like the other captured handlers, it is a public
             /// field that can be replaced after construction.
             /// </summary>
-            public FSharpFunc<SegmentedButton, FSharpFunc<SegmentedItemClickEventArgs, msg>> onItemClick;
+            public FSharpFunc<global::Eto.Forms.SegmentedButton, FSharpFunc<SegmentedItemClickEventArgs, msg>> onItemClick;
             [DebuggerNonUserCode]
-            internal ItemClickInvoke(FSharpFunc<SegmentedButton, FSharpFunc<SegmentedItemClickEventArgs, msg>> onItemClick) {
+            internal ItemClickInvoke(FSharpFunc<global::Eto.Forms.SegmentedButton, FSharpFunc<SegmentedItemClickEventArgs, msg>> onItemClick) {
                 this.onItemClick = onItemClick;
             }
+            public override object Invoke(global::Eto.Forms.SegmentedButton a, SegmentedItemClickEventArgs b)
+             => FSharpFunc<global::Eto.Forms.SegmentedButton, SegmentedItemClickEventArgs>.InvokeFast<msg>(onItemClick, a, b);
         }
     }
 }

@@ -4,7 +4,7 @@ using Fabulous;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using global::Eto.Forms;
-using ScalarStack = Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
+using ScalarStack = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 using EtoApplication = global::Eto.Forms.Application;
 
 namespace Fabulous.Eto

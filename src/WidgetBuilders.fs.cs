@@ -41,14 +41,14 @@ namespace Fabulous.Eto
             get { return e.edz.jtr; }
         }
         [DebuggerNonUserCode]
-        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> CreateMainFormUpdate<T>()
+        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> CreateMainFormUpdate<T>()
         {
             // Returns the shared updater for T. No per-call state exists, so calls with the same T
             // get the same instance.
             return MainFormUpdater<T>.Instance;
         }
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> MainFormUpdate
+        internal static FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> MainFormUpdate
         {
             get { return e.edz.jts; }
         }
@@ -159,7 +159,7 @@ namespace Fabulous.Eto
         }
 
         [Serializable]
-        internal sealed class MainFormUpdater<T> : OptimizedClosures.FSharpFunc<T, FSharpValueOption<Widget>, IViewNode, Unit>
+        internal sealed class MainFormUpdater<T> : OptimizedClosures.FSharpFunc<T, FSharpValueOption<global::Fabulous.Widget>, IViewNode, Unit>
         {
             [DebuggerNonUserCode]
             internal MainFormUpdater()
@@ -169,7 +169,7 @@ namespace Fabulous.Eto
             /// Sets or clears the Application's main form. The old value is not used: a new form is
             /// always created from the widget definition.
             /// </summary>
-            public override Unit Invoke(T oldValue, FSharpValueOption<Widget> newValueOpt, IViewNode node)
+            public override Unit Invoke(T oldValue, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
             {
                 // No main form in the new view: the property is reset to a default instead of
                 // keeping the previous form.
@@ -200,7 +200,7 @@ namespace Fabulous.Eto
                     var def = WidgetDefinitionStore.@get(newValue.Key);
                     // The Application's node is passed as the parent of the new view. The created
                     // form therefore joins this node's tree and context.
-                    var tuple = def.CreateView.Invoke(new Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(newValue, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+                    var tuple = def.CreateView.Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(newValue, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                     // Item2 of the created tuple is the control object itself. The view node is
                     // the other item and is not kept here.
                     var convertedValue = tuple.Item2;

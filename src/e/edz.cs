@@ -5,10 +5,27 @@ using Fabulous;
 
 namespace e {
     internal static partial class edz {
-        internal sealed partial class ein<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, Eto.Forms.SegmentedItemClickEventArgs, object> {
-            public override object Invoke(Eto.Forms.SegmentedButton a, Eto.Forms.SegmentedItemClickEventArgs b)
-             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.SegmentedButton, Eto.Forms.SegmentedItemClickEventArgs>.InvokeFast<msg>(onItemClick, a, b);
-        }
+        internal static readonly int jtn = Fabulous.Eto.Widgets.register<Eto.Forms.Application>();
+        internal static readonly Eto.Forms.PropertyBinding<object> jtp = new Eto.Forms.PropertyBinding<object>("MainForm");
+        internal static readonly string jtq = "Application_MainForm";
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<WidgetDiff, Microsoft.FSharp.Core.FSharpFunc<IViewNode, Microsoft.FSharp.Core.Unit>> jtr = Fabulous.Eto.Application.MainFormDiffApplier.Instance;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>, Microsoft.FSharp.Core.FSharpFunc<IViewNode, Microsoft.FSharp.Core.Unit>>> jts = Fabulous.Eto.Application.CreateMainFormUpdate<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>>();
+        internal static readonly WidgetAttributeDefinitions.WidgetAttributeDefinition jto = new WidgetAttributeDefinitions.WidgetAttributeDefinition(jtq, jtr, jts);
+        internal static readonly Eto.Forms.PropertyBinding<string> jtu = new Eto.Forms.PropertyBinding<string>("Name");
+        internal static readonly string jtv = "Application_Name";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> jtt = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(jtv, Fabulous.Eto.Application.NameComparer.Instance, Fabulous.Eto.Application.NameUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<Eto.Forms.UIThreadCheckMode> jtx = new Eto.Forms.PropertyBinding<Eto.Forms.UIThreadCheckMode>("UIThreadCheckMode");
+        internal static readonly string jty = "Application_UIThreadCheckMode";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Forms.UIThreadCheckMode> jtw = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Forms.UIThreadCheckMode>(jty, Fabulous.Eto.Application.UIThreadCheckModeComparer.Instance, Fabulous.Eto.Application.UIThreadCheckModeUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<string> jua = new Eto.Forms.PropertyBinding<string>("BadgeLabel");
+        internal static readonly string jub = "Application_BadgeLabel";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> jtz = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(jub, Fabulous.Eto.Application.BadgeLabelComparer.Instance, Fabulous.Eto.Application.BadgeLabelUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.LocalizeEventArgs, object>>> juc = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.LocalizeEventArgs, object>>>("Application_LocalizeString", Fabulous.Eto.Application.LocalizeStringComparer.Instance, Fabulous.Eto.Application.LocalizeStringUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>> jud = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>>("Application_Initialized", Fabulous.Eto.Application.InitializedComparer.Instance, Fabulous.Eto.Application.InitializedUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<System.ComponentModel.CancelEventArgs, object>>> jue = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<System.ComponentModel.CancelEventArgs, object>>>("Application_Terminating", Fabulous.Eto.Application.TerminatingComparer.Instance, Fabulous.Eto.Application.TerminatingUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<Eto.UnhandledExceptionEventArgs, object>>> juf = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<Eto.UnhandledExceptionEventArgs, object>>>("Application_UnhandledException", Fabulous.Eto.Application.UnhandledExceptionComparer.Instance, Fabulous.Eto.Application.UnhandledExceptionUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.NotificationEventArgs, object>>> jug = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.NotificationEventArgs, object>>>("Application_NotificationActivated", Fabulous.Eto.Application.NotificationActivatedComparer.Instance, Fabulous.Eto.Application.NotificationActivatedUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>> juh = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Application, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>>("Application_IsActiveChanged", Fabulous.Eto.Application.IsActiveChangedComparer.Instance, Fabulous.Eto.Application.IsActiveChangedUpdater.Instance);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>
@@ -359,6 +376,8 @@ namespace e {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             internal ejp(Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ToolItem, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, msg>> onClick) {
                 this.onClick = onClick; }
+            public override object Invoke(Eto.Forms.ToolItem a, System.EventArgs b)
+             => Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.ToolItem, System.EventArgs>.InvokeFast<msg>(onClick, a, b);
         }
     }
 }
