@@ -260,7 +260,7 @@ public static partial class Control
         }
     }
 
-    internal sealed class MouseWheelCompare : OptimizedClosures.FSharpFunc<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>
+    internal sealed class MouseWheelCompare : OptimizedClosures.FSharpFunc<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.MouseEventArgs, object>>, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.MouseEventArgs, object>>, ScalarAttributeComparison>
     {
         internal static readonly MouseWheelCompare Instance = new MouseWheelCompare();
 
@@ -268,7 +268,7 @@ public static partial class Control
         {
         }
 
-        public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> newValue)
+        public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.MouseEventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.MouseEventArgs, object>> newValue)
         {
             return ScalarAttributeComparison.Different;
         }

@@ -1,5 +1,6 @@
 using Microsoft.FSharp.Core;
 using System;
+using static Fabulous.ScalarAttributeDefinitions;
 using EtoControl = Eto.Forms.Control;
 using ControlEventFn = Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Control, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>>;
 

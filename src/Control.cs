@@ -206,7 +206,7 @@ else
   // The widget's Key selects a definition from the shared store. The current node is passed as the
   // parent so the new view joins this tree.
   WidgetDefinition def1 = WidgetDefinitionStore.@get(newViewElement.Key);
-  ValueTuple<IViewNode, object> tuple = def1.CreateView.Invoke(new Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(newViewElement, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+  ValueTuple<IViewNode, object> tuple = def1.CreateView.Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(newViewElement, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
   componentViewNode = tuple.Item2;
   }
 object target = node.Target;
