@@ -9,6 +9,7 @@ using EtoImageTextCell = Eto.Forms.ImageTextCell;
 using EtoTreeView = Eto.Forms.TreeView;
 using GridColumn = Fabulous.Eto.GridColumn;
 using TreeView = Fabulous.Eto.TreeView;
+using Control = Eto.Forms.Control;
 using ScalarList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 
 public class GridTests : Views
