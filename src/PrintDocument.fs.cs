@@ -31,7 +31,7 @@ namespace Fabulous.Eto
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static WidgetAttributeDefinitions.WidgetAttributeDefinition PrintSettings { get; } = Attributes.defineWidget("PrintSettings", PrintSettingsApplyDiff.Instance, PrintSettingsWidgetCollectionUpdater<FSharpValueOption<Widget>>());
+        public static WidgetAttributeDefinitions.WidgetAttributeDefinition PrintSettings { get; } = Attributes.defineWidget("PrintSettings", PrintSettingsApplyDiff.Instance, PrintSettingsWidgetCollectionUpdater<FSharpValueOption<global::Fabulous.Widget>>());
 
         [CompilationMapping(SourceConstructFlags.Value)]
         internal static global::Eto.Forms.PropertyBinding<object> PrintSettingsValue { get; } = new global::Eto.Forms.PropertyBinding<object>("PrintSettings");
@@ -56,18 +56,18 @@ namespace Fabulous.Eto
         }
 
         [DebuggerNonUserCode]
-        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> PrintSettingsWidgetCollectionUpdater<T>()
+        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> PrintSettingsWidgetCollectionUpdater<T>()
         {
             return PrintDocument.PrintSettingsWidgetSetter<T>.Instance;
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> PrintSettingsWidgetUpdater
+        internal static FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> PrintSettingsWidgetUpdater
         {
             [System.Diagnostics.DebuggerNonUserCode]
             get
             {
-                return PrintSettingsWidgetCollectionUpdater<FSharpValueOption<Widget>>();
+                return PrintSettingsWidgetCollectionUpdater<FSharpValueOption<global::Fabulous.Widget>>();
             }
         }
 
@@ -190,7 +190,7 @@ namespace Fabulous.Eto
 
 
         [Serializable]
-        internal sealed class PrintSettingsWidgetSetter<T>  : OptimizedClosures.FSharpFunc<T, FSharpValueOption<Widget>, IViewNode, Unit>
+        internal sealed class PrintSettingsWidgetSetter<T>  : OptimizedClosures.FSharpFunc<T, FSharpValueOption<global::Fabulous.Widget>, IViewNode, Unit>
         {
             [DebuggerNonUserCode]
             internal PrintSettingsWidgetSetter()
@@ -201,18 +201,18 @@ namespace Fabulous.Eto
             /// The first argument, the old value, is ignored; the property is always set from the
             /// new value alone.
             /// </summary>
-            public override Unit Invoke(T _arg1, FSharpValueOption<Widget> newValueOpt, IViewNode node)
+            public override Unit Invoke(T _arg1, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
             {
                     object target;
                     PropertyInfo pi;
                     object[] attrs;
                     if (newValueOpt.IsSome)
                     {
-                        Widget widget = newValueOpt.Value;
+                        global::Fabulous.Widget widget = newValueOpt.Value;
                         WidgetDefinition widgetDefinition = WidgetDefinitionStore.get(widget.Key);
                         // The child widget is created with this node as parent, and Item2 of the
                         // result is the platform object to assign.
-                        ValueTuple<IViewNode, object> valueTuple = ((FSharpFunc<Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>, ValueTuple<IViewNode, object>>)widgetDefinition.CreateView).Invoke(new Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+                        ValueTuple<IViewNode, object> valueTuple = ((FSharpFunc<Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>, ValueTuple<IViewNode, object>>)widgetDefinition.CreateView).Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                         object item = valueTuple.Item2;
                         target = node.Target;
                         object target2 = item;

@@ -1,6 +1,6 @@
 using Eto.Forms;
 using Microsoft.FSharp.Core;
-using ScalarAttributeList = Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
+using ScalarAttributeList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 
 namespace Fabulous.Eto
 {

@@ -247,7 +247,7 @@ namespace Fabulous.Eto
             /// </summary>
             internal void Invoke(object _arg1, global::Eto.Forms.WebViewLoadedEventArgs args)
             {
-                global::Fabulous.Eto.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
+                global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
         }
         [global::System.Serializable()]
@@ -375,7 +375,7 @@ namespace Fabulous.Eto
             /// </summary>
             internal void Invoke(object _arg1, global::Eto.Forms.WebViewLoadedEventArgs args)
             {
-                global::Fabulous.Eto.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
+                global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
         }
         [global::System.Serializable()]
@@ -497,7 +497,7 @@ namespace Fabulous.Eto
             /// </summary>
             internal void Invoke(object _arg1, global::Eto.Forms.WebViewLoadingEventArgs args)
             {
-                global::Fabulous.Eto.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadingEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
+                global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadingEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
         }
         [global::System.Serializable()]
@@ -618,7 +618,7 @@ namespace Fabulous.Eto
             /// </summary>
             internal void Invoke(object _arg1, global::Eto.Forms.WebViewNewWindowEventArgs args)
             {
-                global::Fabulous.Eto.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewNewWindowEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
+                global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewNewWindowEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
         }
         [global::System.Serializable()]
@@ -739,7 +739,7 @@ namespace Fabulous.Eto
             /// </summary>
             internal void Invoke(object _arg1, global::Eto.Forms.WebViewTitleEventArgs args)
             {
-                global::Fabulous.Eto.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewTitleEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
+                global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewTitleEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
         }
         [global::System.Serializable()]
