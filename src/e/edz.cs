@@ -46,6 +46,23 @@ namespace e {
         internal static readonly WidgetAttributeDefinitions.WidgetAttributeDefinition lkw = new WidgetAttributeDefinitions.WidgetAttributeDefinition(lky, lkz, lla);
         internal static readonly WidgetCollectionAttributeDefinitions.WidgetCollectionAttributeDefinition llb = Attributes.defineWidgetCollection<Eto.Forms.MenuItem>("MenuBar_ApplicationItems", Fabulous.Eto.MenuBar.GetApplicationItems.Instance);
         internal static readonly WidgetCollectionAttributeDefinitions.WidgetCollectionAttributeDefinition llc = Attributes.defineWidgetCollection<Eto.Forms.MenuItem>("MenuBar_HelpItems", Fabulous.Eto.MenuBar.GetHelpItems.Instance);
+        internal static readonly int lzr = Fabulous.Eto.Widgets.register<Eto.Forms.Notification>();
+        internal static readonly Eto.Forms.PropertyBinding<Eto.Drawing.Icon> lzt = new Eto.Forms.PropertyBinding<Eto.Drawing.Icon>("Icon");
+        internal static readonly string lzu = "Notification_Icon";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Icon> lzs = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Icon>(lzu, Fabulous.Eto.Notification.IconComparer.Instance, Fabulous.Eto.Notification.IconUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<Eto.Drawing.Image> lzw = new Eto.Forms.PropertyBinding<Eto.Drawing.Image>("ContentImage");
+        internal static readonly string lzx = "Notification_ContentImage";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Image> lzv = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Image>(lzx, Fabulous.Eto.Notification.ContentImageComparer.Instance, Fabulous.Eto.Notification.ContentImageUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<string> lzz = new Eto.Forms.PropertyBinding<string>("Message");
+        internal static readonly string maa = "Notification_Message";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> lzy = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(maa, Fabulous.Eto.Notification.MessageComparer.Instance, Fabulous.Eto.Notification.MessageUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<string> mac = new Eto.Forms.PropertyBinding<string>("Title");
+        internal static readonly string mad = "Notification_Title";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> mab = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(mad, Fabulous.Eto.Notification.TitleComparer.Instance, Fabulous.Eto.Notification.TitleUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<string> maf = new Eto.Forms.PropertyBinding<string>("UserData");
+        internal static readonly string mag = "Notification_UserData";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> mae = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(mag, Fabulous.Eto.Notification.UserDataComparer.Instance, Fabulous.Eto.Notification.UserDataUpdater.Instance);
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>> mah = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>>("Notification_Activated", Fabulous.Eto.Notification.ActivatedComparer.Instance, Fabulous.Eto.Notification.ActivatedUpdater.Instance);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>
