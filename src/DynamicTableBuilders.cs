@@ -1,8 +1,8 @@
-using Fabulous.StackAllocatedCollections;
+using StackAllocatedCollections;
 using Fabulous;
 using Fabulous.Eto;
 using Microsoft.FSharp.Core;
-using ScalarStack = Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
+using ScalarStack = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 
 namespace Fabulous.Eto {
   [AutoOpen]
@@ -31,11 +31,11 @@ namespace Fabulous.Eto {
       if (OptionModule.IsSome(xScale)) {
         // XScale and YScale use keys from DynamicItem, not DynamicTable, so the table also carries
         // the scaling attributes of a dynamic item.
-        var def = Fabulous.Eto.DynamicItem.XScale<object>();
+        var def = Fabulous.Eto.DynamicControl.XScale<object>();
         scalars = ScalarStack.add(ref scalars, new Fabulous.ScalarAttribute(def.Key, (object)xScale.Value, 0ul));
       }
       if (OptionModule.IsSome(yScale)) {
-        var def = Fabulous.Eto.DynamicItem.YScale<object>();
+        var def = Fabulous.Eto.DynamicControl.YScale<object>();
         scalars = ScalarStack.add(ref scalars, new Fabulous.ScalarAttribute(def.Key, (object)yScale.Value, 0ul));
       }
       // The builder collects child controls into DynamicTable.Rows.

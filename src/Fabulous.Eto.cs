@@ -162,7 +162,7 @@ namespace Fabulous.Eto
             /// The xScale key comes from DynamicItem rather than DynamicTable. Some null is boxed
             /// and added, so it is distinct from None, which leaves the list untouched.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicItem.XScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicControl.XScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
 
             internal static readonly AddXScale Instance = new AddXScale();
         }
@@ -190,7 +190,7 @@ namespace Fabulous.Eto
             /// yScale mirrors xScale, using the DynamicItem YScale key. A Some null value still
             /// produces an attribute with a null payload.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicItem.YScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicControl.YScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
 
             internal static readonly AddYScale Instance = new AddYScale();
         }

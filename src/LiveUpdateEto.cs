@@ -3,7 +3,7 @@ using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Eto.Forms;
-using static Fabulous.StackAllocatedCollections.StackList;
+using StackAllocatedCollections.StackList;
 
 namespace Fabulous.Eto
 {
@@ -63,7 +63,7 @@ namespace Fabulous.Eto
 
       public override StackList<ScalarAttribute> Invoke(bool? param, StackList<ScalarAttribute> stackList)
       {
-        ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> xScale = DynamicItem.XScale<object>();
+        ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> xScale = DynamicControl.XScale<object>();
         // The nullable flag is boxed, so a null setting is stored as a null object.
         return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(xScale.Key, (object) param, 0ul));
       }
@@ -97,7 +97,7 @@ namespace Fabulous.Eto
 
       public override StackList<ScalarAttribute> Invoke(bool? param, StackList<ScalarAttribute> stackList)
       {
-        ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> yScale = DynamicItem.YScale<object>();
+        ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> yScale = DynamicControl.YScale<object>();
         return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(yScale.Key, (object) param, 0ul));
       }
 

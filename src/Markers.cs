@@ -22,10 +22,10 @@ namespace Fabulous.Eto
     public interface IPrintSettings { }
     public interface IUITimer { }
     public interface ISegmentedItem { }
-    public interface IDynamicTable { }
+    public interface IDynamicTable : IControl { }
     public interface IDynamicGroup : IDynamicTable { }
     public interface IDynamicScrollable : IDynamicTable { }
-    public interface IDynamicControl { }
+    public interface IDynamicControl : IControl { }
 
     public interface IButton : IControl { }
     public interface ICheckBox : IControl { }
