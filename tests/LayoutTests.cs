@@ -16,7 +16,6 @@ public class LayoutTests : Views
 {
     static readonly int LabelKey = Widgets.register<Label>();
     static readonly int ButtonKey = Widgets.register<Eto.Forms.Button>();
-    static readonly int ContextMenuKey = Widgets.register<ContextMenu>();
 
     static WidgetBuilder<M, X> Empty<M, X>(int key) =>
         new WidgetBuilder<M, X>(key, (ScalarList.empty(), FSharpValueOption<WidgetAttribute[]>.ValueNone, FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
@@ -59,10 +58,10 @@ public class LayoutTests : Views
             FormBuilders.Form<int, IPanel>(
                 PanelModifiers.contextMenu(
                     PanelModifiers.minimumSize(PanelModifiers.content(PanelModifiers.padding(Empty<int, IPanel>(PanelWidget.WidgetKey), padding), Control<int>("child")), 200, 100),
-                    Empty<int, IContextMenu>(ContextMenuKey))));
+                    Empty<int, IContextMenu>(Fabulous.Eto.ContextMenu.WidgetKey))));
         var panel = Assert.IsType<Eto.Forms.Panel>(form.Content);
         Assert.Equal((new Padding(5), "child", new Size(200, 100)), (panel.Padding, panel.Content.ID, panel.MinimumSize));
-        Assert.IsType<ContextMenu>(panel.ContextMenu);
+        Assert.IsType<Eto.Forms.ContextMenu>(panel.ContextMenu);
 
         program.Dispatch(8);
 
