@@ -50,10 +50,13 @@ namespace Fabulous.Eto
         internal static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<T> Property<T>(string widget, string property) =>
             Attributes.defineSimpleScalar<T>(widget + "_" + property, CustomCell.ValueComparison<T>.Instance, new CustomCell.PropertyUpdater<T>(new PropertyBinding<T>(property)));
 
-        private static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<T> Small<T>(string property, Func<ulong, T> decode)
+        private static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<T> Small<T>(string property, Func<ulong, T> decode) => Small("GridColumn", property, decode);
+
+        /// <summary>The same for a small scalar, whose number decode turns into the property's value.</summary>
+        internal static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<T> Small<T>(string widget, string property, Func<ulong, T> decode)
         {
             var update = new CustomCell.PropertyUpdater<T>(new PropertyBinding<T>(property));
-            return Attributes.defineSmallScalar<T>("GridColumn_" + property, FuncConvert.FromFunc<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode, Unit>((_, value, node) =>
+            return Attributes.defineSmallScalar<T>(widget + "_" + property, FuncConvert.FromFunc<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode, Unit>((_, value, node) =>
                 update.Invoke(FSharpValueOption<T>.ValueNone, value.IsSome ? FSharpValueOption<T>.NewValueSome(decode(value.Item)) : FSharpValueOption<T>.ValueNone, node)));
         }
     }

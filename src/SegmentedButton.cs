@@ -17,6 +17,10 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<EtoSegmentedButton>();
 
+        /// <summary>The button's segments: segmented items made from Startup.SegmentedItemFields.WidgetKey.</summary>
+        public static WidgetCollectionAttributeDefinitions.WidgetCollectionAttributeDefinition Items { get; } =
+            Attributes.defineWidgetCollection<global::Eto.Forms.SegmentedItem>("SegmentedButton_Items", FuncConvert.FromFunc<object, System.Collections.ObjectModel.Collection<global::Eto.Forms.SegmentedItem>>(target => ((EtoSegmentedButton)target).Items));
+
         internal static PropertyBinding<SegmentedSelectionMode> SelectionModeBinding { get; } =
             new PropertyBinding<SegmentedSelectionMode>("SelectionMode", true);
 
@@ -33,11 +37,11 @@ namespace Fabulous.Eto
         /// A new binding and a new attribute are registered on every call, so callers should call
         /// this once and keep the result rather than calling it during each render.
         /// </summary>
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<SegmentedItem>> SelectedItems<T>()
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<global::Eto.Forms.SegmentedItem>> SelectedItems<T>()
         {
-            PropertyBinding<IEnumerable<SegmentedItem>> bindableProperty = new PropertyBinding<IEnumerable<SegmentedItem>>("SelectedItems", true);
+            PropertyBinding<IEnumerable<global::Eto.Forms.SegmentedItem>> bindableProperty = new PropertyBinding<IEnumerable<global::Eto.Forms.SegmentedItem>>("SelectedItems", true);
             string propertyName = bindableProperty.Property;
-            return DefineScalar(propertyName, StructuralComparison<IEnumerable<SegmentedItem>>(), UpdateProperty(bindableProperty));
+            return DefineScalar(propertyName, StructuralComparison<IEnumerable<global::Eto.Forms.SegmentedItem>>(), UpdateProperty(bindableProperty));
         }
 
         internal static PropertyBinding<object> SelectedItemBinding { get; } = new PropertyBinding<object>("SelectedItem", true);
@@ -182,8 +186,8 @@ namespace Fabulous.Eto
         /// Pairs the SelectedItems value with SelectedItemsChanged, so the view can supply a value
         /// and a change message together.
         /// </summary>
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ValueEventData<IEnumerable<SegmentedItem>, EventArgs>> SelectedItemsWithEvent { get; } =
-            Attributes.defineBindableWithEvent<IEnumerable<SegmentedItem>, EventArgs>(
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ValueEventData<IEnumerable<global::Eto.Forms.SegmentedItem>, EventArgs>> SelectedItemsWithEvent { get; } =
+            Attributes.defineBindableWithEvent<IEnumerable<global::Eto.Forms.SegmentedItem>, EventArgs>(
                 "SelectedItems",
                 GetEvent(
                     (button, handler) => button.SelectedItemsChanged += handler,

@@ -43,7 +43,15 @@ namespace EtoPlatform
             var name = method.Name;
             if (name.StartsWith("set_") && args.Length == 1)
             {
-                values[name.Substring(4)] = args[0];
+                var property = name.Substring(4);
+                var old = values.TryGetValue(property, out var value) ? value : Default(property, method.GetParameters()[0].ParameterType);
+                values[property] = args[0];
+                // As a real platform does, a changed value raises the widget's change callback.
+                if (!Equals(old, args[0]) && values.TryGetValue("Widget", out var changed) && changed is ICallbackSource { Callback: not null } source)
+                {
+                    var callback = source.Callback.GetType().GetInterfaces().Select(type => type.GetMethod("On" + property + "Changed")).FirstOrDefault(m => m != null);
+                    callback?.Invoke(source.Callback, new[] { changed, EventArgs.Empty });
+                }
                 return null;
             }
             if (name.StartsWith("get_") && args.Length == 0)

@@ -1,0 +1,75 @@
+using System;
+using Eto.Drawing;
+using Eto.Forms;
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Core.CompilerServices;
+
+namespace Fabulous.Eto
+{
+    /// <summary>A push button (ButtonModifiers).</summary>
+    public static class Button
+    {
+        public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.Button>();
+
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Image> Image { get; } = GridColumn.Property<Image>("Button", "Image");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ButtonImagePosition> ImagePosition { get; } = GridColumn.Property<ButtonImagePosition>("Button", "ImagePosition");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> MinimumSize { get; } = GridColumn.Property<Size>("Button", "MinimumSize");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> Size { get; } = GridColumn.Property<Size>("Button", "Size");
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> Width { get; } = GridColumn.Small("Button", "Width", value => (int)value);
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> Height { get; } = GridColumn.Small("Button", "Height", value => (int)value);
+
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Button, FSharpFunc<EventArgs, object>>> Click { get; } =
+            MenuItem.DefineEvent<global::Eto.Forms.Button>("Button_Click", (button, handler) => button.Click += handler, (button, handler) => button.Click -= handler);
+    }
+
+    /// <summary>A check box (CheckBoxModifiers); its Checked is null when a three-state box is indeterminate.</summary>
+    public static class CheckBox
+    {
+        public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.CheckBox>();
+
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> ThreeState { get; } = GridColumn.Small("CheckBox", "ThreeState", value => value == 1UL);
+
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ValueEventData<bool?, EventArgs>> CheckedWithEvent { get; } =
+            Attributes.defineValueEvent<bool?, EventArgs>("CheckBox_CheckedWithEvent", FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>
+            {
+                var checkBox = (global::Eto.Forms.CheckBox)target;
+                return RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(
+                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => checkBox.CheckedChanged += handler),
+                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => checkBox.CheckedChanged -= handler),
+                    FuncConvert.FromFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>(callback =>
+                        (sender, args) => FSharpFunc<object, EventArgs>.InvokeFast(callback, sender, args)));
+            }));
+    }
+
+    /// <summary>What every Eto CommonControl (a link button, a list box, a rich text area) has.</summary>
+    public static class CommonControl
+    {
+        internal static PropertyBinding<object> FontBinding { get; } = new PropertyBinding<object>("Font");
+
+        /// <summary>
+        /// The control's font, a child made from <see cref="FontWidget.WidgetKey"/>. The same child is
+        /// diffed in place; a new one is created and set, and a removed one clears the property.
+        /// </summary>
+        public static WidgetAttributeDefinitions.WidgetAttributeDefinition Font { get; } = Attributes.defineWidget(
+            "CommonControl_Font",
+            FuncConvert.FromAction<WidgetDiff, IViewNode>((diff, node) =>
+                node.TreeContext.GetViewNode.Invoke(FontBinding.GetValue(node.Target)).ApplyDiff(in diff)),
+            FuncConvert.FromAction<FSharpValueOption<global::Fabulous.Widget>, FSharpValueOption<global::Fabulous.Widget>, IViewNode>((_, newValueOpt, node) =>
+            {
+                object font = null;
+                if (newValueOpt.IsSome)
+                {
+                    var widget = newValueOpt.Item;
+                    font = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(Tuple.Create(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node))).Item2;
+                }
+                FontBinding.SetValue(node.Target, font);
+            }));
+    }
+
+    /// <summary>What every Eto TextControl (a link button, a rich text area) has.</summary>
+    public static class TextControl
+    {
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = MenuItem.DefineText("TextControl_Text");
+    }
+}
