@@ -24,7 +24,7 @@ namespace Fabulous.Eto
         }
 
         [Serializable]
-        internal sealed class HeaderUpdater<T> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<T, FSharpValueOption<Widget>, IViewNode, Unit>
+        internal sealed class HeaderUpdater<T> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<T, FSharpValueOption<global::Fabulous.Widget>, IViewNode, Unit>
         {
             internal static readonly HeaderUpdater<T> Instance = new HeaderUpdater<T>();
 
@@ -32,7 +32,7 @@ namespace Fabulous.Eto
             /// The old value is ignored. A new header view is always created from the widget's
             /// definition, with this node as its parent.
             /// </summary>
-            public override Unit Invoke(T oldValue, FSharpValueOption<Widget> newValueOpt, IViewNode node)
+            public override Unit Invoke(T oldValue, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
             {
                 if (newValueOpt.IsValueNone)
                 {
@@ -40,11 +40,11 @@ namespace Fabulous.Eto
                     return null;
                 }
 
-                Widget widget = newValueOpt.Item;
+                global::Fabulous.Widget widget = newValueOpt.Item;
                 // The widget key selects the definition that knows how to build the header view.
                 WidgetDefinition definition = WidgetDefinitionStore.@get(widget.Key);
                 ValueTuple<IViewNode, object> created = definition.CreateView.Invoke(
-                    new Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(
+                    new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(
                         widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                 object view = created.Item2;
                 object target = node.Target;

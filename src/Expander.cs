@@ -25,12 +25,12 @@ namespace Fabulous.Eto
 
         internal static FSharpFunc<WidgetDiff, FSharpFunc<IViewNode, Unit>> HeaderApplyDiff => headerApplyDiff;
 
-        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> UpdateHeader<T>()
+        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> UpdateHeader<T>()
         {
             return HeaderUpdater<T>.Instance;
         }
 
-        internal static FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> HeaderUpdateNode => headerUpdateNode;
+        internal static FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> HeaderUpdateNode => headerUpdateNode;
 
         /// <summary>The Widget definition for the ExpandedChanged attribute</summary>
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Expander, FSharpFunc<EventArgs, object>>> ExpandedChanged => expandedChanged;

@@ -22,10 +22,10 @@ namespace Fabulous.Eto
         internal static FSharpFunc<WidgetDiff, FSharpFunc<IViewNode, Unit>> ApplyContentDiff => e.edz.kro;
 
         [DebuggerNonUserCode]
-        internal static FSharpFunc<a, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> CreateContentUpdater<a>() =>
+        internal static FSharpFunc<a, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> CreateContentUpdater<a>() =>
             ContentUpdater<a>.Instance;
 
-        internal static FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> UpdateContent => e.edz.krp;
+        internal static FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> UpdateContent => e.edz.krp;
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text => e.edz.krq;
 
@@ -66,7 +66,7 @@ namespace Fabulous.Eto
         }
 
         [Serializable]
-        internal sealed class ContentUpdater<a> : OptimizedClosures.FSharpFunc<a, FSharpValueOption<Widget>, IViewNode, Unit>
+        internal sealed class ContentUpdater<a> : OptimizedClosures.FSharpFunc<a, FSharpValueOption<global::Fabulous.Widget>, IViewNode, Unit>
         {
             [DebuggerNonUserCode]
             internal ContentUpdater()
@@ -78,15 +78,15 @@ namespace Fabulous.Eto
             /// fresh through its registered definition, and the current node is passed as the
             /// parent.
             /// </summary>
-            public override Unit Invoke(a _arg1, FSharpValueOption<Widget> newValueOpt, IViewNode node)
+            public override Unit Invoke(a _arg1, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
             {
                 object view = null;
                 if (newValueOpt.IsSome)
                 {
                     //Create the view for the new content
-                    Widget widget = newValueOpt.Item;
+                    global::Fabulous.Widget widget = newValueOpt.Item;
                     WidgetDefinition definition = WidgetDefinitionStore.get(widget.Key);
-                    var created = definition.CreateView.Invoke(new Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+                    var created = definition.CreateView.Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                     // Only the created view object is kept. Its node is reached later through the
                     // tree context, as ContentDiffApplier shows.
                     view = created.Item2;

@@ -45,7 +45,7 @@ public class LayoutTests : Views
     static IEnumerable<string> LaidOut(Eto.Forms.Control control) => control switch
     {
         Eto.Forms.TableLayout table => table.Rows.SelectMany(row => row.Cells).Where(cell => cell.Control != null).SelectMany(cell => LaidOut(cell.Control)),
-        GroupBox group => LaidOut(group.Content).Prepend("group " + group.Text),
+        Eto.Forms.GroupBox group => LaidOut(group.Content).Prepend("group " + group.Text),
         Scrollable scrollable => LaidOut(scrollable.Content).Prepend("scrollable " + scrollable.Border),
         Eto.Forms.Panel panel => LaidOut(panel.Content),
         _ => new[] { control.ID },
