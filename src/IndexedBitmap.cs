@@ -8,6 +8,8 @@ namespace Fabulous.Eto
     /// Attribute definition and updater for the palette of a palette-based bitmap.
     /// </summary>
     public static class IndexedBitmap {
+        /// <summary>Eto's indexed bitmap has no parameterless constructor: each view gets a 1x1 bitmap of 8 bits per pixel.</summary>
+        public static int WidgetKey { get; } = Widgets.register(FSharpFunc<Unit, global::Eto.Drawing.IndexedBitmap>.FromConverter(_ => new global::Eto.Drawing.IndexedBitmap(1, 1, 8)));
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Palette> Palette {
             get {            
                 return e.edz.lzo;

@@ -5,7 +5,7 @@ using Eto.Forms;
 using Fabulous;
 using LibVLCSharp.Shared;
 using Microsoft.FSharp.Core;
-using static StackAllocatedCollections.StackList;
+using StackAllocatedCollections.StackList;
 
 namespace Fabulous.Eto {
   [AutoOpen]

@@ -63,6 +63,9 @@ namespace e {
         internal static readonly string mag = "Notification_UserData";
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> mae = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(mag, Fabulous.Eto.Notification.UserDataComparer.Instance, Fabulous.Eto.Notification.UserDataUpdater.Instance);
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>> mah = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>>("Notification_Activated", Fabulous.Eto.Notification.ActivatedComparer.Instance, Fabulous.Eto.Notification.ActivatedUpdater.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<Eto.Drawing.Palette> lzp = new Eto.Forms.PropertyBinding<Eto.Drawing.Palette>("Palette");
+        internal static readonly string lzq = "IndexedBitmap_Palette";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Palette> lzo = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Palette>(lzq, Fabulous.Eto.IndexedBitmap.PaletteComparer.Instance, Fabulous.Eto.IndexedBitmap.PaletteUpdater.Instance);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>
