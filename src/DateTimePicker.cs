@@ -14,7 +14,7 @@ namespace Fabulous.Eto
     public static class DateTimePicker
     {
         /// Defines the always present key attribute, if missing, view is forced to be created
-        public static int WidgetKey { get; } = ViewAttributes.CreateViewKey<EtoDateTimePicker>();
+        public static int WidgetKey { get; } = Widgets.register<EtoDateTimePicker>();
 
         /// <summary>
         /// The property name string must match the Eto property exactly, because ResetToDefault

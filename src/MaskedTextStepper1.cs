@@ -13,10 +13,10 @@ namespace Fabulous.Eto
 	public static class MaskedTextStepper1
 	{
 		/// <summary>
-		/// The key is taken once, when the type is initialized, and is shared by every T. It
-		/// identifies this widget kind to the view layer.
+		/// The key is taken once, when the type is initialized. Its views are
+		/// MaskedTextStepper&lt;int&gt;, so the definitions below apply with T = int.
 		/// </summary>
-		private static readonly int widgetKey = Helpers.getNextWidgetKey();
+		private static readonly int widgetKey = Widgets.register<global::Eto.Forms.MaskedTextStepper<int>>();
 
 		public static int WidgetKey
 		{

@@ -1,8 +1,8 @@
 using System;
 using Fabulous;
 using System.Reflection;
-using ScalarList = Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
-using ScalarListFunc = Microsoft.FSharp.Core.FSharpFunc<Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>, Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>>;
+using ScalarList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
+using ScalarListFunc = Microsoft.FSharp.Core.FSharpFunc<StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>, StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>>;
 
 namespace Fabulous.Eto
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Fabulous.StackAllocatedCollections.StackList;
+using StackAllocatedCollections.StackList;
 using Microsoft.FSharp.Core;
 
 namespace Fabulous.Eto

@@ -63,6 +63,19 @@ namespace e {
         internal static readonly string mag = "Notification_UserData";
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> mae = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(mag, Fabulous.Eto.Notification.UserDataComparer.Instance, Fabulous.Eto.Notification.UserDataUpdater.Instance);
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>> mah = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>>("Notification_Activated", Fabulous.Eto.Notification.ActivatedComparer.Instance, Fabulous.Eto.Notification.ActivatedUpdater.Instance);
+        internal static readonly int lfs = Fabulous.Eto.Widgets.register<Eto.Forms.ProgressBar>();
+        internal static readonly Eto.Forms.PropertyBinding<int> lfu = new Eto.Forms.PropertyBinding<int>("MaxValue");
+        internal static readonly string lfv = "ProgressBar_MaxValue";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> lft = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int>(lfv, Fabulous.Eto.ProgressBar.UpdateMaxValue.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<int> lfx = new Eto.Forms.PropertyBinding<int>("MinValue");
+        internal static readonly string lfy = "ProgressBar_MinValue";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> lfw = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int>(lfy, Fabulous.Eto.ProgressBar.UpdateMinValue.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<int> lga = new Eto.Forms.PropertyBinding<int>("Value");
+        internal static readonly string lgb = "ProgressBar_Value";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> lfz = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int>(lgb, Fabulous.Eto.ProgressBar.UpdateValue.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<bool> lgd = new Eto.Forms.PropertyBinding<bool>("Indeterminate");
+        internal static readonly string lge = "ProgressBar_Indeterminate";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> lgc = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>(lge, Fabulous.Eto.ProgressBar.UpdateIndeterminate.Instance);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>

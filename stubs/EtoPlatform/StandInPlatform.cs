@@ -46,11 +46,21 @@ namespace EtoPlatform
                 values[name.Substring(4)] = args[0];
                 return null;
             }
+            if (name == "get_Typefaces" && !values.ContainsKey("Typefaces") && values.TryGetValue("Widget", out var owner) && owner is Eto.Drawing.FontFamily family)
+                values["Typefaces"] = new[] { Typeface(family) };
             if (name.StartsWith("get_") && args.Length == 0)
                 return values.TryGetValue(name.Substring(4), out var value) ? value : values[name.Substring(4)] = Default(name.Substring(4), method.ReturnType);
             if (name == "Run" && values.TryGetValue("Widget", out var widget) && widget is Application application)
                 ((Application.ICallback)((ICallbackSource)application).Callback).OnInitialized(application, EventArgs.Empty);
             return method.ReturnType == typeof(void) ? null : Default(name, method.ReturnType);
+        }
+
+        /// <summary>A real platform's font family has typefaces: here one, which knows its family.</summary>
+        private static Eto.Drawing.FontTypeface Typeface(Eto.Drawing.FontFamily family)
+        {
+            var handler = Platform.Instance.Create<Eto.Drawing.FontTypeface.IHandler>();
+            ((HandlerProxy)(object)handler).values["Family"] = family;
+            return new Eto.Drawing.FontTypeface(family, handler);
         }
 
         /// <summary>What a real platform starts with: visible and enabled, empty collections.</summary>
