@@ -115,6 +115,19 @@ namespace e {
         internal static readonly Eto.Forms.PropertyBinding<Eto.Drawing.Palette> lzp = new Eto.Forms.PropertyBinding<Eto.Drawing.Palette>("Palette");
         internal static readonly string lzq = "IndexedBitmap_Palette";
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Palette> lzo = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Eto.Drawing.Palette>(lzq, Fabulous.Eto.IndexedBitmap.PaletteComparer.Instance, Fabulous.Eto.IndexedBitmap.PaletteUpdater.Instance);
+        internal static readonly int lfs = Fabulous.Eto.Widgets.register<Eto.Forms.ProgressBar>();
+        internal static readonly Eto.Forms.PropertyBinding<int> lfu = new Eto.Forms.PropertyBinding<int>("MaxValue");
+        internal static readonly string lfv = "ProgressBar_MaxValue";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> lft = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int>(lfv, Fabulous.Eto.ProgressBar.UpdateMaxValue.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<int> lfx = new Eto.Forms.PropertyBinding<int>("MinValue");
+        internal static readonly string lfy = "ProgressBar_MinValue";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> lfw = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int>(lfy, Fabulous.Eto.ProgressBar.UpdateMinValue.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<int> lga = new Eto.Forms.PropertyBinding<int>("Value");
+        internal static readonly string lgb = "ProgressBar_Value";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> lfz = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int>(lgb, Fabulous.Eto.ProgressBar.UpdateValue.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<bool> lgd = new Eto.Forms.PropertyBinding<bool>("Indeterminate");
+        internal static readonly string lge = "ProgressBar_Indeterminate";
+        internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> lgc = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>(lge, Fabulous.Eto.ProgressBar.UpdateIndeterminate.Instance);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>
