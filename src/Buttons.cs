@@ -41,35 +41,4 @@ namespace Fabulous.Eto
                         (sender, args) => FSharpFunc<object, EventArgs>.InvokeFast(callback, sender, args)));
             }));
     }
-
-    /// <summary>What every Eto CommonControl (a link button, a list box, a rich text area) has.</summary>
-    public static class CommonControl
-    {
-        internal static PropertyBinding<object> FontBinding { get; } = new PropertyBinding<object>("Font");
-
-        /// <summary>
-        /// The control's font, a child made from <see cref="FontWidget.WidgetKey"/>. The same child is
-        /// diffed in place; a new one is created and set, and a removed one clears the property.
-        /// </summary>
-        public static WidgetAttributeDefinitions.WidgetAttributeDefinition Font { get; } = Attributes.defineWidget(
-            "CommonControl_Font",
-            FuncConvert.FromAction<WidgetDiff, IViewNode>((diff, node) =>
-                node.TreeContext.GetViewNode.Invoke(FontBinding.GetValue(node.Target)).ApplyDiff(in diff)),
-            FuncConvert.FromAction<FSharpValueOption<global::Fabulous.Widget>, FSharpValueOption<global::Fabulous.Widget>, IViewNode>((_, newValueOpt, node) =>
-            {
-                object font = null;
-                if (newValueOpt.IsSome)
-                {
-                    var widget = newValueOpt.Item;
-                    font = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(Tuple.Create(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node))).Item2;
-                }
-                FontBinding.SetValue(node.Target, font);
-            }));
-    }
-
-    /// <summary>What every Eto TextControl (a link button, a rich text area) has.</summary>
-    public static class TextControl
-    {
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = MenuItem.DefineText("TextControl_Text");
-    }
 }

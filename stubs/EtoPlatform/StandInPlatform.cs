@@ -71,7 +71,7 @@ namespace EtoPlatform
             return new Eto.Drawing.FontTypeface(family, handler);
         }
 
-        /// <summary>What a real platform starts with: visible and enabled, empty collections.</summary>
+        /// <summary>What a real platform starts with: visible and enabled, empty strings and collections.</summary>
         private static object Default(string name, Type type)
         {
             if (type == typeof(bool))
@@ -79,7 +79,7 @@ namespace EtoPlatform
             if (type.IsValueType)
                 return Activator.CreateInstance(type);
             if (type == typeof(string))
-                return null;
+                return "";
             if (type.IsInterface && typeof(IEnumerable).IsAssignableFrom(type) && type.IsGenericType)
                 return Activator.CreateInstance(typeof(List<>).MakeGenericType(type.GetGenericArguments()[0]));
             return null;
