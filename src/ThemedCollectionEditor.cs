@@ -63,13 +63,13 @@ namespace Fabulous.Eto
     /// node.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    internal static FSharpFunc<a, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> ExtraContentUpdater<a>()
+    internal static FSharpFunc<a, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> ExtraContentUpdater<a>()
     {
-      return (FSharpFunc<a, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>>) ThemedCollectionEditor.UpdateExtraContent<a>.Instance;
+      return (FSharpFunc<a, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>>) ThemedCollectionEditor.UpdateExtraContent<a>.Instance;
     }
 
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-    internal static FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<FSharpValueOption<Widget>, FSharpFunc<IViewNode, Unit>>> ExtraContentWidgetUpdater
+    internal static FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<FSharpValueOption<global::Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> ExtraContentWidgetUpdater
         => e.edz.kvs;
 
     /// <summary>
@@ -227,7 +227,7 @@ namespace Fabulous.Eto
     }
 
     [Serializable]
-    internal sealed class UpdateExtraContent<a> : OptimizedClosures.FSharpFunc<a, FSharpValueOption<Widget>, IViewNode, Unit>
+    internal sealed class UpdateExtraContent<a> : OptimizedClosures.FSharpFunc<a, FSharpValueOption<global::Fabulous.Widget>, IViewNode, Unit>
     {
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       internal UpdateExtraContent()
@@ -240,17 +240,17 @@ namespace Fabulous.Eto
       /// </summary>
       public override Unit Invoke(
         a _arg1,
-        FSharpValueOption<Widget> newValueOpt,
+        FSharpValueOption<global::Fabulous.Widget> newValueOpt,
         IViewNode node)
       {
         object view = null;
         if (newValueOpt.Tag == 1)
         {
-          Widget widget = newValueOpt.Value;
+          global::Fabulous.Widget widget = newValueOpt.Value;
           WidgetDefinition definition = WidgetDefinitionStore.get(widget.Key);
           // Only the created view object is used. The view node returned alongside it is discarded
           // here.
-          ValueTuple<IViewNode, object> tuple = definition.CreateView.Invoke(new Tuple<Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+          ValueTuple<IViewNode, object> tuple = definition.CreateView.Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
           view = tuple.Item2;
         }
         object target = node.Target;

@@ -4,7 +4,7 @@ using Eto.Forms;
 using Fabulous;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using static Fabulous.StackAllocatedCollections.StackList;
+using StackAllocatedCollections.StackList;
 
 namespace Fabulous.Eto
 {

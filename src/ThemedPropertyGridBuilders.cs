@@ -4,7 +4,7 @@ using Eto.Forms;
 using Microsoft.FSharp.Core;
 using EtoThemedPropertyGrid = Eto.Forms.ThemedControls.ThemedPropertyGrid;
 using ThemedPropertyGridWidget = Fabulous.Eto.ThemedPropertyGrid;
-using ScalarAttributeList = Fabulous.StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
+using ScalarAttributeList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 
 namespace Fabulous.Eto
 {

@@ -63,6 +63,15 @@ namespace e {
         internal static readonly string mag = "Notification_UserData";
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> mae = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>(mag, Fabulous.Eto.Notification.UserDataComparer.Instance, Fabulous.Eto.Notification.UserDataUpdater.Instance);
         internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>> mah = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Microsoft.FSharp.Core.FSharpFunc<Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<EventArgs, object>>>("Notification_Activated", Fabulous.Eto.Notification.ActivatedComparer.Instance, Fabulous.Eto.Notification.ActivatedUpdater.Instance);
+        internal static readonly int kvk = Fabulous.Eto.Widgets.register<Eto.Forms.ThemedControls.ThemedCollectionEditor>();
+        internal static readonly Eto.Forms.PropertyBinding<Type> kvm = new Eto.Forms.PropertyBinding<Type>("ElementType");
+        internal static readonly string kvn = "ThemedCollectionEditor_ElementType";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Type> kvl = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Type>(kvn, Fabulous.Eto.ThemedCollectionEditor.CompareElementType.Instance, Fabulous.Eto.ThemedCollectionEditor.UpdateElementType.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<object> kvp = new Eto.Forms.PropertyBinding<object>("ExtraContent");
+        internal static readonly string kvq = "ThemedCollectionEditor_ExtraContent";
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<WidgetDiff, Microsoft.FSharp.Core.FSharpFunc<IViewNode, Microsoft.FSharp.Core.Unit>> kvr = Fabulous.Eto.ThemedCollectionEditor.ApplyExtraContentDiff.Instance;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>, Microsoft.FSharp.Core.FSharpFunc<IViewNode, Microsoft.FSharp.Core.Unit>>> kvs = Fabulous.Eto.ThemedCollectionEditor.ExtraContentUpdater<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>>();
+        internal static readonly WidgetAttributeDefinitions.WidgetAttributeDefinition kvo = new WidgetAttributeDefinitions.WidgetAttributeDefinition(kvq, kvr, kvs);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>

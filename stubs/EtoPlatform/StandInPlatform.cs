@@ -1,7 +1,8 @@
 // Stand-in Eto platform: no Eto platform package is served here, and Eto widgets can't be created
 // without one. Every Eto handler interface gets a proxy that keeps the property values set
 // through it. Nothing is drawn, and there is no event loop: Application.Run raises Initialized
-// and returns. Events reach the widgets through their own API or their handler callbacks.
+// and returns, and Application.Invoke/AsyncInvoke run their action at once. Events reach the
+// widgets through their own API or their handler callbacks.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,6 +49,11 @@ namespace EtoPlatform
             }
             if (name.StartsWith("get_") && args.Length == 0)
                 return values.TryGetValue(name.Substring(4), out var value) ? value : values[name.Substring(4)] = Default(name.Substring(4), method.ReturnType);
+            if ((name == "Invoke" || name == "AsyncInvoke") && args.Length == 1 && args[0] is Action action)
+            {
+                action();
+                return null;
+            }
             if (name == "Run" && values.TryGetValue("Widget", out var widget) && widget is Application application)
                 ((Application.ICallback)((ICallbackSource)application).Callback).OnInitialized(application, EventArgs.Empty);
             return method.ReturnType == typeof(void) ? null : Default(name, method.ReturnType);
