@@ -128,6 +128,15 @@ namespace e {
         internal static readonly Eto.Forms.PropertyBinding<bool> lgd = new Eto.Forms.PropertyBinding<bool>("Indeterminate");
         internal static readonly string lge = "ProgressBar_Indeterminate";
         internal static readonly ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> lgc = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>(lge, Fabulous.Eto.ProgressBar.UpdateIndeterminate.Instance);
+        internal static readonly int kvk = Fabulous.Eto.Widgets.register<Eto.Forms.ThemedControls.ThemedCollectionEditor>();
+        internal static readonly Eto.Forms.PropertyBinding<Type> kvm = new Eto.Forms.PropertyBinding<Type>("ElementType");
+        internal static readonly string kvn = "ThemedCollectionEditor_ElementType";
+        internal static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Type> kvl = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Type>(kvn, Fabulous.Eto.ThemedCollectionEditor.CompareElementType.Instance, Fabulous.Eto.ThemedCollectionEditor.UpdateElementType.Instance);
+        internal static readonly Eto.Forms.PropertyBinding<object> kvp = new Eto.Forms.PropertyBinding<object>("ExtraContent");
+        internal static readonly string kvq = "ThemedCollectionEditor_ExtraContent";
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<WidgetDiff, Microsoft.FSharp.Core.FSharpFunc<IViewNode, Microsoft.FSharp.Core.Unit>> kvr = Fabulous.Eto.ThemedCollectionEditor.ApplyExtraContentDiff.Instance;
+        internal static readonly Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>, Microsoft.FSharp.Core.FSharpFunc<IViewNode, Microsoft.FSharp.Core.Unit>>> kvs = Fabulous.Eto.ThemedCollectionEditor.ExtraContentUpdater<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.Widget>>();
+        internal static readonly WidgetAttributeDefinitions.WidgetAttributeDefinition kvo = new WidgetAttributeDefinitions.WidgetAttributeDefinition(kvq, kvr, kvs);
         [System.Serializable]
         internal sealed class SegmentedButtonSelectedItemChangedHandler<msg> : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<Eto.Forms.SegmentedButton, System.EventArgs, object> {
             /// <summary>
