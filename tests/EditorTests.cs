@@ -14,6 +14,9 @@ using EtoThemedPropertyGrid = Eto.Forms.ThemedControls.ThemedPropertyGrid;
 using ScalarList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 using ThemedPropertyGrid = Fabulous.Eto.ThemedPropertyGrid;
 using WidgetAttributes = Fabulous.Eto.Widget;
+using TextBox = Eto.Forms.TextBox;
+using SegmentedButton = Eto.Forms.SegmentedButton;
+using SegmentedItem = Eto.Forms.SegmentedItem;
 
 public class EditorTests : Views
 {
@@ -63,7 +66,7 @@ public class EditorTests : Views
     static IEnumerable<TreeGridItem> Properties(TreeGridItem item) =>
         item.Children.Count == 0 ? new[] { item } : item.Children.Cast<TreeGridItem>().SelectMany(Properties);
 
-    /// <summary>What a platform does when the user types into a property's cell: it creates the cell's editor, then the editor reports the new text.</summary>
+    /// <summary>What a platform does when the user types into a property's cell: it creates the cell's editor, whose new text the platform reports.</summary>
     static void Edit(TreeGridView tree, TreeGridItem property, string text)
     {
         var cell = (CustomCell)tree.Columns[1].DataCell;
@@ -71,7 +74,6 @@ public class EditorTests : Views
         var editor = (TextBox)Callback<CustomCell.ICallback>(cell).OnCreateCell(cell, args);
         Callback<CustomCell.ICallback>(cell).OnConfigureCell(cell, args, editor);
         editor.Text = text;
-        Callback<TextControl.ICallback>(editor).OnTextChanged(editor, EventArgs.Empty);
     }
 
     [Fact]

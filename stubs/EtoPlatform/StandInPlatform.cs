@@ -27,11 +27,16 @@ namespace EtoPlatform
 
         public override bool IsDesktop => true;
 
-        /// <summary>Makes the stand-in the current platform; a second call replaces the first.</summary>
+        private static readonly StandInPlatform instance = new StandInPlatform();
+
+        /// <summary>
+        /// Makes the stand-in the current platform, of this thread and of the process. It is one
+        /// instance, as in a real process, so that every thread finds the same one.
+        /// </summary>
         public static void Start()
         {
             Platform.AllowReinitialize = true;
-            Platform.Initialize(new StandInPlatform());
+            Platform.Initialize(instance);
         }
     }
 
