@@ -8,10 +8,9 @@ namespace Fabulous.Eto
     using Microsoft.FSharp.Core;
 
     public static partial class EnumCheckBoxList1 {
-        public static int WidgetKey {
-            get {
-                return widgetKey;
-            }
+        // One key for each enum type: Eto fills the list with the values of its type argument.
+        public static int WidgetKey<a>() where a : struct {
+            return WidgetKeyOf<EnumCheckBoxList<a>>.Key;
         }
 
         // The set of checked values.

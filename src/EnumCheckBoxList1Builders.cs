@@ -24,7 +24,7 @@ namespace Fabulous.Eto
         {
             // Every builder produced here shares this key, which identifies the widget type the
             // attributes apply to.
-            int widgetKey = EnumCheckBoxList1.WidgetKey;
+            int widgetKey = EnumCheckBoxList1.WidgetKey<int>();
             // Starts empty, so a call with no arguments produces no scalar attributes at all.
             StackList<ScalarAttribute> scalars = StackList<ScalarAttribute>.empty();
 

@@ -9,12 +9,6 @@ namespace Fabulous.Eto
   public static class EnumDropDown
   {
     /// <summary>
-    /// The widget is registered with object as the type argument; AddValue casts node.Target to
-    /// EnumDropDown of TValue, which only succeeds when the created control has that exact type.
-    /// </summary>
-    private static readonly int widgetKey = Widgets.register<global::Eto.Forms.EnumDropDown<object>>();
-
-    /// <summary>
     /// Registered once at type load because a small scalar stores the bool inline and needs a
     /// single shared definition.
     /// </summary>
@@ -28,8 +22,12 @@ namespace Fabulous.Eto
         ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>.CreateAttributeData(
           FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>(UpdateSortAlphabetically))), sortAlphabeticallyPropertyName);
 
-    /// <summary>The unique key for the EnumDropDown widget.</summary>
-    public static int WidgetKey => widgetKey;
+    /// <summary>
+    /// The unique key for the EnumDropDown widget of the enum type TValue: Eto fills the drop-down
+    /// with the values of its type argument, and AddValue casts node.Target to EnumDropDown of
+    /// TValue.
+    /// </summary>
+    public static int WidgetKey<TValue>() => WidgetKeyOf<global::Eto.Forms.EnumDropDown<TValue>>.Key;
 
     /// <summary>The widget builder for the 'SelectedValue' property.</summary>
     /// <remarks><para>The selected value.</para></remarks>
@@ -126,7 +124,9 @@ namespace Fabulous.Eto
 
       // Removing the attribute resets the control: a DefaultValueAttribute on the property wins,
       // otherwise value types get their zero value via Activator and reference types get null.
-      PropertyInfo property = target.GetType().GetProperty(bindableProperty.Property);
+      // The property is looked up by its type as well: EnumDropDown's SelectedValue hides
+      // ListControl's.
+      PropertyInfo property = target.GetType().GetProperty(bindableProperty.Property, typeof(T));
       object[] defaultValues = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
       if (defaultValues.Length > 0)
       {

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using static Fabulous.StackAllocatedCollections.StackList;
+using StackAllocatedCollections.StackList;
 
 namespace Fabulous.Eto
 {
@@ -23,7 +23,7 @@ namespace Fabulous.Eto
             where cursor : ICursor
         {
             // This key identifies the widget type the builder produces.
-            int widgetKey = EnumRadioButtonList1.WidgetKey;
+            int widgetKey = EnumRadioButtonList1.WidgetKey<int>();
 
             // Scalar attributes are added in a fixed order: selected value, get-text, sort flag,
             // then add-value handler. Each step takes the list produced by the one before. When an

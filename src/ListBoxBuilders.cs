@@ -5,7 +5,7 @@ namespace Fabulous.Eto
     using Fabulous;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
-    using ScalarStack = global::Fabulous.StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>;
+    using ScalarStack = global::StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>;
     using EtoImage = global::Eto.Drawing.Image;
     using EtoListBox = global::Eto.Forms.ListBox;
     using ListBoxModule = global::Fabulous.Eto.ListBox;

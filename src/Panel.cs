@@ -22,7 +22,7 @@ namespace Fabulous.Eto
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Size> MinimumSize { get; } = Layouts.DefineProperty<global::Eto.Drawing.Size>("Panel_MinimumSize", "MinimumSize");
 
-        private static WidgetAttributeDefinitions.WidgetAttributeDefinition DefineChild(string name, PropertyBinding<object> binding) => Attributes.defineWidget(
+        internal static WidgetAttributeDefinitions.WidgetAttributeDefinition DefineChild(string name, PropertyBinding<object> binding) => Attributes.defineWidget(
             name,
             FuncConvert.FromAction<WidgetDiff, IViewNode>((diff, node) =>
                 node.TreeContext.GetViewNode.Invoke(binding.GetValue(node.Target)).ApplyDiff(in diff)),

@@ -53,14 +53,14 @@ namespace EtoPlatform
             return method.ReturnType == typeof(void) ? null : Default(name, method.ReturnType);
         }
 
-        /// <summary>What a real platform starts with: visible and enabled, empty collections.</summary>
+        /// <summary>What a real platform starts with: visible and enabled, empty collections, no data store.</summary>
         private static object Default(string name, Type type)
         {
             if (type == typeof(bool))
                 return name == "Visible" || name == "Enabled";
             if (type.IsValueType)
                 return Activator.CreateInstance(type);
-            if (type == typeof(string))
+            if (type == typeof(string) || name == "DataStore")
                 return null;
             if (type.IsInterface && typeof(IEnumerable).IsAssignableFrom(type) && type.IsGenericType)
                 return Activator.CreateInstance(typeof(List<>).MakeGenericType(type.GetGenericArguments()[0]));

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using Eto.Forms;
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Core.CompilerServices;
+using static Fabulous.ScalarAttributeDefinitions;
+
+namespace Fabulous.Eto
+{
+    /// <summary>One widget key for each Eto type, registered the first time it is asked for.</summary>
+    internal static class WidgetKeyOf<T> where T : new()
+    {
+        internal static readonly int Key = Widgets.register<T>();
+    }
+
+    internal static class ListAttributes
+    {
+        internal static SmallScalarAttributeDefinition<bool> DefineBool(string name, string property)
+        {
+            var binding = new PropertyBinding<bool>(property);
+            return Attributes.defineSmallScalar<bool>(name, FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((_, newValueOpt, node) =>
+                binding.SetValue(node.Target, newValueOpt.IsSome && newValueOpt.Item == 1UL)));
+        }
+
+        /// <summary>
+        /// An event whose handler makes the program's message from the control and the event args.
+        /// The handler is kept on the node under the attribute's name, so that a new one replaces it.
+        /// </summary>
+        internal static SimpleScalarAttributeDefinition<FSharpFunc<TControl, FSharpFunc<TArgs, object>>> DefineEvent<TControl, TArgs>(string name, Action<TControl, EventHandler<TArgs>> add, Action<TControl, EventHandler<TArgs>> remove) =>
+            Attributes.defineSimpleScalar<FSharpFunc<TControl, FSharpFunc<TArgs, object>>>(
+                name,
+                FuncConvert.FromFunc<FSharpFunc<TControl, FSharpFunc<TArgs, object>>, FSharpFunc<TControl, FSharpFunc<TArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different),
+                FuncConvert.FromAction<FSharpValueOption<FSharpFunc<TControl, FSharpFunc<TArgs, object>>>, FSharpValueOption<FSharpFunc<TControl, FSharpFunc<TArgs, object>>>, IViewNode>((_, newValueOpt, node) =>
+                {
+                    var target = (TControl)node.Target;
+                    var previous = node.TryGetHandler<EventHandler<TArgs>>(name);
+                    if (previous.IsSome)
+                        remove(target, previous.Item);
+                    node.SetHandler<object>(name, FSharpValueOption<object>.ValueNone);
+                    if (newValueOpt.IsNone)
+                        return;
+                    var fn = newValueOpt.Item;
+                    EventHandler<TArgs> handler = (sender, args) => Dispatcher.dispatch(node, FSharpFunc<TControl, TArgs>.InvokeFast(fn, (TControl)node.Target, args));
+                    node.SetHandler(name, FSharpValueOption<EventHandler<TArgs>>.NewValueSome(handler));
+                    add(target, handler);
+                }));
+
+        internal static FSharpFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>> GetEvent<TControl>(Action<TControl, EventHandler<EventArgs>> add, Action<TControl, EventHandler<EventArgs>> remove) =>
+            FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>
+                RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(
+                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => add((TControl)target, handler)),
+                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => remove((TControl)target, handler)),
+                    FuncConvert.FromFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>(callback =>
+                        (sender, args) => FSharpFunc<object, EventArgs>.InvokeFast(callback, sender, args))));
+    }
+
+    /// <summary>The attributes every list control has (drop-downs and list boxes).</summary>
+    public static class ListControl
+    {
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> itemTextBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_ItemTextBinding", "ItemTextBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> itemKeyBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_ItemKeyBinding", "ItemKeyBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> textBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_TextBinding", "TextBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> keyBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_KeyBinding", "KeyBinding");
+        private static readonly SimpleScalarAttributeDefinition<IEnumerable<object>> dataStore = Layouts.DefineProperty<IEnumerable<object>>("ListControl_DataStore", "DataStore");
+
+        public static SimpleScalarAttributeDefinition<IIndirectBinding<string>> ItemTextBinding<T>() => itemTextBinding;
+
+        public static SimpleScalarAttributeDefinition<IIndirectBinding<string>> ItemKeyBinding<T>() => itemKeyBinding;
+
+        public static SimpleScalarAttributeDefinition<IIndirectBinding<string>> TextBinding<T>() => textBinding;
+
+        public static SimpleScalarAttributeDefinition<IIndirectBinding<string>> KeyBinding<T>() => keyBinding;
+
+        public static SimpleScalarAttributeDefinition<IEnumerable<object>> DataStore<T>() => dataStore;
+
+        public static SimpleScalarAttributeDefinition<global::Eto.Drawing.Color> TextColor { get; } = Layouts.DefineProperty<global::Eto.Drawing.Color>("ListControl_TextColor", "TextColor");
+
+        public static SimpleScalarAttributeDefinition<ValueEventData<int, EventArgs>> SelectedIndexWithEvent { get; } = Attributes.defineValueEvent<int, EventArgs>(
+            "ListControl_SelectedIndexWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedIndexChanged += h, (list, h) => list.SelectedIndexChanged -= h));
+
+        public static SimpleScalarAttributeDefinition<ValueEventData<object, EventArgs>> SelectedValueWithEvent { get; } = Attributes.defineValueEvent<object, EventArgs>(
+            "ListControl_SelectedValueWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedValueChanged += h, (list, h) => list.SelectedValueChanged -= h));
+
+        public static SimpleScalarAttributeDefinition<ValueEventData<string, EventArgs>> SelectedKeyWithEvent { get; } = Attributes.defineValueEvent<string, EventArgs>(
+            "ListControl_SelectedKeyWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedKeyChanged += h, (list, h) => list.SelectedKeyChanged -= h));
+    }
+
+    public static class ListBox
+    {
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> itemImageBinding = Layouts.DefineProperty<IIndirectBinding<global::Eto.Drawing.Image>>("ListBox_ItemImageBinding", "ItemImageBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> imageBinding = Layouts.DefineProperty<IIndirectBinding<global::Eto.Drawing.Image>>("ListBox_ImageBinding", "ImageBinding");
+
+        public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.ListBox>();
+
+        public static SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> ItemImageBinding<T>() => itemImageBinding;
+
+        public static SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> ImageBinding<T>() => imageBinding;
+
+        public static SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.ListBox, FSharpFunc<EventArgs, object>>> Activated { get; } =
+            ListAttributes.DefineEvent<global::Eto.Forms.ListBox, EventArgs>("ListBox_Activated", (list, h) => list.Activated += h, (list, h) => list.Activated -= h);
+
+        /// <summary>The list box's own context menu, a child made from <see cref="ContextMenu.WidgetKey"/>.</summary>
+        public static WidgetAttributeDefinitions.WidgetAttributeDefinition ContextMenu { get; } = Panel.DefineChild("ListBox_ContextMenu", new PropertyBinding<object>("ContextMenu"));
+    }
+
+    public static class EnumRadioButtonList1
+    {
+        private static class Values<a>
+        {
+            internal static readonly SimpleScalarAttributeDefinition<a> SelectedValue = Layouts.DefineProperty<a>("EnumRadioButtonList_SelectedValue", "SelectedValue");
+            internal static readonly SimpleScalarAttributeDefinition<Func<a, string>> GetText = Layouts.DefineProperty<Func<a, string>>("EnumRadioButtonList_GetText", "GetText");
+        }
+
+        private static class Events<a> where a : struct
+        {
+            internal static readonly SimpleScalarAttributeDefinition<FSharpFunc<EnumRadioButtonList<a>, FSharpFunc<AddValueEventArgs<a>, object>>> AddValue =
+                ListAttributes.DefineEvent<EnumRadioButtonList<a>, AddValueEventArgs<a>>("EnumRadioButtonList_AddValue", (list, h) => list.AddValue += h, (list, h) => list.AddValue -= h);
+        }
+
+        /// <summary>One key for each enum type: Eto fills the list with the values of its type argument.</summary>
+        public static int WidgetKey<a>() where a : struct => WidgetKeyOf<EnumRadioButtonList<a>>.Key;
+
+        public static SimpleScalarAttributeDefinition<a> SelectedValue<a>() => Values<a>.SelectedValue;
+
+        public static SimpleScalarAttributeDefinition<Func<a, string>> GetText<a>() => Values<a>.GetText;
+
+        public static SmallScalarAttributeDefinition<bool> SortAlphabetically { get; } = ListAttributes.DefineBool("EnumRadioButtonList_SortAlphabetically", "SortAlphabetically");
+
+        public static SimpleScalarAttributeDefinition<FSharpFunc<EnumRadioButtonList<a>, FSharpFunc<AddValueEventArgs<a>, object>>> AddValue<a>() where a : struct => Events<a>.AddValue;
+    }
+}
