@@ -87,7 +87,6 @@ public class TextTests : Views
         Assert.Equal(3, stepper.Value);
 
         stepper.Text = "42";
-        Callback<Eto.Forms.TextControl.ICallback>(stepper).OnTextChanged(stepper, EventArgs.Empty);
 
         Assert.Equal((42, 42), (program.Model, stepper.Value));
     }
@@ -107,7 +106,6 @@ public class TextTests : Views
         Assert.Equal((May1, May31, May1.AddDays(1)), (picker.MinDate, picker.MaxDate, picker.Value));
 
         picker.Value = May1.AddDays(9);
-        Callback<EtoDateTimePicker.ICallback>(picker).OnValueChanged(picker, EventArgs.Empty);
 
         Assert.Equal(May1.AddDays(9), program.Model);
     }

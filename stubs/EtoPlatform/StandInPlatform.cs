@@ -82,7 +82,7 @@ namespace EtoPlatform
             return new Eto.Drawing.FontTypeface(family, handler);
         }
 
-        /// <summary>What a real platform starts with: visible and enabled, empty strings and collections.</summary>
+        /// <summary>What a real platform starts with: visible and enabled, empty strings and collections, no data store.</summary>
         private static object Default(string name, Type type)
         {
             if (type == typeof(bool))
@@ -91,6 +91,8 @@ namespace EtoPlatform
                 return Activator.CreateInstance(type);
             if (type == typeof(string))
                 return "";
+            if (name == "DataStore")
+                return null;
             if (type.IsInterface && typeof(IEnumerable).IsAssignableFrom(type) && type.IsGenericType)
                 return Activator.CreateInstance(typeof(List<>).MakeGenericType(type.GetGenericArguments()[0]));
             return null;
