@@ -12,15 +12,15 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.Button>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Image> Image { get; } = GridColumn.Property<Image>("Button", "Image");
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ButtonImagePosition> ImagePosition { get; } = GridColumn.Property<ButtonImagePosition>("Button", "ImagePosition");
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> MinimumSize { get; } = GridColumn.Property<Size>("Button", "MinimumSize");
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> Size { get; } = GridColumn.Property<Size>("Button", "Size");
-        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> Width { get; } = GridColumn.Small("Button", "Width", value => (int)value);
-        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> Height { get; } = GridColumn.Small("Button", "Height", value => (int)value);
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Image> Image { get; } = Definitions.Property<Image>("Button_Image", "Image");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ButtonImagePosition> ImagePosition { get; } = Definitions.Property<ButtonImagePosition>("Button_ImagePosition", "ImagePosition");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> MinimumSize { get; } = Definitions.Property<Size>("Button_MinimumSize", "MinimumSize");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> Size { get; } = Definitions.Property<Size>("Button_Size", "Size");
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> Width { get; } = Definitions.Small("Button_Width", "Width", value => (int)value);
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> Height { get; } = Definitions.Small("Button_Height", "Height", value => (int)value);
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Button, FSharpFunc<EventArgs, object>>> Click { get; } =
-            MenuItem.DefineEvent<global::Eto.Forms.Button>("Button_Click", (button, handler) => button.Click += handler, (button, handler) => button.Click -= handler);
+            Definitions.Event<global::Eto.Forms.Button, EventArgs>("Button_Click", (button, handler) => button.Click += handler, (button, handler) => button.Click -= handler);
     }
 
     /// <summary>A check box (CheckBoxModifiers); its Checked is null when a three-state box is indeterminate.</summary>
@@ -28,7 +28,7 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.CheckBox>();
 
-        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> ThreeState { get; } = GridColumn.Small("CheckBox", "ThreeState", value => value == 1UL);
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> ThreeState { get; } = Definitions.Small("CheckBox_ThreeState", "ThreeState", value => value == 1UL);
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ValueEventData<bool?, EventArgs>> CheckedWithEvent { get; } =
             Attributes.defineValueEvent<bool?, EventArgs>("CheckBox_CheckedWithEvent", FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>

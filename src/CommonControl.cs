@@ -4,6 +4,6 @@ namespace Fabulous.Eto
     public static class CommonControl
     {
         /// <summary>The control's font, a child made with <see cref="FontWidget.WidgetKey"/>.</summary>
-        public static WidgetAttributeDefinitions.WidgetAttributeDefinition Font { get; } = RichTextArea.Child("CommonControl", "Font");
+        public static WidgetAttributeDefinitions.WidgetAttributeDefinition Font { get; } = Definitions.Child("CommonControl_Font", "Font");
     }
 }

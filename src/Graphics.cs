@@ -24,8 +24,8 @@ namespace Fabulous.Eto
                 return null;
             }));
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.ImageInterpolation> ImageInterpolation { get; } = Layouts.DefineProperty<global::Eto.Drawing.ImageInterpolation>("Graphics_ImageInterpolation", "ImageInterpolation");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.ImageInterpolation> ImageInterpolation { get; } = Definitions.Property<global::Eto.Drawing.ImageInterpolation>("Graphics_ImageInterpolation", "ImageInterpolation");
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.PixelOffsetMode> PixelOffsetMode { get; } = Layouts.DefineProperty<global::Eto.Drawing.PixelOffsetMode>("Graphics_PixelOffsetMode", "PixelOffsetMode");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.PixelOffsetMode> PixelOffsetMode { get; } = Definitions.Property<global::Eto.Drawing.PixelOffsetMode>("Graphics_PixelOffsetMode", "PixelOffsetMode");
     }
 }

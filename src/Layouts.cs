@@ -7,23 +7,6 @@ using Microsoft.FSharp.Core;
 
 namespace Fabulous.Eto
 {
-    internal static class Layouts
-    {
-        /// <summary>A value kept in one property of the control; a removed value resets it to the type's default.</summary>
-        internal static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<T> DefineProperty<T>(string name, string property)
-        {
-            var binding = new PropertyBinding<T>(property);
-            return Attributes.defineSimpleScalar<T>(
-                name,
-                FuncConvert.FromFunc<T, T, ScalarAttributeComparison>((a, b) => Equals(a, b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different),
-                FuncConvert.FromFunc<FSharpValueOption<T>, FSharpValueOption<T>, IViewNode, Unit>((_, newValueOpt, node) =>
-                {
-                    binding.SetValue(node.Target, newValueOpt.IsSome ? newValueOpt.Item : default);
-                    return null;
-                }));
-        }
-    }
-
     /// <summary>
     /// The rows of a dynamic table or layout seen as the items they hold, each item in a row of its
     /// own. Eto lays a dynamic layout out when it is created, so one already created is created
@@ -84,10 +67,10 @@ namespace Fabulous.Eto
 
     public static class DynamicLayout
     {
-        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding?> padding = Layouts.DefineProperty<Padding?>("DynamicLayout_Padding", "Padding");
-        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size?> spacing = Layouts.DefineProperty<Size?>("DynamicLayout_Spacing", "Spacing");
-        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding?> defaultPadding = Layouts.DefineProperty<Padding?>("DynamicLayout_DefaultPadding", "DefaultPadding");
-        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size?> defaultSpacing = Layouts.DefineProperty<Size?>("DynamicLayout_DefaultSpacing", "DefaultSpacing");
+        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding?> padding = Definitions.Property<Padding?>("DynamicLayout_Padding", "Padding");
+        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size?> spacing = Definitions.Property<Size?>("DynamicLayout_Spacing", "Spacing");
+        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding?> defaultPadding = Definitions.Property<Padding?>("DynamicLayout_DefaultPadding", "DefaultPadding");
+        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size?> defaultSpacing = Definitions.Property<Size?>("DynamicLayout_DefaultSpacing", "DefaultSpacing");
 
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.DynamicLayout>();
 
@@ -108,23 +91,23 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.DynamicGroup>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Title { get; } = Layouts.DefineProperty<string>("DynamicGroup_Title", "Title");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Title { get; } = Definitions.Property<string>("DynamicGroup_Title", "Title");
     }
 
     public static class DynamicScrollable
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.DynamicScrollable>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<BorderType> Border { get; } = Layouts.DefineProperty<BorderType>("DynamicScrollable_Border", "Border");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<BorderType> Border { get; } = Definitions.Property<BorderType>("DynamicScrollable_Border", "Border");
     }
 
     public static class TableLayout
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.TableLayout>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding> Padding { get; } = Layouts.DefineProperty<Padding>("TableLayout_Padding", "Padding");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding> Padding { get; } = Definitions.Property<Padding>("TableLayout_Padding", "Padding");
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> Spacing { get; } = Layouts.DefineProperty<Size>("TableLayout_Spacing", "Spacing");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> Spacing { get; } = Definitions.Property<Size>("TableLayout_Spacing", "Spacing");
     }
 
     internal static class DynamicControlStartup

@@ -16,35 +16,6 @@ namespace Fabulous.Eto
 
     internal static class ListAttributes
     {
-        internal static SmallScalarAttributeDefinition<bool> DefineBool(string name, string property)
-        {
-            var binding = new PropertyBinding<bool>(property);
-            return Attributes.defineSmallScalar<bool>(name, FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((_, newValueOpt, node) =>
-                binding.SetValue(node.Target, newValueOpt.IsSome && newValueOpt.Item == 1UL)));
-        }
-
-        /// <summary>
-        /// An event whose handler makes the program's message from the control and the event args.
-        /// The handler is kept on the node under the attribute's name, so that a new one replaces it.
-        /// </summary>
-        internal static SimpleScalarAttributeDefinition<FSharpFunc<TControl, FSharpFunc<TArgs, object>>> DefineEvent<TControl, TArgs>(string name, Action<TControl, EventHandler<TArgs>> add, Action<TControl, EventHandler<TArgs>> remove) =>
-            Attributes.defineSimpleScalar<FSharpFunc<TControl, FSharpFunc<TArgs, object>>>(
-                name,
-                FuncConvert.FromFunc<FSharpFunc<TControl, FSharpFunc<TArgs, object>>, FSharpFunc<TControl, FSharpFunc<TArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different),
-                FuncConvert.FromAction<FSharpValueOption<FSharpFunc<TControl, FSharpFunc<TArgs, object>>>, FSharpValueOption<FSharpFunc<TControl, FSharpFunc<TArgs, object>>>, IViewNode>((_, newValueOpt, node) =>
-                {
-                    var target = (TControl)node.Target;
-                    var previous = node.TryGetHandler<EventHandler<TArgs>>(name);
-                    if (previous.IsSome)
-                        remove(target, previous.Item);
-                    node.SetHandler<object>(name, FSharpValueOption<object>.ValueNone);
-                    if (newValueOpt.IsNone)
-                        return;
-                    var fn = newValueOpt.Item;
-                    EventHandler<TArgs> handler = (sender, args) => Dispatcher.dispatch(node, FSharpFunc<TControl, TArgs>.InvokeFast(fn, (TControl)node.Target, args));
-                    node.SetHandler(name, FSharpValueOption<EventHandler<TArgs>>.NewValueSome(handler));
-                    add(target, handler);
-                }));
 
         internal static FSharpFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>> GetEvent<TControl>(Action<TControl, EventHandler<EventArgs>> add, Action<TControl, EventHandler<EventArgs>> remove) =>
             FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>
@@ -58,11 +29,11 @@ namespace Fabulous.Eto
     /// <summary>The attributes every list control has (drop-downs and list boxes).</summary>
     public static class ListControl
     {
-        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> itemTextBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_ItemTextBinding", "ItemTextBinding");
-        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> itemKeyBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_ItemKeyBinding", "ItemKeyBinding");
-        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> textBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_TextBinding", "TextBinding");
-        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> keyBinding = Layouts.DefineProperty<IIndirectBinding<string>>("ListControl_KeyBinding", "KeyBinding");
-        private static readonly SimpleScalarAttributeDefinition<IEnumerable<object>> dataStore = Layouts.DefineProperty<IEnumerable<object>>("ListControl_DataStore", "DataStore");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> itemTextBinding = Definitions.Property<IIndirectBinding<string>>("ListControl_ItemTextBinding", "ItemTextBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> itemKeyBinding = Definitions.Property<IIndirectBinding<string>>("ListControl_ItemKeyBinding", "ItemKeyBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> textBinding = Definitions.Property<IIndirectBinding<string>>("ListControl_TextBinding", "TextBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<string>> keyBinding = Definitions.Property<IIndirectBinding<string>>("ListControl_KeyBinding", "KeyBinding");
+        private static readonly SimpleScalarAttributeDefinition<IEnumerable<object>> dataStore = Definitions.Property<IEnumerable<object>>("ListControl_DataStore", "DataStore");
 
         public static SimpleScalarAttributeDefinition<IIndirectBinding<string>> ItemTextBinding<T>() => itemTextBinding;
 
@@ -74,7 +45,7 @@ namespace Fabulous.Eto
 
         public static SimpleScalarAttributeDefinition<IEnumerable<object>> DataStore<T>() => dataStore;
 
-        public static SimpleScalarAttributeDefinition<global::Eto.Drawing.Color> TextColor { get; } = Layouts.DefineProperty<global::Eto.Drawing.Color>("ListControl_TextColor", "TextColor");
+        public static SimpleScalarAttributeDefinition<global::Eto.Drawing.Color> TextColor { get; } = Definitions.Property<global::Eto.Drawing.Color>("ListControl_TextColor", "TextColor");
 
         public static SimpleScalarAttributeDefinition<ValueEventData<int, EventArgs>> SelectedIndexWithEvent { get; } = Attributes.defineValueEvent<int, EventArgs>(
             "ListControl_SelectedIndexWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedIndexChanged += h, (list, h) => list.SelectedIndexChanged -= h));
@@ -88,8 +59,8 @@ namespace Fabulous.Eto
 
     public static class ListBox
     {
-        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> itemImageBinding = Layouts.DefineProperty<IIndirectBinding<global::Eto.Drawing.Image>>("ListBox_ItemImageBinding", "ItemImageBinding");
-        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> imageBinding = Layouts.DefineProperty<IIndirectBinding<global::Eto.Drawing.Image>>("ListBox_ImageBinding", "ImageBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> itemImageBinding = Definitions.Property<IIndirectBinding<global::Eto.Drawing.Image>>("ListBox_ItemImageBinding", "ItemImageBinding");
+        private static readonly SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> imageBinding = Definitions.Property<IIndirectBinding<global::Eto.Drawing.Image>>("ListBox_ImageBinding", "ImageBinding");
 
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.ListBox>();
 
@@ -98,24 +69,24 @@ namespace Fabulous.Eto
         public static SimpleScalarAttributeDefinition<IIndirectBinding<global::Eto.Drawing.Image>> ImageBinding<T>() => imageBinding;
 
         public static SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.ListBox, FSharpFunc<EventArgs, object>>> Activated { get; } =
-            ListAttributes.DefineEvent<global::Eto.Forms.ListBox, EventArgs>("ListBox_Activated", (list, h) => list.Activated += h, (list, h) => list.Activated -= h);
+            Definitions.Event<global::Eto.Forms.ListBox, EventArgs>("ListBox_Activated", (list, h) => list.Activated += h, (list, h) => list.Activated -= h);
 
         /// <summary>The list box's own context menu, a child made from <see cref="ContextMenu.WidgetKey"/>.</summary>
-        public static WidgetAttributeDefinitions.WidgetAttributeDefinition ContextMenu { get; } = Panel.DefineChild("ListBox_ContextMenu", new PropertyBinding<object>("ContextMenu"));
+        public static WidgetAttributeDefinitions.WidgetAttributeDefinition ContextMenu { get; } = Definitions.Child("ListBox_ContextMenu", "ContextMenu");
     }
 
     public static class EnumRadioButtonList1
     {
         private static class Values<a>
         {
-            internal static readonly SimpleScalarAttributeDefinition<a> SelectedValue = Layouts.DefineProperty<a>("EnumRadioButtonList_SelectedValue", "SelectedValue");
-            internal static readonly SimpleScalarAttributeDefinition<Func<a, string>> GetText = Layouts.DefineProperty<Func<a, string>>("EnumRadioButtonList_GetText", "GetText");
+            internal static readonly SimpleScalarAttributeDefinition<a> SelectedValue = Definitions.Property<a>("EnumRadioButtonList_SelectedValue", "SelectedValue");
+            internal static readonly SimpleScalarAttributeDefinition<Func<a, string>> GetText = Definitions.Property<Func<a, string>>("EnumRadioButtonList_GetText", "GetText");
         }
 
         private static class Events<a> where a : struct
         {
             internal static readonly SimpleScalarAttributeDefinition<FSharpFunc<EnumRadioButtonList<a>, FSharpFunc<AddValueEventArgs<a>, object>>> AddValue =
-                ListAttributes.DefineEvent<EnumRadioButtonList<a>, AddValueEventArgs<a>>("EnumRadioButtonList_AddValue", (list, h) => list.AddValue += h, (list, h) => list.AddValue -= h);
+                Definitions.Event<EnumRadioButtonList<a>, AddValueEventArgs<a>>("EnumRadioButtonList_AddValue", (list, h) => list.AddValue += h, (list, h) => list.AddValue -= h);
         }
 
         /// <summary>One key for each enum type: Eto fills the list with the values of its type argument.</summary>
@@ -125,7 +96,7 @@ namespace Fabulous.Eto
 
         public static SimpleScalarAttributeDefinition<Func<a, string>> GetText<a>() => Values<a>.GetText;
 
-        public static SmallScalarAttributeDefinition<bool> SortAlphabetically { get; } = ListAttributes.DefineBool("EnumRadioButtonList_SortAlphabetically", "SortAlphabetically");
+        public static SmallScalarAttributeDefinition<bool> SortAlphabetically { get; } = Definitions.Small("EnumRadioButtonList_SortAlphabetically", "SortAlphabetically", value => value == 1UL);
 
         public static SimpleScalarAttributeDefinition<FSharpFunc<EnumRadioButtonList<a>, FSharpFunc<AddValueEventArgs<a>, object>>> AddValue<a>() where a : struct => Events<a>.AddValue;
     }

@@ -14,50 +14,13 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.ButtonMenuItem>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = DefineText("MenuItem_Text");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = Definitions.Property<string>("MenuItem_Text", "Text");
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EtoMenuItem, FSharpFunc<EventArgs, object>>> Click { get; } =
-            DefineEvent<EtoMenuItem>("MenuItem_Click", (item, handler) => item.Click += handler, (item, handler) => item.Click -= handler);
+            Definitions.Event<EtoMenuItem, EventArgs>("MenuItem_Click", (item, handler) => item.Click += handler, (item, handler) => item.Click -= handler);
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EtoMenuItem, FSharpFunc<EventArgs, object>>> Validate { get; } =
-            DefineEvent<EtoMenuItem>("MenuItem_Validate", (item, handler) => item.Validate += handler, (item, handler) => item.Validate -= handler);
-
-        /// <summary>The item's Text: set, or reset to null when removed.</summary>
-        internal static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> DefineText(string name)
-        {
-            var binding = new global::Eto.Forms.PropertyBinding<string>("Text");
-            return Attributes.defineSimpleScalar<string>(
-                name,
-                FuncConvert.FromFunc<string, string, ScalarAttributeComparison>((a, b) => a == b ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different),
-                FuncConvert.FromAction<FSharpValueOption<string>, FSharpValueOption<string>, IViewNode>((_, newValueOpt, node) =>
-                    binding.SetValue(node.Target, newValueOpt.IsSome ? newValueOpt.Item : null)));
-        }
-
-        /// <summary>
-        /// An event that dispatches the message its function returns for the sender and the args.
-        /// Each update replaces the handler attached by the one before.
-        /// </summary>
-        internal static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<T, FSharpFunc<EventArgs, object>>> DefineEvent<T>(
-            string name, Action<T, EventHandler<EventArgs>> subscribe, Action<T, EventHandler<EventArgs>> unsubscribe)
-        {
-            return Attributes.defineSimpleScalar<FSharpFunc<T, FSharpFunc<EventArgs, object>>>(
-                name,
-                FuncConvert.FromFunc<FSharpFunc<T, FSharpFunc<EventArgs, object>>, FSharpFunc<T, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different),
-                FuncConvert.FromAction<FSharpValueOption<FSharpFunc<T, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<T, FSharpFunc<EventArgs, object>>>, IViewNode>((_, newValueOpt, node) =>
-                {
-                    var target = (T)node.Target;
-                    var previous = node.TryGetHandler<EventHandler<EventArgs>>(name);
-                    if (previous.IsSome)
-                        unsubscribe(target, previous.Item);
-                    node.SetHandler<object>(name, FSharpValueOption<object>.ValueNone);
-                    if (newValueOpt.IsNone)
-                        return;
-                    var fn = newValueOpt.Item;
-                    EventHandler<EventArgs> handler = (sender, args) => Dispatcher.dispatch(node, FSharpFunc<T, EventArgs>.InvokeFast(fn, target, args));
-                    node.SetHandler(name, FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(handler));
-                    subscribe(target, handler);
-                }));
-        }
+            Definitions.Event<EtoMenuItem, EventArgs>("MenuItem_Validate", (item, handler) => item.Validate += handler, (item, handler) => item.Validate -= handler);
     }
 
     [AutoOpen]
@@ -92,10 +55,10 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.ButtonToolItem>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = MenuItem.DefineText("ToolItem_Text");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = Definitions.Property<string>("ToolItem_Text", "Text");
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EtoToolItem, FSharpFunc<EventArgs, object>>> Click { get; } =
-            MenuItem.DefineEvent<EtoToolItem>("ToolItem_Click", (item, handler) => item.Click += handler, (item, handler) => item.Click -= handler);
+            Definitions.Event<EtoToolItem, EventArgs>("ToolItem_Click", (item, handler) => item.Click += handler, (item, handler) => item.Click -= handler);
     }
 
     [AutoOpen]

@@ -8,11 +8,11 @@ namespace Fabulous.Eto
     {
         public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.TabPage>();
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = Layouts.DefineProperty<string>("TabPage_Text", "Text");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Text { get; } = Definitions.Property<string>("TabPage_Text", "Text");
 
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Image> Image { get; } = Layouts.DefineProperty<global::Eto.Drawing.Image>("TabPage_Image", "Image");
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Image> Image { get; } = Definitions.Property<global::Eto.Drawing.Image>("TabPage_Image", "Image");
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.TabPage, FSharpFunc<EventArgs, object>>> Click { get; } =
-            MenuItem.DefineEvent<global::Eto.Forms.TabPage>("TabPage_Click", (page, handler) => page.Click += handler, (page, handler) => page.Click -= handler);
+            Definitions.Event<global::Eto.Forms.TabPage, EventArgs>("TabPage_Click", (page, handler) => page.Click += handler, (page, handler) => page.Click -= handler);
     }
 }
