@@ -1,6 +1,8 @@
 using System;
 using Eto.Forms;
+using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Core.CompilerServices;
 
 namespace Fabulous.Eto
 {
@@ -71,5 +73,14 @@ namespace Fabulous.Eto
                     node.SetHandler(name, FSharpValueOption<EventHandler<TArgs>>.NewValueSome(handler));
                     add(target, handler);
                 }));
+
+        /// <summary>The control's event, as value-with-event definitions take it.</summary>
+        internal static FSharpFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>> GetEvent<TControl>(Action<TControl, EventHandler<EventArgs>> add, Action<TControl, EventHandler<EventArgs>> remove) =>
+            FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>
+                RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(
+                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => add((TControl)target, handler)),
+                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => remove((TControl)target, handler)),
+                    FuncConvert.FromFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>(callback =>
+                        (sender, args) => FSharpFunc<object, EventArgs>.InvokeFast(callback, sender, args))));
     }
 }

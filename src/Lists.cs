@@ -14,18 +14,6 @@ namespace Fabulous.Eto
         internal static readonly int Key = Widgets.register<T>();
     }
 
-    internal static class ListAttributes
-    {
-
-        internal static FSharpFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>> GetEvent<TControl>(Action<TControl, EventHandler<EventArgs>> add, Action<TControl, EventHandler<EventArgs>> remove) =>
-            FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>
-                RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(
-                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => add((TControl)target, handler)),
-                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => remove((TControl)target, handler)),
-                    FuncConvert.FromFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>(callback =>
-                        (sender, args) => FSharpFunc<object, EventArgs>.InvokeFast(callback, sender, args))));
-    }
-
     /// <summary>The attributes every list control has (drop-downs and list boxes).</summary>
     public static class ListControl
     {
@@ -48,13 +36,13 @@ namespace Fabulous.Eto
         public static SimpleScalarAttributeDefinition<global::Eto.Drawing.Color> TextColor { get; } = Definitions.Property<global::Eto.Drawing.Color>("ListControl_TextColor", "TextColor");
 
         public static SimpleScalarAttributeDefinition<ValueEventData<int, EventArgs>> SelectedIndexWithEvent { get; } = Attributes.defineValueEvent<int, EventArgs>(
-            "ListControl_SelectedIndexWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedIndexChanged += h, (list, h) => list.SelectedIndexChanged -= h));
+            "ListControl_SelectedIndexWithEvent", Definitions.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedIndexChanged += h, (list, h) => list.SelectedIndexChanged -= h));
 
         public static SimpleScalarAttributeDefinition<ValueEventData<object, EventArgs>> SelectedValueWithEvent { get; } = Attributes.defineValueEvent<object, EventArgs>(
-            "ListControl_SelectedValueWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedValueChanged += h, (list, h) => list.SelectedValueChanged -= h));
+            "ListControl_SelectedValueWithEvent", Definitions.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedValueChanged += h, (list, h) => list.SelectedValueChanged -= h));
 
         public static SimpleScalarAttributeDefinition<ValueEventData<string, EventArgs>> SelectedKeyWithEvent { get; } = Attributes.defineValueEvent<string, EventArgs>(
-            "ListControl_SelectedKeyWithEvent", ListAttributes.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedKeyChanged += h, (list, h) => list.SelectedKeyChanged -= h));
+            "ListControl_SelectedKeyWithEvent", Definitions.GetEvent<global::Eto.Forms.ListControl>((list, h) => list.SelectedKeyChanged += h, (list, h) => list.SelectedKeyChanged -= h));
     }
 
     public static class ListBox
