@@ -334,15 +334,14 @@ namespace Fabulous.Eto
           // NullReferenceException. If the name matches more than one property, for example one
           // hidden with "new" in a subclass, it throws AmbiguousMatchException.
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.CopyrightBinding.Property);
-          // Only FSharp.Core's DefaultValueAttribute is looked for. An attribute of another type
-          // with the same name, such as the System.ComponentModel one, does not reach the first
-          // branch.
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          // The System.ComponentModel DefaultValueAttribute is looked for, inherited declarations
+          // included.
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           // Reset order: a found attribute wins. Otherwise a value-type property gets its zero
           // value, and a reference-type property gets null. Reordering these branches changes what
           // a removed attribute leaves behind.
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             // Activator.CreateInstance on a value type returns its zero value, e.g. 0 for int and
@@ -399,9 +398,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.DesignersBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -451,9 +450,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.DevelopersBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -501,9 +500,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.DocumentersBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -547,9 +546,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.LicenseBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -599,9 +598,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.LogoBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -649,9 +648,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.ProgramDescriptionBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -699,9 +698,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.ProgramNameBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -748,9 +747,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.TitleBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -798,9 +797,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.VersionBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -849,9 +848,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.WebsiteBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));
@@ -899,9 +898,9 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.WebsiteLabelBinding.Property);
-          object[] defaults1 = ((global::System.Reflection.MemberInfo)(copySource1)).GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] defaults1 = global::System.Attribute.GetCustomAttributes(((global::System.Reflection.MemberInfo)(copySource1)), typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           if ((defaults1.Length > 0)) {
-            copySource1.SetValue(target1, defaults1[0]);
+            copySource1.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)defaults1[0]).Value);
           }
           else if (copySource1.PropertyType.IsValueType) {
             copySource1.SetValue(target1, Activator.CreateInstance(copySource1.PropertyType));

@@ -249,10 +249,10 @@ namespace Fabulous.Eto
           // and the next line would then throw. The bound property name must therefore exist on
           // every target this attribute is applied to.
           System.Reflection.PropertyInfo property = target.GetType().GetProperty(Calendar.MinDate_value.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           }
           else
           {
@@ -326,10 +326,10 @@ namespace Fabulous.Eto
           // The property name comes from the shared MaxDate binding, so renaming the binding
           // changes which property is reset by reflection.
           System.Reflection.PropertyInfo property = target.GetType().GetProperty(Calendar.MaxDate_value.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           }
           else
           {
@@ -399,10 +399,10 @@ namespace Fabulous.Eto
         if (newValueOpt.IsNone)
         {
           System.Reflection.PropertyInfo property = target.GetType().GetProperty(Calendar.SelectedDate_value.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           }
           else
           {
@@ -481,10 +481,10 @@ namespace Fabulous.Eto
           // The target must expose a public property with the captured name, or the following
           // attribute lookup fails on null.
           System.Reflection.PropertyInfo property = target.GetType().GetProperty(bindableProperty.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           }
           else
           {
@@ -554,10 +554,10 @@ namespace Fabulous.Eto
         if (newValueOpt.IsNone)
         {
           System.Reflection.PropertyInfo property = target.GetType().GetProperty(Calendar.Mode_value.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           }
           else
           {

@@ -262,13 +262,13 @@ namespace Fabulous.Eto
                     // otherwise GetProperty returns null and the next line throws
                     // NullReferenceException.
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     // When no DefaultValueAttribute is found, a value-type property receives its
                     // default instance from Activator.CreateInstance, for example false for a
                     // bool. A reference-type property receives null.
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -315,10 +315,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -363,10 +363,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -418,10 +418,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -450,10 +450,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(CheckBoxList.Enabled_b.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -505,10 +505,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -552,10 +552,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(CheckBoxList.TextColor_b.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -603,10 +603,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(CheckBoxList.Orientation_b.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -655,10 +655,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(CheckBoxList.Spacing_b.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);
@@ -710,10 +710,10 @@ namespace Fabulous.Eto
                 else
                 {
                     global::System.Reflection.PropertyInfo pinfo = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] propAttributes = pinfo.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] propAttributes = Attribute.GetCustomAttributes(pinfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (propAttributes.Length > 0)
                     {
-                        pinfo.SetValue(target, propAttributes[0]);
+                        pinfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)propAttributes[0]).Value);
                     }
                     else
                         pinfo.SetValue(target, pinfo.PropertyType.IsValueType ? Activator.CreateInstance(pinfo.PropertyType) : null);

@@ -170,11 +170,10 @@ namespace Fabulous.Eto
                     // The property is looked up by the same name the binding writes to, so the
                     // reset and the normal set reach the same member.
                     global::System.Reflection.PropertyInfo prop = target.GetType().GetProperty(bindableProperty.Property);
-                    object[] attrs = prop.GetCustomAttributes(typeof(
-                            global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {
@@ -235,11 +234,10 @@ namespace Fabulous.Eto
                 if (newValueOpt.Tag == 0)
                 {
                     global::System.Reflection.PropertyInfo prop = target.GetType().GetProperty(ElementTypeBinding.Property);
-                    object[] attrs = prop.GetCustomAttributes(typeof(
-                            global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {

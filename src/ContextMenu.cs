@@ -55,9 +55,9 @@ namespace Fabulous.Eto {
             // With no new value, the attribute was removed, so the property goes back to its
             // declared default.
             PropertyInfo property = target.GetType().GetProperty(TrimBinding.Property);
-            object[] defaults = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0) {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
 

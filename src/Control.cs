@@ -35,10 +35,10 @@ if (valueOpt.IsNone)
   // With no value, the property named by the binding is found by reflection and reset. This needs
   // a public property of exactly that name on the runtime type of the target.
   PropertyInfo property = target.GetType().GetProperty(Control.nll.Property);
-  object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -83,10 +83,10 @@ object target = node.Target;
 if (valueOpt.IsNone)
   {
   PropertyInfo property = target.GetType().GetProperty(Control.nln.Property);
-  object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -134,10 +134,10 @@ object target = node.Target;
 if (newValueOpt.IsNone)
   {
   PropertyInfo property = target.GetType().GetProperty(Control.nlp.Property);
-  object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -189,10 +189,10 @@ if (newValueOpt.IsNone)
   {
   object container = node.Target;
   property = container.GetType().GetProperty(Control.nlr.Property);
-  customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(container, customAttributes[0]);
+    property.SetValue(container, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -216,10 +216,10 @@ object obj = (object)componentViewNode;
 if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(obj, null))
   {
   property = target.GetType().GetProperty(Control.nlr.Property);
-  customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -263,10 +263,10 @@ object target = node.Target;
 if (newValueOpt.IsNone)
   {
   PropertyInfo property = target.GetType().GetProperty(Control.nlv.Property);
-  object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -309,10 +309,10 @@ object target = node.Target;
 if (valueOpt.IsNone)
   {
   PropertyInfo property = target.GetType().GetProperty(Control.nlx.Property);
-  object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {
@@ -354,10 +354,10 @@ object target = node.Target;
 if (valueOpt.IsNone)
   {
   PropertyInfo property = target.GetType().GetProperty(Control.nlz.Property);
-  object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+  object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
   if (customAttributes.Length > 0)
     {
-    property.SetValue(target, customAttributes[0]);
+    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
     }
   else
     {

@@ -120,10 +120,10 @@ namespace Fabulous.Eto
         // otherwise value types get their zero value (0f for a float width) and reference types
         // get null.
         PropertyInfo info = target.GetType().GetProperty(bindableProperty.Property);
-        object[] defaultValueAttribute = info.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        object[] defaultValueAttribute = Attribute.GetCustomAttributes(info, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if (defaultValueAttribute.Length > 0)
         {
-          info.SetValue(target, defaultValueAttribute[0]);
+          info.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValueAttribute[0]).Value);
           return null;
         }
 

@@ -132,10 +132,10 @@ namespace Fabulous.Eto
             // The property is looked up by the binding's name on the runtime type of the target,
             // so it must match a public property of that object.
             PropertyInfo property = target.GetType().GetProperty(binding.Property);
-            object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0)
             {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
 

@@ -123,16 +123,15 @@ namespace Fabulous.Eto
 
         /// <summary>
         /// This undoes a setting that was removed by setting the property back to a default. If the
-        /// property has an F# DefaultValue attribute, the attribute object itself is what gets
-        /// assigned.
+        /// property has a DefaultValue attribute, the value it carries is what gets assigned.
         /// </summary>
         private static void ResetToDefault(object target, string propertyName)
         {
             PropertyInfo property = target.GetType().GetProperty(propertyName);
-            object[] dvAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            object[] dvAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (dvAttributes.Length > 0)
             {
-                property.SetValue(target, dvAttributes[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)dvAttributes[0]).Value);
                 return;
             }
             // With no attribute, value types get their zero value, such as false, 0 or

@@ -9,14 +9,14 @@ namespace Fabulous.Eto
     /// <summary>The kinds of definition that the holders share, each tied to one Eto property or event.</summary>
     internal static class Definitions
     {
-        /// <summary>A value kept in the property; an equal value is skipped, a removed one resets it to the type's default.</summary>
+        /// <summary>A value kept in the property; an equal value is skipped, a removed one resets it to its declared default.</summary>
         internal static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<T> Property<T>(string name, string property)
         {
             var binding = new PropertyBinding<T>(property);
             return Attributes.defineSimpleScalar<T>(
                 name,
                 FuncConvert.FromFunc<T, T, ScalarAttributeComparison>((a, b) => Equals(a, b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different),
-                FuncConvert.FromAction<FSharpValueOption<T>, FSharpValueOption<T>, IViewNode>((_, value, node) => binding.SetValue(node.Target, value.IsSome ? value.Item : default)));
+                FuncConvert.FromAction<FSharpValueOption<T>, FSharpValueOption<T>, IViewNode>((_, value, node) => binding.SetValue(node.Target, value.IsSome ? value.Item : Declared<T>(node.Target, property))));
         }
 
         /// <summary>The same for a small scalar, whose number decode turns into the property's value.</summary>
@@ -25,8 +25,12 @@ namespace Fabulous.Eto
             var binding = new PropertyBinding<T>(property);
             return Attributes.defineSmallScalar<T>(
                 name,
-                FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((_, value, node) => binding.SetValue(node.Target, value.IsSome ? decode(value.Item) : default)));
+                FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((_, value, node) => binding.SetValue(node.Target, value.IsSome ? decode(value.Item) : Declared<T>(node.Target, property))));
         }
+
+        /// <summary>The default that Eto declares for the property, inherited declarations too, or the type's default where none is declared.</summary>
+        private static T Declared<T>(object target, string property) =>
+            Attribute.GetCustomAttribute(target.GetType().GetProperty(property, typeof(T)), typeof(System.ComponentModel.DefaultValueAttribute), true) is System.ComponentModel.DefaultValueAttribute declared ? (T)declared.Value : default;
 
         /// <summary>
         /// A child widget set as the property. The same child is diffed in place through its view node;

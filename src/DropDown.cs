@@ -41,12 +41,10 @@ namespace Fabulous.Eto
                     // a declared DefaultValueAttribute, otherwise to the type's default, which is
                     // null for reference types such as this binding.
                     var property = target.GetType().GetProperty(bindableProperty.Property);
-                    var attrs = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                    var attrs = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        // This assigns the attribute instance itself rather than its Value, so it
-                        // only succeeds where the property type can accept that object.
-                        property.SetValue(target, attrs[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                         return null;
                     }
                     // Activator.CreateInstance on a value type yields its zero value, for example
@@ -79,10 +77,10 @@ namespace Fabulous.Eto
             // Same reset rule as for item images: a declared default if present, else false for
             // this bool property.
             var property = target.GetType().GetProperty(ShowBorderBinding.Property);
-            var attrs = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+            var attrs = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (attrs.Length > 0)
             {
-                property.SetValue(target, attrs[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                 return null;
             }
             property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);

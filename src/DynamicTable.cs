@@ -42,9 +42,9 @@ namespace Fabulous.Eto {
                 // The lookup uses the runtime type of the target, so a property declared on a
                 // subclass of the control is found too.
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
-                var attributes = propInfo.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                var attributes = Attribute.GetCustomAttributes(propInfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (attributes.Length > 0) {
-                  propInfo.SetValue(target, attributes[0]);
+                  propInfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
                 } else {
                   // A value-type property gets a fresh default instance, such as false or zero. A
                   // nullable property gets null, because Activator returns null for Nullable
@@ -77,9 +77,9 @@ namespace Fabulous.Eto {
               var target = node.Target;
               if (newValueOpt.IsNone) {
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
-                var attributes = propInfo.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                var attributes = Attribute.GetCustomAttributes(propInfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (attributes.Length > 0) {
-                  propInfo.SetValue(target, attributes[0]);
+                  propInfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
                 } else {
                   propInfo.SetValue(target, propInfo.PropertyType.IsValueType ? Activator.CreateInstance(propInfo.PropertyType) : null);
                 }
@@ -127,9 +127,9 @@ namespace Fabulous.Eto {
               var target = node.Target;
               if (newValueOpt.IsNone) {
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
-                var attributes = propInfo.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                var attributes = Attribute.GetCustomAttributes(propInfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (attributes.Length > 0) {
-                  propInfo.SetValue(target, attributes[0]);
+                  propInfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
                 } else {
                   propInfo.SetValue(target, propInfo.PropertyType.IsValueType ? Activator.CreateInstance(propInfo.PropertyType) : null);
                 }
@@ -158,9 +158,9 @@ namespace Fabulous.Eto {
               var target = node.Target;
               if (newValueOpt.IsNone) {
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
-                var attributes = propInfo.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                var attributes = Attribute.GetCustomAttributes(propInfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (attributes.Length > 0) {
-                  propInfo.SetValue(target, attributes[0]);
+                  propInfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
                 } else {
                   propInfo.SetValue(target, propInfo.PropertyType.IsValueType ? Activator.CreateInstance(propInfo.PropertyType) : null);
                 }
@@ -189,9 +189,9 @@ namespace Fabulous.Eto {
       var target = node.Target;
       if (newValue.IsNone) {
         var propInfo = target.GetType().GetProperty(VisibleBinding.Property);
-        var attributes = propInfo.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+        var attributes = Attribute.GetCustomAttributes(propInfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if (attributes.Length > 0) {
-          propInfo.SetValue(target, attributes[0]);
+          propInfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
         } else {
           propInfo.SetValue(target, propInfo.PropertyType.IsValueType ? Activator.CreateInstance(propInfo.PropertyType) : null);
         }

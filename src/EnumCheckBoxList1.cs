@@ -96,10 +96,10 @@ namespace Fabulous.Eto
             var targetType = target.GetType();
             var property = targetType.GetProperty(bindableProperty.Property);
             // A declared DefaultValueAttribute takes priority over the type's default.
-            var attribute = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+            var attribute = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (attribute.Length > 0)
             {
-                property.SetValue(target, attribute[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attribute[0]).Value);
             }
             else
             {

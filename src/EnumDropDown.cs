@@ -127,10 +127,10 @@ namespace Fabulous.Eto
       // The property is looked up by its type as well: EnumDropDown's SelectedValue hides
       // ListControl's.
       PropertyInfo property = target.GetType().GetProperty(bindableProperty.Property, typeof(T));
-      object[] defaultValues = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+      object[] defaultValues = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
       if (defaultValues.Length > 0)
       {
-        property.SetValue(target, defaultValues[0]);
+        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValues[0]).Value);
         return;
       }
 

@@ -46,12 +46,12 @@ namespace Fabulous.Eto
         private static void ResetToDefault(object target, string propertyName)
         {
             PropertyInfo property = target.GetType().GetProperty(propertyName);
-            object[] defaults = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             // A DefaultValueAttribute wins when present. Otherwise value types get their zero
             // value (false for a bool) and reference types get null.
             if (defaults.Length > 0)
             {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
 

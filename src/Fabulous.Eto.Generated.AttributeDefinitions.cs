@@ -289,11 +289,11 @@ namespace Fabulous.Eto {
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.WrapBinding.Property);
         // The search includes inherited attributes (true), so a default declared on a base
         // property is also found.
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         // When the property carries the attribute, the first one found is used and the fallback
         // below is skipped.
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // Fallback default. Value types get a zero-initialised instance; for example, float
@@ -342,9 +342,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.TrimmingBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // An enum with no attribute default resets to the member numbered 0.
@@ -390,9 +390,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.AlignmentBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         pi.SetValue(target, (pi.PropertyType.IsValueType ? global::System.Activator.CreateInstance(pi.PropertyType) : null));
@@ -442,9 +442,9 @@ namespace Fabulous.Eto {
         if ((newValueOpt.Tag != 1)) {
           var target = node.Target;
           var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.FontBinding.Property);
-          var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if ((value.Length > 0)) {
-            pi.SetValue(target, value[0]);
+            pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
             return null;
           }
           // The font property is typed as a reference, so this normally resets it to null unless
@@ -469,9 +469,9 @@ namespace Fabulous.Eto {
         // through the binding.
         if ((System.Collections.Generic.EqualityComparer<object>.Default.Equals((view), (null)))) {
           var pi = parent.GetType().GetProperty(global::Fabulous.Eto.FormattedText.FontBinding.Property);
-          var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if ((value.Length > 0)) {
-            pi.SetValue(parent, value[0]);
+            pi.SetValue(parent, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
             return null;
           }
           pi.SetValue(parent, (pi.PropertyType.IsValueType ? global::System.Activator.CreateInstance(pi.PropertyType) : null));
@@ -524,9 +524,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.TextBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // String is a reference type, so without a declared default the text resets to null, not
@@ -573,9 +573,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.MaximumWidthBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // Without a declared default, the maximum width resets to 0.
@@ -621,9 +621,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.MaximumHeightBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // Without a declared default, the maximum height resets to 0.
@@ -669,9 +669,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.MaximumSizeBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // Without a declared default, the maximum size resets to 0 by 0.
@@ -719,9 +719,9 @@ namespace Fabulous.Eto {
           return null;
         }
         var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.ForegroundBrushBinding.Property);
-        var value = pi.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if ((value.Length > 0)) {
-          pi.SetValue(target, value[0]);
+          pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)value[0]).Value);
           return null;
         }
         // Brush is a reference type, so without a declared default the foreground brush resets to

@@ -304,11 +304,11 @@ namespace Fabulous.Eto {
             // GetProperty returns null for an unknown name, so the name must match a public
             // property on the runtime type of the target or the next line throws.
             PropertyInfo property = target.GetType().GetProperty(propertyName);
-            // Only the F# DefaultValue attribute is looked for, inherited declarations included;
-            // the attribute object itself, not a value it carries, is what gets assigned.
-            object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            // The DefaultValue attribute is looked for, inherited declarations included; the value
+            // it carries is what gets assigned.
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0) {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
             // Without a declared default, value types get their zero value, for example false for

@@ -6,7 +6,7 @@ namespace Fabulous.Eto
 {
     /// <summary>
     /// The attributes of a grid column. Each sets the Eto property of its name and, when removed,
-    /// resets it the way CustomCell's properties do.
+    /// resets it to the default that Eto declares, as CustomCell's properties do.
     /// </summary>
     public static class GridColumn
     {

@@ -102,13 +102,12 @@ namespace Fabulous.Eto
                 }
 
                 // Reset path: the property is found by name through reflection. When it carries a
-                // DefaultValueAttribute, the attribute object itself is passed as the value, not
-                // any value stored inside it. Otherwise the property is set to default(T), which
+                // DefaultValueAttribute, the value it carries is passed. Otherwise the property is set to default(T), which
                 // is null for reference types.
                 PropertyInfo property = target.GetType().GetProperty(GroupBox.ContentBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length > 0)
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 return null;
@@ -157,9 +156,9 @@ namespace Fabulous.Eto
                 }
 
                 PropertyInfo property = target.GetType().GetProperty(GroupBox.TextBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length > 0)
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 return null;
@@ -209,9 +208,9 @@ namespace Fabulous.Eto
                 }
 
                 PropertyInfo property = target.GetType().GetProperty(GroupBox.TextColorBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length > 0)
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 return null;

@@ -62,9 +62,9 @@ namespace Fabulous.Eto
                 // the zero value or null for its type.
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.IndexedBitmap.PaletteBinding.Property);
-                    var attrs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if ((attrs.Length > 0)) {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else {
                         prop.SetValue(target, (prop.PropertyType.IsValueType ? Activator.CreateInstance(prop.PropertyType) : null));

@@ -124,10 +124,10 @@ namespace Fabulous.Eto
             // DefaultValueAttribute on the property wins; otherwise value types get their zero
             // instance and reference types get null.
             PropertyInfo property = target.GetType().GetProperty(DisabledTextColorBinding.Property);
-            object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0)
             {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
 

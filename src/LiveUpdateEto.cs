@@ -279,10 +279,10 @@ namespace Fabulous.Eto
         if (newValue == null)
         {
           PropertyInfo property = target.GetType().GetProperty(DynamicControl.Bindable.Property);
-          object[] defaults = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+          object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (defaults.Length > 0)
           {
-            property.SetValue(target, defaults[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
             return null;
           }
           // Without a DefaultValueAttribute, a value-typed property receives a zero-initialized
@@ -342,10 +342,10 @@ namespace Fabulous.Eto
           return null;
         }
         PropertyInfo property = target.GetType().GetProperty(bindableProperty.Property);
-        object[] defaults = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+        object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if (defaults.Length > 0)
         {
-          property.SetValue(target, defaults[0]);
+          property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
           return null;
         }
         // This is the same fallback as the reset of the hosted child: a zero-initialized value
@@ -394,10 +394,10 @@ namespace Fabulous.Eto
           return null;
         }
         PropertyInfo property = target.GetType().GetProperty(bindableProperty.Property);
-        object[] defaults = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+        object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if (defaults.Length > 0)
         {
-          property.SetValue(target, defaults[0]);
+          property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
           return null;
         }
         // This is the same fallback as for XScale: a zero-initialized value type or null.

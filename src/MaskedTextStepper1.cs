@@ -118,10 +118,10 @@ namespace Fabulous.Eto
 				// reference types get null, so a dropped Provider leaves the control with a null
 				// provider.
 				PropertyInfo property = target.GetType().GetProperty(this.bindableProperty.Property);
-				object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+				object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
 				if (customAttributes.Length > 0)
 				{
-					property.SetValue(target, customAttributes[0]);
+					property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
 				}
 				else
 				{
@@ -174,10 +174,10 @@ namespace Fabulous.Eto
 					return null;
 				}
 				PropertyInfo property = target.GetType().GetProperty(this.bindableProperty.Property);
-				object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+				object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
 				if (customAttributes.Length > 0)
 				{
-					property.SetValue(target, customAttributes[0]);
+					property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
 				}
 				else
 				{

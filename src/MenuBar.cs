@@ -228,13 +228,11 @@ namespace Fabulous.Eto
           PropertyInfo property = target.GetType().GetProperty(global::Fabulous.Eto.MenuBar.Trim_PropertyBinding.Property);
           // A DefaultValueAttribute on the property, inherited ones included, takes priority over
           // the type's zero value.
-          object[] customAttributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (customAttributes.Length > 0)
           {
-            // The attribute instance itself is passed as the value here, not a value read out of
-            // it.
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return (global::Microsoft.FSharp.Core.Unit)null;
           }
           // Without that attribute, value types get their zero instance from Activator and
@@ -281,11 +279,11 @@ namespace Fabulous.Eto
         if (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Eto.Forms.MenuBarSystemItems>.Tags.ValueNone)
         {
           PropertyInfo property = target.GetType().GetProperty(global::Fabulous.Eto.MenuBar.IncludeSystemItems_PropertyBinding.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          object[] customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return (global::Microsoft.FSharp.Core.Unit)null;
           }
           property.SetValue(target, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : (object)null);
@@ -355,11 +353,11 @@ namespace Fabulous.Eto
         {
           object target = node.Target;
           property = target.GetType().GetProperty(global::Fabulous.Eto.MenuBar.QuitItem_PropertyBinding.Property);
-          customAttributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return (global::Microsoft.FSharp.Core.Unit)null;
           }
           property.SetValue(target, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : (object)null);
@@ -378,11 +376,11 @@ namespace Fabulous.Eto
         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, (object) null))
         {
           property = target1.GetType().GetProperty(global::Fabulous.Eto.MenuBar.QuitItem_PropertyBinding.Property);
-          customAttributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target1, customAttributes[0]);
+            property.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return (global::Microsoft.FSharp.Core.Unit)null;
           }
           property.SetValue(target1, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : (object)null);
@@ -432,11 +430,11 @@ namespace Fabulous.Eto
         {
           object target = node.Target;
           property = target.GetType().GetProperty(global::Fabulous.Eto.MenuBar.AboutItem_PropertyBinding.Property);
-          customAttributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target, customAttributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return (global::Microsoft.FSharp.Core.Unit)null;
           }
           property.SetValue(target, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : (object)null);
@@ -450,11 +448,11 @@ namespace Fabulous.Eto
         if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, (object) null))
         {
           property = target1.GetType().GetProperty(global::Fabulous.Eto.MenuBar.AboutItem_PropertyBinding.Property);
-          customAttributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (customAttributes.Length > 0)
           {
-            property.SetValue(target1, customAttributes[0]);
+            property.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return (global::Microsoft.FSharp.Core.Unit)null;
           }
           property.SetValue(target1, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : (object)null);

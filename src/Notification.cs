@@ -82,9 +82,9 @@ namespace Fabulous.Eto
                     // must exist there with the binding's property name, or the lookup returns
                     // null.
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.IconBinding.Property);
-                    var attrs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if ((attrs.Length > 0)) {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else {
                         // Without a default attribute, a value-type property gets its zero value
@@ -156,9 +156,9 @@ namespace Fabulous.Eto
                 // a reference type.
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.ContentImageBinding.Property);
-                    var attrs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if ((attrs.Length > 0)) {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else {
                         prop.SetValue(target, (prop.PropertyType.IsValueType ? Activator.CreateInstance(prop.PropertyType) : null));
@@ -223,9 +223,9 @@ namespace Fabulous.Eto
                 var target = node.Target;
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.MessageBinding.Property);
-                    var attrs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if ((attrs.Length > 0)) {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else {
                         prop.SetValue(target, (prop.PropertyType.IsValueType ? Activator.CreateInstance(prop.PropertyType) : null));
@@ -290,9 +290,9 @@ namespace Fabulous.Eto
                 var target = node.Target;
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.TitleBinding.Property);
-                    var attrs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if ((attrs.Length > 0)) {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else {
                         prop.SetValue(target, (prop.PropertyType.IsValueType ? Activator.CreateInstance(prop.PropertyType) : null));
@@ -355,9 +355,9 @@ namespace Fabulous.Eto
                 var target = node.Target;
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.UserDataBinding.Property);
-                    var attrs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if ((attrs.Length > 0)) {
-                        prop.SetValue(target, attrs[0]);
+                        prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else {
                         prop.SetValue(target, (prop.PropertyType.IsValueType ? Activator.CreateInstance(prop.PropertyType) : null));

@@ -145,10 +145,10 @@ namespace Fabulous.Eto
                     // DefaultValueAttribute if declared, otherwise to the type's zero value or
                     // null.
                     PropertyInfo pi = target.GetType().GetProperty(NameValue.Property);
-                    object[] attrs = pi.GetCustomAttributes(typeof(DefaultValueAttribute), inherit: true);
+                    object[] attrs = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length != 0)
                     {
-                        pi.SetValue(target, attrs[0]);
+                        pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {
@@ -221,10 +221,10 @@ namespace Fabulous.Eto
                         if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target2, null))
                         {
                             pi = target.GetType().GetProperty(PrintSettingsValue.Property);
-                            attrs = pi.GetCustomAttributes(typeof(DefaultValueAttribute), inherit: true);
+                            attrs = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
                             if (attrs.Length != 0)
                             {
-                                pi.SetValue(target, attrs[0]);
+                                pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                             }
                             else
                             {
@@ -242,10 +242,10 @@ namespace Fabulous.Eto
                         // value or to the type default.
                         target = node.Target;
                         pi = target.GetType().GetProperty(PrintSettingsValue.Property);
-                        attrs = pi.GetCustomAttributes(typeof(DefaultValueAttribute), inherit: true);
+                        attrs = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
                         if (attrs.Length != 0)
                         {
-                            pi.SetValue(target, attrs[0]);
+                            pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                         }
                         else
                         {
@@ -286,10 +286,10 @@ namespace Fabulous.Eto
                 else
                 {
                     PropertyInfo pi = target.GetType().GetProperty(PageCountValue.Property);
-                    object[] attrs = pi.GetCustomAttributes(typeof(DefaultValueAttribute), inherit: true);
+                    object[] attrs = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length != 0)
                     {
-                        pi.SetValue(target, attrs[0]);
+                        pi.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {

@@ -428,12 +428,12 @@ namespace Fabulous.Eto
                 // Reset path, taken when the attribute is absent from the new description. The
                 // property is found on the target's runtime type by the binding's property name.
                 PropertyInfo property = target.GetType().GetProperty(ProgressBar.MaxValueBinding.Property);
-                // F#'s DefaultValueAttribute is looked up, including inherited declarations. The
-                // first one found is passed as-is to SetValue.
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                // The DefaultValueAttribute is looked up, including inherited declarations. The
+                // first one found gives the value.
+                object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
                 {
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 }
                 else
                 {
@@ -476,10 +476,10 @@ namespace Fabulous.Eto
                 // Reset path for a removed minimum. It falls back to the property's
                 // DefaultValueAttribute, or to default(T) when there is none.
                 PropertyInfo property = target.GetType().GetProperty(ProgressBar.MinValueBinding.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
                 {
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 }
                 else
                 {
@@ -518,10 +518,10 @@ namespace Fabulous.Eto
                 // Reset path for a removed value. Omitting value from the description therefore
                 // returns the control to its default, and does not keep the last position.
                 PropertyInfo property = target.GetType().GetProperty(ProgressBar.ValueBinding.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
                 {
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 }
                 else
                 {
@@ -561,10 +561,10 @@ namespace Fabulous.Eto
                 // Reset path for a removed flag. For a bool property without a
                 // DefaultValueAttribute, this sets it to false.
                 PropertyInfo property = target.GetType().GetProperty(ProgressBar.IndeterminateBinding.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
                 {
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 }
                 else
                 {

@@ -260,12 +260,12 @@ namespace Fabulous.Eto
             // The property is looked up by name on the runtime type; a name the target's type does
             // not declare yields null here and the next line throws.
             PropertyInfo property = target.GetType().GetProperty(propertyName);
-            // An F# DefaultValue attribute found on the property, including inherited ones, takes
+            // A DefaultValueAttribute found on the property, including inherited ones, takes
             // precedence over the type's zero value.
-            object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0)
             {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
             // Without that attribute, value types get their zero value, e.g. 0 for an int

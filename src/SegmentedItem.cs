@@ -284,10 +284,10 @@ namespace Fabulous.Eto
                 // type. If no public instance property of that name exists, GetProperty returns
                 // null and the next line throws NullReferenceException.
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.TextBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // With no DefaultValueAttribute, a value-type property gets a zero-initialised
@@ -351,10 +351,10 @@ namespace Fabulous.Eto
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.ToolTipBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // Same fallback as for Text: a reference-type property such as a string tooltip is
@@ -414,10 +414,10 @@ namespace Fabulous.Eto
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.ImageBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // Same fallback: an image property, being a reference type, is cleared to null.
@@ -465,10 +465,10 @@ namespace Fabulous.Eto
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.EnabledBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // Same fallback: a bool property with no DefaultValueAttribute becomes false.
@@ -514,10 +514,10 @@ namespace Fabulous.Eto
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.VisibleBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // Same fallback: a bool property with no DefaultValueAttribute becomes false.
@@ -563,10 +563,10 @@ namespace Fabulous.Eto
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.SelectedBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // Same fallback: a bool property with no DefaultValueAttribute becomes false.
@@ -614,10 +614,10 @@ namespace Fabulous.Eto
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.WidthBinding.Property);
-                object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+                object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (customAttributes.Length != 0)
                 {
-                    property.SetValue(target, customAttributes[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
                     return null;
                 }
                 // Same fallback: an int property with no DefaultValueAttribute becomes 0.

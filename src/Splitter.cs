@@ -355,10 +355,10 @@ namespace Fabulous.Eto
           // Reset path. The property is found by the binding's property name, so that name must
           // match a real public property of the target type, or GetProperty returns null.
           var property = target.GetType().GetProperty(OrientationBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           
@@ -408,10 +408,10 @@ namespace Fabulous.Eto
         }
         {
           var property = target.GetType().GetProperty(FixedPanelBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           
@@ -444,10 +444,10 @@ namespace Fabulous.Eto
         }
         {
           var property = target.GetType().GetProperty(PositionBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           
@@ -478,10 +478,10 @@ namespace Fabulous.Eto
         }
         {
           var property = target.GetType().GetProperty(RelativePositionBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           
@@ -511,10 +511,10 @@ namespace Fabulous.Eto
         }
         {
           var property = target.GetType().GetProperty(SplitterWidthBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           
@@ -563,10 +563,10 @@ namespace Fabulous.Eto
           
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(null, null)) {
             var property = target.GetType().GetProperty(Panel1Binding.Property);
-            var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
             
             if (attributes.Length > 0) {
-              property.SetValue(target, attributes[0]);
+              property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
               return null;
             }
             
@@ -591,10 +591,10 @@ namespace Fabulous.Eto
           // directly.
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(value, null)) {
             var property = target1.GetType().GetProperty(Panel1Binding.Property);
-            var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
             
             if (attributes.Length > 0) {
-              property.SetValue(target1, attributes[0]);
+              property.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
               return null;
             }
             
@@ -629,10 +629,10 @@ namespace Fabulous.Eto
         }
         {
           var property = target.GetType().GetProperty(Panel1MinimumSizeBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           
@@ -679,10 +679,10 @@ namespace Fabulous.Eto
           
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(null, null)) {
             var property = target.GetType().GetProperty(Panel2Binding.Property);
-            var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
             
             if (attributes.Length > 0) {
-              property.SetValue(target, attributes[0]);
+              property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
               return null;
             }
             
@@ -703,10 +703,10 @@ namespace Fabulous.Eto
           
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(value, null)) {
             var property = target1.GetType().GetProperty(Panel2Binding.Property);
-            var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
             
             if (attributes.Length > 0) {
-              property.SetValue(target1, attributes[0]);
+              property.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
               return null;
             }
             
@@ -741,10 +741,10 @@ namespace Fabulous.Eto
         }
         {
           var property = target.GetType().GetProperty(Panel2MinimumSizeBinding.Property);
-          var attributes = property.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+          var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
           
           if (attributes.Length > 0) {
-            property.SetValue(target, attributes[0]);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
             return null;
           }
           

@@ -184,7 +184,7 @@ namespace Fabulous.Eto
         /// <summary>
         /// Puts the named property of the target's runtime type back to a default after its
         /// attribute is dropped. The lookup is by name, so the binding's Property string must match
-        /// a public property on the control. With no F# DefaultValue attribute, value types get
+        /// a public property on the control. With no DefaultValue attribute, value types get
         /// their zero value (false, 0, or the enum member numbered 0) and reference types get null.
         /// </summary>
         private static void ResetToDefault(object target, string propertyName)
@@ -192,10 +192,10 @@ namespace Fabulous.Eto
             PropertyInfo property = target.GetType().GetProperty(propertyName);
             // The search includes inherited attribute declarations, since the inherit argument is
             // true.
-            object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0)
             {
-                property.SetValue(target, defaults[0]);
+                property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return;
             }
             // Activator.CreateInstance on a value type yields its all-zero value without needing a

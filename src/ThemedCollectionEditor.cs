@@ -127,11 +127,10 @@ namespace Fabulous.Eto
           // for value types.
           default:
             PropertyInfo property = ((object) target).GetType().GetProperty(this.bindableProperty.Property);
-            object[] customAttributes = ((MemberInfo) property).GetCustomAttributes(typeof (DefaultValueAttribute), true);
+            object[] customAttributes = Attribute.GetCustomAttributes(((MemberInfo) property), typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (customAttributes.Length != 0)
             {
-              // The attribute object itself is passed to SetValue, not its Value property.
-              property.SetValue(target, customAttributes[0]);
+              property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
               break;
             }
             property.SetValue(target, !((Type) property.PropertyType).IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
@@ -186,10 +185,10 @@ namespace Fabulous.Eto
             break;
           default:
             PropertyInfo property = ((object) target).GetType().GetProperty(ThemedCollectionEditor.ElementTypeBinding.Property);
-            object[] customAttributes = ((MemberInfo) property).GetCustomAttributes(typeof (DefaultValueAttribute), true);
+            object[] customAttributes = Attribute.GetCustomAttributes(((MemberInfo) property), typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (customAttributes.Length != 0)
             {
-              property.SetValue(target, customAttributes[0]);
+              property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
               break;
             }
             property.SetValue(target, !((Type) property.PropertyType).IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
@@ -262,10 +261,10 @@ namespace Fabulous.Eto
           return (Unit) null;
         }
         PropertyInfo property = target.GetType().GetProperty(ThemedCollectionEditor.ExtraContentBinding.Property);
-        object[] customAttributes = ((MemberInfo) property).GetCustomAttributes(typeof (DefaultValueAttribute), true);
+        object[] customAttributes = Attribute.GetCustomAttributes(((MemberInfo) property), typeof(System.ComponentModel.DefaultValueAttribute), true);
         if (customAttributes.Length != 0)
         {
-          property.SetValue(target, customAttributes[0]);
+          property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           return (Unit) null;
         }
         property.SetValue(target, !((Type) property.PropertyType).IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));

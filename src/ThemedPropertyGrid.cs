@@ -243,10 +243,10 @@ namespace Fabulous.Eto
           // The reset looks the property up by the binding's name on the target's runtime type. A
           // DefaultValueAttribute on that property takes priority over the type default.
           PropertyInfo prop = target.GetType().GetProperty(this.bindableProperty.Property);
-          object[] defaultValues = prop.GetCustomAttributes(typeof (DefaultValueAttribute), true);
+          object[] defaultValues = Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (defaultValues.Length > 0)
           {
-            prop.SetValue(target, defaultValues[0]);
+            prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValues[0]).Value);
             return (Unit) null;
           }
           else
@@ -305,10 +305,10 @@ namespace Fabulous.Eto
           // Reset path: use the property's DefaultValueAttribute if it has one. Otherwise use the
           // zero value of its type, or null for reference types.
           PropertyInfo prop = target.GetType().GetProperty(ThemedPropertyGrid.UseValueTypeDefaultsBinding.Property);
-          object[] defaultValues = prop.GetCustomAttributes(typeof (DefaultValueAttribute), true);
+          object[] defaultValues = Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (defaultValues.Length > 0)
           {
-            prop.SetValue(target, defaultValues[0]);
+            prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValues[0]).Value);
             return (Unit) null;
           }
           else
@@ -369,10 +369,10 @@ namespace Fabulous.Eto
         else
         {
           PropertyInfo prop = target.GetType().GetProperty(ThemedPropertyGrid.SelectedObjectBinding.Property);
-          object[] defaultValues = prop.GetCustomAttributes(typeof (DefaultValueAttribute), true);
+          object[] defaultValues = Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (defaultValues.Length > 0)
           {
-            prop.SetValue(target, defaultValues[0]);
+            prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValues[0]).Value);
             return (Unit) null;
           }
           else
@@ -419,10 +419,10 @@ namespace Fabulous.Eto
         else
         {
           PropertyInfo prop = target.GetType().GetProperty(ThemedPropertyGrid.ShowCategoriesBinding.Property);
-          object[] defaultValues = prop.GetCustomAttributes(typeof (DefaultValueAttribute), true);
+          object[] defaultValues = Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (defaultValues.Length > 0)
           {
-            prop.SetValue(target, defaultValues[0]);
+            prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValues[0]).Value);
             return (Unit) null;
           }
           else
@@ -468,10 +468,10 @@ namespace Fabulous.Eto
         else
         {
           PropertyInfo prop = target.GetType().GetProperty(ThemedPropertyGrid.ShowDescriptionBinding.Property);
-          object[] defaultValues = prop.GetCustomAttributes(typeof (DefaultValueAttribute), true);
+          object[] defaultValues = Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
           if (defaultValues.Length > 0)
           {
-            prop.SetValue(target, defaultValues[0]);
+            prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaultValues[0]).Value);
             return (Unit) null;
           }
           else

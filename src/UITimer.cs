@@ -36,10 +36,10 @@ public static partial class UITimer
         // When no interval is given, the property is reset through reflection instead of keeping
         // its last value.
         var prop = target.GetType().GetProperty(IntervalBinding.Property);
-        var attribs = prop.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+        var attribs = Attribute.GetCustomAttributes(prop, typeof(System.ComponentModel.DefaultValueAttribute), true);
         if (attribs.Length > 0)
         {
-            prop.SetValue(target, attribs[0]);
+            prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attribs[0]).Value);
         }
         else
         {

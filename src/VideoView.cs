@@ -103,12 +103,12 @@ namespace Fabulous.Eto {
           // Looks the property up by name on the runtime type of the target, so that type must
           // expose a property with this binding's name.
           PropertyInfo property = obj.GetType().GetProperty(MediaPlayerBinding.Property);
-          object[] customAttributes = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+          object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           // A declared default wins over the type default; the first such attribute is the one
           // applied.
           if (customAttributes.Length > 0)
           {
-            property.SetValue(obj, customAttributes[0]);
+            property.SetValue(obj, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return null;
           }
           else

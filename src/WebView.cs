@@ -68,10 +68,10 @@ namespace Fabulous.Eto
                 // reflection on the target's runtime type using the binding's property name. If
                 // that name is not a public property there, prop is null and the next call throws.
                 PropertyInfo prop = target.GetType().GetProperty(UrlBinding.Property);
-                object[] attrs = prop.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
                 if (attrs.Length > 0)
                 {
-                    prop.SetValue(target, attrs[0]);
+                    prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     return null;
                 }
                 else
@@ -125,10 +125,10 @@ namespace Fabulous.Eto
                 // by the name the binding holds, so that name must match a public property on the
                 // target's runtime type, or prop is null and the next call throws.
                 PropertyInfo prop = target.GetType().GetProperty(BrowserContextMenuEnabledBinding.Property);
-                object[] attrs = prop.GetCustomAttributes(typeof(global::Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
                 if (attrs.Length > 0)
                 {
-                    prop.SetValue(target, attrs[0]);
+                    prop.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     return null;
                 }
                 else

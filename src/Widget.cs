@@ -79,10 +79,10 @@ namespace Fabulous.Eto
             // With no value given, fall back to the property's DefaultValueAttribute. The lookup
             // uses binding.Property on the runtime type of the target.
             PropertyInfo propertyInfo = target.GetType().GetProperty(binding.Property);
-            object[] defaults = propertyInfo.GetCustomAttributes(typeof(DefaultValueAttribute), true);
+            object[] defaults = Attribute.GetCustomAttributes(propertyInfo, typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (defaults.Length > 0)
             {
-                propertyInfo.SetValue(target, defaults[0]);
+                propertyInfo.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 return null;
             }
 

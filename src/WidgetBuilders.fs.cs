@@ -179,10 +179,10 @@ namespace Fabulous.Eto
                     var setPropertyValue = target.GetType().GetProperty(Application.MainFormBinding.Property);
                     // A DefaultValueAttribute on the property, if present, comes first. Otherwise
                     // value types get their zero value and reference types get null.
-                    var attrs = setPropertyValue.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = Attribute.GetCustomAttributes(setPropertyValue, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        setPropertyValue.SetValue(target, attrs[0]);
+                        setPropertyValue.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {
@@ -211,10 +211,10 @@ namespace Fabulous.Eto
                     if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(viewTarget, null))
                     {
                         var setPropertyValue = target.GetType().GetProperty(Application.MainFormBinding.Property);
-                        var attrs = setPropertyValue.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                        var attrs = Attribute.GetCustomAttributes(setPropertyValue, typeof(System.ComponentModel.DefaultValueAttribute), true);
                         if (attrs.Length > 0)
                         {
-                            setPropertyValue.SetValue(target, attrs[0]);
+                            setPropertyValue.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                         }
                         else
                         {
@@ -283,10 +283,10 @@ namespace Fabulous.Eto
                     var setPropertyValue = target.GetType().GetProperty(Application.NameBinding.Property);
                     // Inherited attributes are included in the search. The first
                     // DefaultValueAttribute found is the one used.
-                    var attrs = setPropertyValue.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = Attribute.GetCustomAttributes(setPropertyValue, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        setPropertyValue.SetValue(target, attrs[0]);
+                        setPropertyValue.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {
@@ -350,10 +350,10 @@ namespace Fabulous.Eto
                 {
                     var target = node.Target;
                     var setPropertyValue = target.GetType().GetProperty(Application.UIThreadCheckModeBinding.Property);
-                    var attrs = setPropertyValue.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = Attribute.GetCustomAttributes(setPropertyValue, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        setPropertyValue.SetValue(target, attrs[0]);
+                        setPropertyValue.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {
@@ -416,10 +416,10 @@ namespace Fabulous.Eto
                 {
                     var target = node.Target;
                     var setPropertyValue = target.GetType().GetProperty(Application.BadgeLabelBinding.Property);
-                    var attrs = setPropertyValue.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    var attrs = Attribute.GetCustomAttributes(setPropertyValue, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        setPropertyValue.SetValue(target, attrs[0]);
+                        setPropertyValue.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attrs[0]).Value);
                     }
                     else
                     {

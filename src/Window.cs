@@ -31,12 +31,12 @@ namespace Fabulous.Eto
                 // type must expose a public property with exactly the binding's name. If it does
                 // not, GetProperty returns null and the next line throws.
                 PropertyInfo property = target.GetType().GetProperty(Window.TitleProperty.Property);
-                // An F# DefaultValueAttribute on the property, searched with inheritance, takes
+                // A DefaultValueAttribute on the property, searched with inheritance, takes
                 // priority. Otherwise the fallback is default(T): a fresh zeroed instance for
                 // value types and null for reference types.
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -69,9 +69,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.LocationProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -96,9 +96,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.BoundsProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -162,9 +162,9 @@ namespace Fabulous.Eto
                 if (isValueTypeNull)
                 {
                     PropertyInfo property = target.GetType().GetProperty(Window.ToolBarProperty.Property);
-                    object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (defaults.Length > 0)
-                        property.SetValue(target, defaults[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                     else
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
@@ -183,9 +183,9 @@ namespace Fabulous.Eto
                 if (isValueTypeNull)
                 {
                     PropertyInfo property = target.GetType().GetProperty(Window.ToolBarProperty.Property);
-                    object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (defaults.Length > 0)
-                        property.SetValue(target, defaults[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                     else
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
@@ -252,9 +252,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.OpacityProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -311,9 +311,9 @@ namespace Fabulous.Eto
                 if (isValueTypeNull)
                 {
                     PropertyInfo property = target.GetType().GetProperty(Window.OwnerProperty.Property);
-                    object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (defaults.Length > 0)
-                        property.SetValue(target, defaults[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                     else
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
@@ -332,9 +332,9 @@ namespace Fabulous.Eto
                 if (isValueTypeNull)
                 {
                     PropertyInfo property = target.GetType().GetProperty(Window.OwnerProperty.Property);
-                    object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (defaults.Length > 0)
-                        property.SetValue(target, defaults[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                     else
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
@@ -389,9 +389,9 @@ namespace Fabulous.Eto
                 if (isValueTypeNull)
                 {
                     PropertyInfo property = target.GetType().GetProperty(Window.MenuProperty.Property);
-                    object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (defaults.Length > 0)
-                        property.SetValue(target, defaults[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                     else
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
@@ -410,9 +410,9 @@ namespace Fabulous.Eto
                 if (isValueTypeNull)
                 {
                     PropertyInfo property = target.GetType().GetProperty(Window.MenuProperty.Property);
-                    object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                    object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                     if (defaults.Length > 0)
-                        property.SetValue(target, defaults[0]);
+                        property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                     else
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
@@ -437,9 +437,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.IconProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -481,9 +481,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.ResizableProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -522,9 +522,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.MaximizableProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -563,9 +563,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.MinimizableProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -604,9 +604,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.CloseableProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -645,9 +645,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.ShowInTaskbarProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -686,9 +686,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.TopmostProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -713,9 +713,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.WindowStateProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -740,9 +740,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.WindowStyleProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -781,9 +781,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.MovableByWindowBackgroundProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }
@@ -822,9 +822,9 @@ namespace Fabulous.Eto
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.AutoSizeProperty.Property);
-                object[] defaults = property.GetCustomAttributes(typeof(Microsoft.FSharp.Core.DefaultValueAttribute), true);
+                object[] defaults = global::System.Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
                 if (defaults.Length > 0)
-                    property.SetValue(target, defaults[0]);
+                    property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)defaults[0]).Value);
                 else
                     property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
             }

@@ -48,6 +48,21 @@ public class ControlTests : Views
     }
 
     [Fact]
+    public void A_control_that_drops_enabled_false_and_visible_false_is_enabled_and_visible_again()
+    {
+        var (program, panel) = Start<bool, IControl, Eto.Forms.Panel>(true, set =>
+        {
+            var panel = new WidgetBuilder<bool, IControl>(Fabulous.Eto.Panel.WidgetKey, (ScalarList.empty(), FSharpValueOption<WidgetAttribute[]>.ValueNone, FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
+            return set ? panel.AddScalar(new ScalarAttribute(Control.Enabled.Key, null, 0UL)).AddScalar(new ScalarAttribute(Control.Visible.Key, null, 0UL)) : panel;
+        });
+        Assert.Equal((false, false), (panel.Enabled, panel.Visible));
+
+        program.Dispatch(false);
+
+        Assert.Equal((true, true), (panel.Enabled, panel.Visible));
+    }
+
+    [Fact]
     public void An_event_handler_is_replaced_on_each_render_and_detached_when_removed()
     {
         // Counts the messages; the double click handler goes away at 2.

@@ -144,7 +144,7 @@ public class EditorTests : Views
         Assert.Equal(people, grid.SelectedObjects);
 
         program.Dispatch(false);
-        Assert.Equal((person, false, false), (grid.SelectedObject, grid.UseValueTypeDefaults, grid.ShowDescription));
+        Assert.Equal((person, false, true), (grid.SelectedObject, grid.UseValueTypeDefaults, grid.ShowDescription));
     }
 
     [Fact]

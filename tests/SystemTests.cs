@@ -54,7 +54,7 @@ public class SystemTests : Views
         program.Dispatch(1);
         Callback<EtoTimer.ICallback>(timer).OnElapsed(timer, EventArgs.Empty);
 
-        Assert.Equal((1, 0.0), (program.Model, timer.Interval));
+        Assert.Equal((1, 1.0), (program.Model, timer.Interval));
     }
 
     /// <summary>Eto 2.13 gives Notification.Activated no platform callback: only the notification's own OnActivated raises it.</summary>
@@ -181,7 +181,7 @@ public class SystemTests : Views
 
         program.Dispatch(1);
         Assert.Same(settings, document.PrintSettings);
-        Assert.Equal((5, default(Range<int>), false, false), (settings.Copies, settings.MaximumPageRange, settings.Collate, settings.Reverse));
+        Assert.Equal((5, default(Range<int>), true, false), (settings.Copies, settings.MaximumPageRange, settings.Collate, settings.Reverse));
 
         program.Dispatch(2);
         Assert.Null(document.PrintSettings);

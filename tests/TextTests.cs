@@ -164,13 +164,13 @@ public class TextTests : Views
                 .AddScalar(TextBox.TextAlignment.WithValue(TextAlignment.Right))
             : New<bool, IControl>(TextBox.WidgetKey));
         var (barProgram, bar) = Start<bool, IProgressBar, EtoProgressBar>(true, set =>
-            ProgressBarBuilders.CreateProgressBar<bool, ICursor>(Some(10), null, set ? Some(4) : null, set ? Some(true) : null, null));
+            ProgressBarBuilders.CreateProgressBar<bool, ICursor>(set ? Some(10) : null, null, set ? Some(4) : null, set ? Some(true) : null, null));
 
         textProgram.Dispatch(false);
         barProgram.Dispatch(false);
 
         Assert.Equal((false, 0, null, TextAlignment.Left), (textBox.ReadOnly, textBox.MaxLength, textBox.PlaceholderText, textBox.TextAlignment));
-        Assert.Equal((10, 0, false), (bar.MaxValue, bar.Value, bar.Indeterminate));
+        Assert.Equal((100, 0, false), (bar.MaxValue, bar.Value, bar.Indeterminate));
     }
 
     [Fact]
