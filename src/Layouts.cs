@@ -108,6 +108,27 @@ namespace Fabulous.Eto
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding> Padding { get; } = Definitions.Property<Padding>("TableLayout_Padding", "Padding");
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> Spacing { get; } = Definitions.Property<Size>("TableLayout_Spacing", "Spacing");
+
+        /// <summary>The table's rows, made from TableRow.WidgetKey.</summary>
+        public static WidgetCollectionAttributeDefinitions.WidgetCollectionAttributeDefinition Rows { get; } =
+            Attributes.defineWidgetCollection<global::Eto.Forms.TableRow>("TableLayout_Rows", FuncConvert.FromFunc<object, Collection<global::Eto.Forms.TableRow>>(target => ((global::Eto.Forms.TableLayout)target).Rows));
+    }
+
+    public static class TableRow
+    {
+        public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.TableRow>();
+
+        /// <summary>The row's cells, made from TableCell.WidgetKey.</summary>
+        public static WidgetCollectionAttributeDefinitions.WidgetCollectionAttributeDefinition Cells { get; } =
+            Attributes.defineWidgetCollection<global::Eto.Forms.TableCell>("TableRow_Cells", FuncConvert.FromFunc<object, Collection<global::Eto.Forms.TableCell>>(target => ((global::Eto.Forms.TableRow)target).Cells));
+    }
+
+    public static class TableCell
+    {
+        public static int WidgetKey { get; } = Widgets.register<global::Eto.Forms.TableCell>();
+
+        /// <summary>The control in the cell.</summary>
+        public static WidgetAttributeDefinitions.WidgetAttributeDefinition Control { get; } = Definitions.Child("TableCell_Control", "Control");
     }
 
     internal static class DynamicControlStartup

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Eto.Forms;
 using Fabulous;
 using Fabulous.Eto;
@@ -7,7 +8,9 @@ using Expander = Eto.Forms.Expander;
 using GroupBox = Eto.Forms.GroupBox;
 using Splitter = Eto.Forms.Splitter;
 using TabPage = Eto.Forms.TabPage;
+using TabControl = Eto.Forms.TabControl;
 using SplitterWidget = Fabulous.Eto.Splitter;
+using TabControlWidget = Fabulous.Eto.TabControl;
 using ScalarList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 
 public class ContainerTests : Views
@@ -89,6 +92,21 @@ public class ContainerTests : Views
 
         Assert.Equal("page clicked", program.Model);
         Assert.Equal("page clicked", page.Text);
+    }
+
+    [Fact]
+    public void A_tab_control_holds_two_pages_and_selecting_the_second_sends_its_click_message()
+    {
+        static WidgetBuilder<string, ITabPage> Page(string text) => TabPageBuilders.CreateTabPage<string, IContextMenu, IControl, ICursor>(
+            null, Some(text), null, Some(FuncConvert.FromFunc<TabPage, EventArgs, string>((clicked, _) => clicked.Text + " clicked")), null, null);
+        var (program, tabs) = Start<string, IControl, TabControl>("", _ =>
+            new CollectionBuilder<string, IControl, ITabPage>(TabControlWidget.WidgetKey, ScalarList.empty(), TabControlWidget.Pages).Add(Page("first")).Add(Page("second")).Build());
+        Assert.Equal(new[] { "first", "second" }, tabs.Pages.Select(page => page.Text));
+
+        tabs.SelectedIndex = 1;
+        Callback<TabControl.ICallback>(tabs).OnSelectedIndexChanged(tabs, EventArgs.Empty);
+
+        Assert.Equal("second clicked", program.Model);
     }
 
     [Fact]

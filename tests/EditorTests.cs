@@ -17,6 +17,7 @@ using WidgetAttributes = Fabulous.Eto.Widget;
 using TextBox = Eto.Forms.TextBox;
 using SegmentedButton = Eto.Forms.SegmentedButton;
 using SegmentedItem = Eto.Forms.SegmentedItem;
+using GridView = Eto.Forms.GridView;
 
 public class EditorTests : Views
 {

@@ -5,9 +5,11 @@ using Fabulous.Eto;
 using Microsoft.FSharp.Core;
 using EtoCustomCell = Eto.Forms.CustomCell;
 using EtoGridColumn = Eto.Forms.GridColumn;
+using EtoGridView = Eto.Forms.GridView;
 using EtoImageTextCell = Eto.Forms.ImageTextCell;
 using EtoTreeView = Eto.Forms.TreeView;
 using GridColumn = Fabulous.Eto.GridColumn;
+using GridView = Fabulous.Eto.GridView;
 using TreeView = Fabulous.Eto.TreeView;
 using Control = Eto.Forms.Control;
 using ScalarList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
@@ -67,6 +69,24 @@ public class GridTests : Views
         Assert.Equal("edit commit 2", column.HeaderText);
         callback.OnCancelEdit(cell, Row(3));
         Assert.Equal("edit cancel 3", column.HeaderText);
+    }
+
+    [Fact]
+    public void A_form_holds_a_grid_view_of_two_columns_over_two_items_and_a_custom_cell_s_edit_dispatches()
+    {
+        var items = new[] { "a", "b" };
+        var (program, form) = Start<string, IForm, Eto.Forms.Form>("Name", header =>
+            FormBuilders.Form<string, IControl>(new CollectionBuilder<string, IControl, IGridColumn>(GridView.WidgetKey, ScalarList.empty(), GridView.Columns)
+                .Add(Column<string>(header))
+                .Add(GridColumnModifiers.dataCell(Column<string>("Edit"), CustomCell(null, "edit")))
+                .Build().AddScalar(GridView.DataStore.WithValue(items))));
+        var grid = Assert.IsType<EtoGridView>(form.Content);
+        var cell = (EtoCustomCell)grid.Columns[1].DataCell;
+        Assert.Equal((2, items), (grid.Columns.Count, grid.DataStore));
+
+        Callback<EtoCustomCell.ICallback>(cell).OnCommitEdit(cell, Row(1));
+
+        Assert.Equal("edit commit 1", grid.Columns[0].HeaderText);
     }
 
     [Fact]

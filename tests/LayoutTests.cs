@@ -80,6 +80,23 @@ public class LayoutTests : Views
     }
 
     [Fact]
+    public void A_table_layout_holds_two_rows_of_two_cells_and_keeps_its_controls_in_place_when_one_changes()
+    {
+        static WidgetBuilder<int, IControl> Cell(string id, int key = -1) =>
+            Empty<int, IControl>(Fabulous.Eto.TableCell.WidgetKey).AddWidget(new WidgetAttribute(Fabulous.Eto.TableCell.Control.Key, Control<int>(id, key).Compile()));
+        static WidgetBuilder<int, IControl> Row(string first, string second, int key = -1) =>
+            new CollectionBuilder<int, IControl, IControl>(Fabulous.Eto.TableRow.WidgetKey, ScalarList.empty(), Fabulous.Eto.TableRow.Cells).Add(Cell(first)).Add(Cell(second, key)).Build();
+        var (program, table) = Start<int, ITableLayout, Eto.Forms.TableLayout>(LabelKey, key =>
+            new CollectionBuilder<int, ITableLayout, IControl>(Fabulous.Eto.TableLayout.WidgetKey, ScalarList.empty(), Fabulous.Eto.TableLayout.Rows).Add(Row("a", "b")).Add(Row("c", "d", key)).Build());
+        Assert.Equal(new[] { "a", "b", "c", "d" }, LaidOut(table));
+
+        program.Dispatch(ButtonKey);
+
+        Assert.Equal(new[] { "a", "b", "c", "d" }, LaidOut(table));
+        Assert.IsType<Eto.Forms.Button>(table.Rows[1].Cells[1].Control);
+    }
+
+    [Fact]
     public void A_dynamic_layout_lays_out_a_table_of_two_controls_and_follows_rows_added_and_removed()
     {
         var (program, layout) = StartLayout(new[] { "a", "b" }, ids =>
