@@ -77,31 +77,13 @@ public class ContainerTests : Views
     }
 
     [Fact]
-    public void A_tab_page_shows_its_text_and_content_and_a_click_sends_the_program_s_message()
-    {
-        var (program, page) = Start<string, ITabPage, TabPage>("page", text =>
-            TabPageBuilders.CreateTabPage<string, IContextMenu, IControl, ICursor>(
-                Some(Child<string>("content")), Some(text), null, Some(FuncConvert.FromFunc<TabPage, EventArgs, string>((clicked, _) => clicked.Text + " clicked")), null, null));
-        Assert.Equal(("page", "content"), (page.Text, page.Content.ID));
-
-        // A tab control raises its selected page's click when the selection changes.
-        var tabs = new TabControl();
-        tabs.Pages.Add(page);
-        tabs.SelectedIndex = 0;
-        Callback<TabControl.ICallback>(tabs).OnSelectedIndexChanged(tabs, EventArgs.Empty);
-
-        Assert.Equal("page clicked", program.Model);
-        Assert.Equal("page clicked", page.Text);
-    }
-
-    [Fact]
-    public void A_tab_control_holds_two_pages_and_selecting_the_second_sends_its_click_message()
+    public void A_tab_control_holds_two_pages_with_their_text_and_content_and_selecting_the_second_sends_its_click_message()
     {
         static WidgetBuilder<string, ITabPage> Page(string text) => TabPageBuilders.CreateTabPage<string, IContextMenu, IControl, ICursor>(
-            null, Some(text), null, Some(FuncConvert.FromFunc<TabPage, EventArgs, string>((clicked, _) => clicked.Text + " clicked")), null, null);
+            Some(Child<string>(text + " content")), Some(text), null, Some(FuncConvert.FromFunc<TabPage, EventArgs, string>((clicked, _) => clicked.Text + " clicked")), null, null);
         var (program, tabs) = Start<string, IControl, TabControl>("", _ =>
             new CollectionBuilder<string, IControl, ITabPage>(TabControlWidget.WidgetKey, ScalarList.empty(), TabControlWidget.Pages).Add(Page("first")).Add(Page("second")).Build());
-        Assert.Equal(new[] { "first", "second" }, tabs.Pages.Select(page => page.Text));
+        Assert.Equal(new[] { "first first content", "second second content" }, tabs.Pages.Select(page => page.Text + " " + page.Content.ID));
 
         tabs.SelectedIndex = 1;
         Callback<TabControl.ICallback>(tabs).OnSelectedIndexChanged(tabs, EventArgs.Empty);
