@@ -7,7 +7,7 @@ namespace Fabulous.Eto
 {
     /// <summary>
     /// The print settings that PrintSettingsBuilders makes: a removed attribute resets its property
-    /// to the type's default, as the other definitions do.
+    /// to its declared default, as the other definitions do.
     /// </summary>
     public static class PrintSettings
     {
