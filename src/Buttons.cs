@@ -1,9 +1,7 @@
 using System;
 using Eto.Drawing;
 using Eto.Forms;
-using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
-using Microsoft.FSharp.Core.CompilerServices;
 
 namespace Fabulous.Eto
 {
@@ -31,14 +29,7 @@ namespace Fabulous.Eto
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> ThreeState { get; } = Definitions.Small("CheckBox_ThreeState", "ThreeState", value => value == 1UL);
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<ValueEventData<bool?, EventArgs>> CheckedWithEvent { get; } =
-            Attributes.defineValueEvent<bool?, EventArgs>("CheckBox_CheckedWithEvent", FuncConvert.FromFunc<object, IEvent<EventHandler<EventArgs>, EventArgs>>(target =>
-            {
-                var checkBox = (global::Eto.Forms.CheckBox)target;
-                return RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(
-                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => checkBox.CheckedChanged += handler),
-                    FuncConvert.FromAction<EventHandler<EventArgs>>(handler => checkBox.CheckedChanged -= handler),
-                    FuncConvert.FromFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>(callback =>
-                        (sender, args) => FSharpFunc<object, EventArgs>.InvokeFast(callback, sender, args)));
-            }));
+            Attributes.defineValueEvent<bool?, EventArgs>("CheckBox_CheckedWithEvent",
+                Definitions.GetEvent<global::Eto.Forms.CheckBox>((checkBox, handler) => checkBox.CheckedChanged += handler, (checkBox, handler) => checkBox.CheckedChanged -= handler));
     }
 }

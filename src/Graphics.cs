@@ -6,23 +6,15 @@ namespace Fabulous.Eto
 {
     /// <summary>
     /// The attributes of a graphics object. Each sets the Eto property of its name; a removed value
-    /// resets it to the type's default.
+    /// resets it to its declared default.
     /// </summary>
     public static class Graphics
     {
         /// <summary>Eto draws a graphics object on an image: each view draws on a bitmap of its own.</summary>
         public static int WidgetKey { get; } = Widgets.register(FuncConvert.FromFunc<Unit, global::Eto.Drawing.Graphics>(_ => new global::Eto.Drawing.Graphics(new Bitmap(1, 1, PixelFormat.Format32bppRgba))));
 
-        internal static PropertyBinding<bool> AntiAliasBinding { get; } = new PropertyBinding<bool>("AntiAlias");
-
         /// <summary>A small scalar: the modifier sends the flag as 1 or 0.</summary>
-        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> AntiAlias { get; } = Attributes.defineSmallScalar<bool>(
-            "Graphics_AntiAlias",
-            FuncConvert.FromFunc<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode, Unit>((_, value, node) =>
-            {
-                AntiAliasBinding.SetValue(node.Target, value.IsSome && value.Item == 1UL);
-                return null;
-            }));
+        public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> AntiAlias { get; } = Definitions.Small("Graphics_AntiAlias", "AntiAlias", value => value == 1UL);
 
         public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.ImageInterpolation> ImageInterpolation { get; } = Definitions.Property<global::Eto.Drawing.ImageInterpolation>("Graphics_ImageInterpolation", "ImageInterpolation");
 

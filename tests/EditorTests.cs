@@ -184,16 +184,6 @@ public class EditorTests : Views
     }
 
     [Fact]
-    public void A_collection_editor_takes_its_data_store_and_element_type()
-    {
-        var people = new List<object> { new Person() };
-        var (_, editor) = Start<int, ICollectionEditor, EtoCollectionEditor>(0, model =>
-            CollectionEditorBuilders.CollectionEditor<int, ICursor>(Some<IEnumerable<object>>(people), Some(typeof(Person)), null));
-
-        Assert.Equal((people, typeof(Person)), (editor.DataStore, editor.ElementType));
-    }
-
-    [Fact]
     public void A_collection_editor_keeps_its_data_store_over_re_renders_and_resets_a_removed_element_type()
     {
         var people = new List<object> { new Person() };

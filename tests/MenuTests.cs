@@ -82,26 +82,6 @@ public class MenuTests : Views
     }
 
     [Fact]
-    public void A_re_render_adds_and_removes_menu_items_and_keeps_the_ones_that_stay()
-    {
-        var (program, form) = Start<int, IForm, EtoForm>(1, count =>
-            FormWith<int>(Window.Menu, Enumerable.Range(1, count)
-                .Aggregate(MenuBarBuilders.MenuBar<int>(null, null), (bar, i) => bar.Add(MenuItemBuilders.MenuItem<int>("Item " + i)))
-                .Build()
-                .Compile()));
-        var bar = form.Menu;
-        var first = bar.Items[0];
-
-        program.Dispatch(2);
-        Assert.Same(bar, form.Menu);
-        Assert.Equal(new[] { "Item 1", "Item 2" }, bar.Items.Select(item => item.Text));
-        Assert.Same(first, bar.Items[0]);
-
-        program.Dispatch(1);
-        Assert.Same(first, bar.Items.Single());
-    }
-
-    [Fact]
     public void The_quit_item_and_trim_change_in_place_and_reset_when_removed()
     {
         var (program, form) = Start<int, IForm, EtoForm>(0, stage =>

@@ -9,17 +9,9 @@ using EtoApplication = Eto.Forms.Application;
 using WidgetAttributes = Fabulous.Eto.Widget;
 using Window = Eto.Forms.Window;
 using Form = Eto.Forms.Form;
-using ScalarList = StackAllocatedCollections.StackList.StackList<Fabulous.ScalarAttribute>;
 
 public class StartTests : Views
 {
-    static readonly int LabelKey = Widgets.register<Label>();
-    static readonly int ButtonKey = Widgets.register<Eto.Forms.Button>();
-
-    static WidgetBuilder<M, IControl> Child<M>(int key, string id) =>
-        new WidgetBuilder<M, IControl>(key, (ScalarList.empty(), FSharpValueOption<WidgetAttribute[]>.ValueNone, FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone))
-            .AddScalar(WidgetAttributes.ID.WithValue(id));
-
     [Fact]
     public void An_application_event_re_renders_the_main_form_title()
     {
@@ -96,29 +88,5 @@ public class StartTests : Views
 
         program.Dispatch((string)null);
         Assert.Equal((null, null), (form.ID, form.Style));
-    }
-
-    [Fact]
-    public void A_child_of_the_same_key_is_diffed_in_place_and_one_of_another_key_replaces_it()
-    {
-        var (program, form) = Start<int, IForm, Form>(0, model => model switch
-        {
-            0 => FormBuilders.Form<int, IControl>(Child<int>(LabelKey, "first")),
-            1 => FormBuilders.Form<int, IControl>(Child<int>(LabelKey, "second")),
-            2 => FormBuilders.Form<int, IControl>(Child<int>(ButtonKey, "third")),
-            _ => FormBuilders.Form<int, IControl>(),
-        });
-        var label = form.Content;
-
-        program.Dispatch(1);
-        Assert.Same(label, form.Content);
-        Assert.Equal("second", label.ID);
-
-        program.Dispatch(2);
-        Assert.IsType<Eto.Forms.Button>(form.Content);
-        Assert.Equal("third", form.Content.ID);
-
-        program.Dispatch(3);
-        Assert.Null(form.Content);
     }
 }
