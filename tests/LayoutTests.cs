@@ -32,13 +32,12 @@ public class LayoutTests : Views
     static WidgetBuilder<M, IDynamicLayout> Layout<M, X>(WidgetBuilder<M, X> row) where X : IControl =>
         new CollectionBuilder<M, IDynamicLayout, IControl>(DynamicLayoutWidget.WidgetKey, ScalarList.empty(), DynamicLayoutWidget.Rows).Add(row).Build();
 
-    static (Program<M, M, IForm> program, Eto.Forms.DynamicLayout layout) StartLayout<M>(M init, Func<M, WidgetBuilder<M, IDynamicLayout>> view)
+    /// <summary>An application whose main form holds the layout, shown by Run as a program shows it.</summary>
+    static (Program<M, M, IApplication> program, Eto.Forms.DynamicLayout layout) StartLayout<M>(M init, Func<M, WidgetBuilder<M, IDynamicLayout>> view)
     {
-        var (program, form) = Start<M, IForm, Form>(init, model => FormBuilders.Form<M, IDynamicLayout>(view(model)));
-        var layout = (Eto.Forms.DynamicLayout)form.Content;
-        // What the layout does when it loads.
-        layout.Create();
-        return (program, layout);
+        var (program, application) = Start<M, IApplication, Eto.Forms.Application>(init, model => ApplicationBuilders.jqm<M, IForm>(FormBuilders.Form<M, IDynamicLayout>(view(model))));
+        application.Run(application.MainForm);
+        return (program, (Eto.Forms.DynamicLayout)application.MainForm.Content);
     }
 
     /// <summary>The ids of the controls the layout has placed, in order, with the containers they sit in.</summary>
@@ -91,6 +90,16 @@ public class LayoutTests : Views
 
         program.Dispatch(new[] { "b" });
         Assert.Equal(new[] { "b" }, LaidOut(layout));
+    }
+
+    [Fact]
+    public void A_main_form_shown_by_the_application_lays_out_the_rows_of_its_dynamic_layout()
+    {
+        var (_, layout) = StartLayout(0, _ =>
+            new CollectionBuilder<int, IDynamicLayout, IControl>(DynamicLayoutWidget.WidgetKey, ScalarList.empty(), DynamicLayoutWidget.Rows).Add(Item<int>("a")).Add(Item<int>("b")).Build());
+
+        Assert.Equal(2, ((Eto.Forms.TableLayout)layout.Content).Rows.Count);
+        Assert.Equal(new[] { "a", "b" }, LaidOut(layout));
     }
 
     [Fact]

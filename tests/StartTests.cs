@@ -53,6 +53,18 @@ public class StartTests : Views
     }
 
     [Fact]
+    public void An_owner_set_while_the_form_is_created_dispatches_its_owner_changed_message_once_the_form_exists()
+    {
+        var (program, form) = Start<string, IForm, Form>("none", model =>
+            FormBuilders.Form<string, IControl>(title: model)
+                .AddScalar(Fabulous.Eto.Window.OwnerChanged.WithValue(Fn<Window, EventArgs>((window, args) => "owned")))
+                .AddWidget(new WidgetAttribute(Fabulous.Eto.Window.Owner.Key, FormBuilders.Form<string, IControl>().Compile())));
+
+        Assert.Equal("owned", form.Title);
+        Assert.IsType<Form>(form.Owner);
+    }
+
+    [Fact]
     public void Location_with_event_sets_the_location_and_dispatches_where_the_window_moved()
     {
         var (program, form) = Start<Point, IForm, Form>(new Point(1, 2), model =>

@@ -62,6 +62,9 @@ namespace EtoPlatform
             }
             if (name == "get_Typefaces" && !values.ContainsKey("Typefaces") && values.TryGetValue("Widget", out var owner) && owner is Eto.Drawing.FontFamily family)
                 values["Typefaces"] = new[] { Typeface(family) };
+            // As a real platform does, a container loads its own controls.
+            if (name == "get_VisualControls")
+                return values["Widget"] is Container container ? container.Controls : Enumerable.Empty<Control>();
             if (name.StartsWith("get_") && args.Length == 0)
                 return values.TryGetValue(name.Substring(4), out var value) ? value : values[name.Substring(4)] = Default(name.Substring(4), method.ReturnType);
             if ((name == "Invoke" || name == "AsyncInvoke") && args.Length == 1 && args[0] is Action action)
@@ -82,11 +85,11 @@ namespace EtoPlatform
             return new Eto.Drawing.FontTypeface(family, handler);
         }
 
-        /// <summary>What a real platform starts with: visible and enabled, empty strings and collections, no data store.</summary>
+        /// <summary>What a real platform starts with: visible and enabled, recursing to children, empty strings and collections, no data store.</summary>
         private static object Default(string name, Type type)
         {
             if (type == typeof(bool))
-                return name == "Visible" || name == "Enabled";
+                return name == "Visible" || name == "Enabled" || name == "RecurseToChildren";
             if (type.IsValueType)
                 return Activator.CreateInstance(type);
             if (type == typeof(string))

@@ -223,18 +223,26 @@ namespace Fabulous
         {
             widget = view(Model).Compile();
             var context = new ViewTreeContext(message => Dispatch((msg)message));
+            updating = true;
             var (node, target) = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(Tuple.Create(widget, context, FSharpValueOption<IViewNode>.ValueNone));
             root = node;
+            Apply();
             return target;
         }
 
-        /// <summary>A message raised while another is applied waits for it to finish.</summary>
+        /// <summary>A message raised while the first view is created or another is applied waits for it to finish.</summary>
         public void Dispatch(msg message)
         {
             pending.Enqueue(message);
             if (updating)
                 return;
             updating = true;
+            Apply();
+        }
+
+        /// <summary>Applies the waiting messages in turn.</summary>
+        private void Apply()
+        {
             try
             {
                 while (pending.Count > 0)
