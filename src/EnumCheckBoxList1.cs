@@ -94,7 +94,9 @@ namespace Fabulous.Eto
 
             // Clear the binding
             var targetType = target.GetType();
-            var property = targetType.GetProperty(bindableProperty.Property);
+            // The property is looked up by its type as well: EnumCheckBoxList's SelectedValues hides
+            // CheckBoxList's.
+            var property = targetType.GetProperty(bindableProperty.Property, typeof(T));
             // A declared DefaultValueAttribute takes priority over the type's default.
             var attribute = property.GetCustomAttributes(typeof(DefaultValueAttribute), true);
             if (attribute.Length > 0)
@@ -103,12 +105,15 @@ namespace Fabulous.Eto
             }
             else
             {
-                // Value types get a zero-initialized instance, so a bool becomes false. Reference
-                // types become null.
+                // Value types get a zero-initialized instance, so a bool becomes false. Sequences
+                // become empty, as EnumCheckBoxList's SelectedValues takes no null: none is checked.
+                // Other reference types become null.
                 property.SetValue(target,
                     property.PropertyType.IsValueType
                         ? Activator.CreateInstance(property.PropertyType)
-                        : null);
+                        : typeof(System.Collections.IEnumerable).IsAssignableFrom(property.PropertyType)
+                            ? Array.CreateInstance(property.PropertyType.GetGenericArguments()[0], 0)
+                            : null);
             }
         }
 

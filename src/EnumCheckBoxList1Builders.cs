@@ -17,14 +17,15 @@ namespace Fabulous.Eto
         /// scalar adds nothing, and an omitted widget argument is left out of the widget
         /// attributes.
         /// </summary>
-        public static WidgetBuilder<msg, IEnumCheckBoxList1> hvy<msg, contextMenu, content, cursor>([global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<WidgetBuilder<msg, content>> a, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<global::System.Collections.Generic.IEnumerable<object>> selectedValues, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<bool> includeNoneFlag, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<global::System.Func<object, string>> getText, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<bool> sortAlphabetically, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>>> onAddValue, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<WidgetBuilder<msg, contextMenu>> b, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<WidgetBuilder<msg, cursor>> c)
+        public static WidgetBuilder<msg, IEnumCheckBoxList1> hvy<msg, contextMenu, content, cursor, T>([global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<WidgetBuilder<msg, content>> a, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<global::System.Collections.Generic.IEnumerable<T>> selectedValues, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<bool> includeNoneFlag, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<global::System.Func<object, string>> getText, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<bool> sortAlphabetically, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>>> onAddValue, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<WidgetBuilder<msg, contextMenu>> b, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute]FSharpOption<WidgetBuilder<msg, cursor>> c)
         where contextMenu : IContextMenu
         where content : IControl
         where cursor : ICursor
+        where T : struct
         {
             // Every builder produced here shares this key, which identifies the widget type the
             // attributes apply to.
-            int widgetKey = EnumCheckBoxList1.WidgetKey<int>();
+            int widgetKey = EnumCheckBoxList1.WidgetKey<T>();
             // Starts empty, so a call with no arguments produces no scalar attributes at all.
             StackList<ScalarAttribute> scalars = StackList<ScalarAttribute>.empty();
 
@@ -34,7 +35,7 @@ namespace Fabulous.Eto
             // include-none flag, text, sorting, then the add-value handler.
             scalars = OptionModule.DefaultValue<AttributeUpdate>(
                 SelectedValuesIdentity.Instance,
-                OptionModule.Map<IEnumerable<object>, AttributeUpdate>(AddSelectedValues.Instance, selectedValues)).Invoke(scalars);
+                OptionModule.Map<IEnumerable<T>, AttributeUpdate>(AddSelectedValues<T>.Instance, selectedValues)).Invoke(scalars);
             scalars = OptionModule.DefaultValue<AttributeUpdate>(
                 IncludeNoneFlagIdentity.Instance,
                 OptionModule.Map<bool, AttributeUpdate>(AddIncludeNoneFlag.Instance, includeNoneFlag)).Invoke(scalars);
@@ -48,7 +49,7 @@ namespace Fabulous.Eto
             // is created on every call.
             scalars = OptionModule.DefaultValue<AttributeUpdate>(
                 OnAddValueIdentity.Instance,
-                OptionModule.Map<FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>>, AttributeUpdate>(AddOnAddValue<msg>.Instance, onAddValue)).Invoke(scalars);
+                OptionModule.Map<FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>>, AttributeUpdate>(AddOnAddValue<msg, T>.Instance, onAddValue)).Invoke(scalars);
 
             // The array order is context menu, content, cursor. The parameter order is a,
             // selectedValues, ..., b, c. So b feeds the context menu, a the content and c the
@@ -87,20 +88,23 @@ namespace Fabulous.Eto
             internal static readonly EnumCheckBoxList1Builders.SelectedValuesIdentity Instance = new EnumCheckBoxList1Builders.SelectedValuesIdentity();
         }
         [System.Serializable]
-        internal sealed class AddSelectedValues : OptimizedClosures.FSharpFunc<IEnumerable<object>, StackList<ScalarAttribute>, StackList<ScalarAttribute>>
+        internal sealed class AddSelectedValues<T> : OptimizedClosures.FSharpFunc<IEnumerable<T>, StackList<ScalarAttribute>, StackList<ScalarAttribute>>
         {
+            // SelectedValues registers a new attribute at each call: one for each enum type keeps
+            // the key from one render to the next.
+            private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<T>> Definition = EnumCheckBoxList1.SelectedValues<T>();
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
             internal AddSelectedValues()
             {
             }
-            public override StackList<ScalarAttribute> Invoke(IEnumerable<object> param, StackList<ScalarAttribute> stackList)
+            public override StackList<ScalarAttribute> Invoke(IEnumerable<T> param, StackList<ScalarAttribute> stackList)
             {
-                ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>> definition = EnumCheckBoxList1.SelectedValues<object>();
+                ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<T>> definition = Definition;
                 // Simple scalars keep the value in the object slot and leave the numeric slot at
                 // 0. The collection is stored by reference, not copied here.
                 return StackList<ScalarAttribute>.@add(ref stackList, new ScalarAttribute(definition.Key, param, 0ul));
             }
-            internal static readonly EnumCheckBoxList1Builders.AddSelectedValues Instance = new EnumCheckBoxList1Builders.AddSelectedValues();
+            internal static readonly EnumCheckBoxList1Builders.AddSelectedValues<T> Instance = new EnumCheckBoxList1Builders.AddSelectedValues<T>();
         }
         [System.Serializable]
         internal sealed class IncludeNoneFlagIdentity : FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>
@@ -218,47 +222,48 @@ namespace Fabulous.Eto
         /// object, which the AddValue attribute is declared with.
         /// </summary>
         [global::System.Serializable]
-        internal sealed class AddValueHandler<msg> : OptimizedClosures.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, global::Eto.Forms.AddValueEventArgs<int>, object>
+        internal sealed class AddValueHandler<msg, T> : OptimizedClosures.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, global::Eto.Forms.AddValueEventArgs<T>, object>
+            where T : struct
         {
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>> param;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>> param;
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal AddValueHandler(global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>> param)
+            internal AddValueHandler(global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, global::Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>> param)
             {
                 this.param = param;
             }
             /// <summary>
             /// Both arguments are passed on unchanged. Nothing here inspects or filters the event.
             /// </summary>
-            public override object Invoke(global::Eto.Forms.EnumCheckBoxList<int> a, global::Eto.Forms.AddValueEventArgs<int> b)
+            public override object Invoke(global::Eto.Forms.EnumCheckBoxList<T> a, global::Eto.Forms.AddValueEventArgs<T> b)
             {
                 // InvokeFast calls the curried handler with both arguments in one step, instead of
                 // building the partial application for each event. The msg result is returned as
                 // object.
-                return FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, global::Eto.Forms.AddValueEventArgs<int>>.InvokeFast<msg>(param, a, b);
+                return FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, global::Eto.Forms.AddValueEventArgs<T>>.InvokeFast<msg>(param, a, b);
             }
         }
         [global::System.Serializable]
-        internal sealed class AddOnAddValue<msg> : OptimizedClosures.FSharpFunc<FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>>, StackList<ScalarAttribute>, StackList<ScalarAttribute>>
+        internal sealed class AddOnAddValue<msg, T> : OptimizedClosures.FSharpFunc<FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>>, StackList<ScalarAttribute>, StackList<ScalarAttribute>>
+            where T : struct
         {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
             internal AddOnAddValue()
             {
             }
-            public override StackList<ScalarAttribute> Invoke(FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>> param, StackList<ScalarAttribute> stackList)
+            public override StackList<ScalarAttribute> Invoke(FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>> param, StackList<ScalarAttribute> stackList)
             {
-                // The definition is taken with type argument int, so the handler is tied to
-                // EnumCheckBoxList<int> and AddValueEventArgs<int> whatever enum the list shows.
-                ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, object>>> definition = EnumCheckBoxList1.AddValue<int>();
+                // The definition is taken with the list's enum type T, as the handler is.
+                ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, object>>> definition = EnumCheckBoxList1.AddValue<T>();
                 // The caller's handler returns msg, but the attribute definition expects a handler
                 // that returns object. This wrapper bridges that difference by boxing the result.
-                FSharpFunc<global::Eto.Forms.EnumCheckBoxList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, object>> handler = new EnumCheckBoxList1Builders.AddValueHandler<msg>(param);
+                FSharpFunc<global::Eto.Forms.EnumCheckBoxList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, object>> handler = new EnumCheckBoxList1Builders.AddValueHandler<msg, T>(param);
                 return StackList<ScalarAttribute>.@add(ref stackList, new ScalarAttribute(definition.Key, handler, 0ul));
             }
             /// <summary>
             /// There is one instance per msg type, because static fields of a generic class exist
             /// separately for each type argument.
             /// </summary>
-            internal static readonly EnumCheckBoxList1Builders.AddOnAddValue<msg> Instance = new EnumCheckBoxList1Builders.AddOnAddValue<msg>();
+            internal static readonly EnumCheckBoxList1Builders.AddOnAddValue<msg, T> Instance = new EnumCheckBoxList1Builders.AddOnAddValue<msg, T>();
         }
         [System.Serializable]
         internal sealed class ChooseIdentity : FSharpFunc<FSharpOption<WidgetAttribute>, FSharpOption<WidgetAttribute>>

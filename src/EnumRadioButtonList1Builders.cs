@@ -15,15 +15,16 @@ namespace Fabulous.Eto
         /// <summary>
         /// Every argument is optional. Omitted scalars are not written, and omitted child widgets
         /// produce no widget attribute. The add-value handler is typed for
-        /// EnumRadioButtonList&lt;int&gt;, matching the AddValue&lt;int&gt; definition.
+        /// EnumRadioButtonList&lt;T&gt; of the enum type T, matching the AddValue&lt;T&gt; definition.
         /// </summary>
-        public static WidgetBuilder<msg, IEnumRadioButtonList1> CreateEnumRadioButtonList1<msg, contextMenu, content, cursor>([OptionalArgument] FSharpOption<WidgetBuilder<msg, content>> contentWidget, [OptionalArgument] FSharpOption<object> selectedValue, [OptionalArgument] FSharpOption<Func<object, string>> getText, [OptionalArgument] FSharpOption<bool> sortAlphabetically, [OptionalArgument] FSharpOption<FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>,FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>,msg>>> onAddValue, [OptionalArgument] FSharpOption<WidgetBuilder<msg, contextMenu>> contextMenuWidget, [OptionalArgument] FSharpOption<WidgetBuilder<msg, cursor>> cursorWidget)
+        public static WidgetBuilder<msg, IEnumRadioButtonList1> CreateEnumRadioButtonList1<msg, contextMenu, content, cursor, T>([OptionalArgument] FSharpOption<WidgetBuilder<msg, content>> contentWidget, [OptionalArgument] FSharpOption<object> selectedValue, [OptionalArgument] FSharpOption<Func<object, string>> getText, [OptionalArgument] FSharpOption<bool> sortAlphabetically, [OptionalArgument] FSharpOption<FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>,FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>,msg>>> onAddValue, [OptionalArgument] FSharpOption<WidgetBuilder<msg, contextMenu>> contextMenuWidget, [OptionalArgument] FSharpOption<WidgetBuilder<msg, cursor>> cursorWidget)
             where contextMenu : IContextMenu
             where content : IControl
             where cursor : ICursor
+            where T : struct
         {
             // This key identifies the widget type the builder produces.
-            int widgetKey = EnumRadioButtonList1.WidgetKey<int>();
+            int widgetKey = EnumRadioButtonList1.WidgetKey<T>();
 
             // Scalar attributes are added in a fixed order: selected value, get-text, sort flag,
             // then add-value handler. Each step takes the list produced by the one before. When an
@@ -38,7 +39,7 @@ namespace Fabulous.Eto
             // Choose keeps only the Some entries. With no context menu, content or cursor given,
             // the widget attribute array is empty but is still wrapped in ValueSome. The widget
             // has no collection attributes, so that slot is always ValueNone.
-            return new WidgetBuilder<msg, IEnumRadioButtonList1>(widgetKey, new ValueTuple<StackList<ScalarAttribute>, FSharpValueOption<WidgetAttribute[]>, FSharpValueOption<WidgetCollectionAttribute[]>>(OptionModule.DefaultValue(NoOnAddValue.Instance, OptionModule.Map(AddOnAddValue<msg>.Instance, onAddValue)).Invoke(attributes2), FSharpValueOption<WidgetAttribute[]>.NewValueSome(ArrayModule.Choose(ChooseAttribute.Instance, new FSharpOption<WidgetAttribute>[]
+            return new WidgetBuilder<msg, IEnumRadioButtonList1>(widgetKey, new ValueTuple<StackList<ScalarAttribute>, FSharpValueOption<WidgetAttribute[]>, FSharpValueOption<WidgetCollectionAttribute[]>>(OptionModule.DefaultValue(NoOnAddValue.Instance, OptionModule.Map(AddOnAddValue<msg, T>.Instance, onAddValue)).Invoke(attributes2), FSharpValueOption<WidgetAttribute[]>.NewValueSome(ArrayModule.Choose(ChooseAttribute.Instance, new FSharpOption<WidgetAttribute>[]
             {
                 OptionModule.Map(MapContextMenu<msg, contextMenu>.Instance, contextMenuWidget), 
                 OptionModule.Map(MapContent<msg, content>.Instance, contentWidget), 
@@ -227,44 +228,46 @@ namespace Fabulous.Eto
         }
 
         [Serializable]
-        internal sealed class AddValueHandler<msg> : OptimizedClosures.FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>, global::Eto.Forms.AddValueEventArgs<int>,
+        internal sealed class AddValueHandler<msg, T> : OptimizedClosures.FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>, global::Eto.Forms.AddValueEventArgs<T>,
             object>
+            where T : struct
         {
             /// <summary>
             /// The curried user handler is kept so that each add-value event can be forwarded to
             /// it.
             /// </summary>
-            public FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>> param;
+            public FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>> param;
 
             [DebuggerNonUserCode]
-            internal AddValueHandler(FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, msg>> param)
+            internal AddValueHandler(FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, msg>> param)
             {
                 this.param = param;
             }
 
             [DebuggerNonUserCode]
-            public override object Invoke(global::Eto.Forms.EnumRadioButtonList<int> list, global::Eto.Forms.AddValueEventArgs<int> args)
+            public override object Invoke(global::Eto.Forms.EnumRadioButtonList<T> list, global::Eto.Forms.AddValueEventArgs<T> args)
             {
                 // InvokeFast applies the curried handler to both the list and the event arguments
                 // in one call. The msg it produces is returned as object.
-                return FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>, global::Eto.Forms.AddValueEventArgs<int>>.InvokeFast<msg>(param, list, args);
+                return FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>, global::Eto.Forms.AddValueEventArgs<T>>.InvokeFast<msg>(param, list, args);
             }
         }
 
         [Serializable]
-        internal sealed class AddOnAddValue<msg> : OptimizedClosures.FSharpFunc<FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>,FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>,msg>>,
+        internal sealed class AddOnAddValue<msg, T> : OptimizedClosures.FSharpFunc<FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>,FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>,msg>>,
             StackList<ScalarAttribute>, StackList<ScalarAttribute>>
+            where T : struct
         {
             /// <summary>
             /// There is one instance per msg type, because the static field belongs to each generic
             /// instantiation.
             /// </summary>
-            internal static readonly AddOnAddValue<msg> Instance;
+            internal static readonly AddOnAddValue<msg, T> Instance;
 
             [DebuggerNonUserCode]
             static AddOnAddValue()
             {
-                Instance = new AddOnAddValue<msg>();
+                Instance = new AddOnAddValue<msg, T>();
             }
 
             [DebuggerNonUserCode]
@@ -273,13 +276,13 @@ namespace Fabulous.Eto
             }
 
             [DebuggerNonUserCode]
-            public override StackList<ScalarAttribute> Invoke(FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>,FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>,msg>> param, StackList<ScalarAttribute> stackList)
+            public override StackList<ScalarAttribute> Invoke(FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>,FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>,msg>> param, StackList<ScalarAttribute> stackList)
             {
-                ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, object>>> addValue = EnumRadioButtonList1.AddValue<int>();
+                ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, object>>> addValue = EnumRadioButtonList1.AddValue<T>();
                 // The caller's handler returns msg, while the AddValue definition stores a handler
                 // returning object. Wrapping it in AddValueHandler bridges the two types without
                 // changing what the handler computes.
-                FSharpFunc<global::Eto.Forms.EnumRadioButtonList<int>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<int>, object>> handler = new EnumRadioButtonList1Builders.AddValueHandler<msg>(param);
+                FSharpFunc<global::Eto.Forms.EnumRadioButtonList<T>, FSharpFunc<global::Eto.Forms.AddValueEventArgs<T>, object>> handler = new EnumRadioButtonList1Builders.AddValueHandler<msg, T>(param);
                 return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(addValue.Key, handler, 0UL));
             }
         }

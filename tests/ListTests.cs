@@ -164,6 +164,39 @@ public class ListTests : Views
     }
 
     [Fact]
+    public void An_enum_check_box_list_made_by_its_builder_in_a_shown_form_checks_its_values_dispatches_the_users_and_unchecks_all_when_they_are_removed()
+    {
+        var (program, application) = Start<Shade[], IApplication, Eto.Forms.Application>(null, shades =>
+            ApplicationBuilders.jqm<Shade[], IForm>(FormBuilders.Form<Shade[], IEnumCheckBoxList1>(
+                EnumCheckBoxList1Builders.hvy<Shade[], IContextMenu, IControl, ICursor, Shade>(null, OptionModule.OfObj<IEnumerable<Shade>>(shades), null, null, null, null, null, null)
+                    .AddScalar(Fabulous.Eto.CheckBoxList.SelectedValuesChanged.WithValue(Fn<Eto.Forms.CheckBoxList, EventArgs>((list, args) => ((EnumCheckBoxList<Shade>)list).SelectedValues.ToArray()))))));
+        application.Run(application.MainForm);
+        // Eto makes the list's items when it loads: values come once the form is shown.
+        program.Dispatch(new[] { Shade.Light, Shade.Dark });
+        var boxes = Assert.IsType<EnumCheckBoxList<Shade>>(application.MainForm.Content).Children.OfType<Eto.Forms.CheckBox>().ToArray();
+        Assert.Equal(new bool?[] { true, false, true }, boxes.Select(box => box.Checked));
+
+        boxes[1].Checked = true;
+        Assert.Equal(new[] { Shade.Light, Shade.Medium, Shade.Dark }, program.Model);
+
+        program.Dispatch(null);
+        Assert.All(boxes, box => Assert.False(box.Checked));
+    }
+
+    [Fact]
+    public void A_shown_enum_radio_button_list_made_by_its_builder_selects_its_value()
+    {
+        var (_, application) = Start<Shade, IApplication, Eto.Forms.Application>(Shade.Dark, shade =>
+            ApplicationBuilders.jqm<Shade, IForm>(FormBuilders.Form<Shade, IEnumRadioButtonList1>(
+                EnumRadioButtonList1Builders.CreateEnumRadioButtonList1<Shade, IContextMenu, IControl, ICursor, Shade>(null, shade, null, null, null, null, null))));
+        application.Run(application.MainForm);
+
+        var list = Assert.IsType<EnumRadioButtonList<Shade>>(application.MainForm.Content);
+        Assert.Equal(Shade.Dark, list.SelectedValue);
+        Assert.Equal("Dark", list.Children.OfType<RadioButton>().Single(button => button.Checked).Text);
+    }
+
+    [Fact]
     public void An_enum_radio_button_list_selects_the_selected_value()
     {
         var (program, form) = Start<Shade, IForm, Form>(Shade.Medium, shade =>
