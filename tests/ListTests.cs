@@ -17,7 +17,6 @@ public class ListTests : Views
     // The enum definitions register a new attribute at each call: a program asks once for its type.
     static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Shade> SelectedShade = EnumDropDown.SelectedValue<Shade>();
     static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> SelectedSize = EnumDropDown.SelectedValue<Size>();
-    static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<Shade>> SelectedShades = EnumCheckBoxList1.SelectedValues<Shade>();
 
     static WidgetBuilder<M, X> Empty<M, X>(int key) =>
         new WidgetBuilder<M, X>(key, (ScalarList.empty(), FSharpValueOption<WidgetAttribute[]>.ValueNone, FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
@@ -152,18 +151,6 @@ public class ListTests : Views
     }
 
     [Fact]
-    public void An_enum_check_box_list_checks_the_selected_values()
-    {
-        var (program, list) = Start<Shade[], IEnumCheckBoxList1, EnumCheckBoxList<Shade>>(new Shade[0], shades =>
-            Empty<Shade[], IEnumCheckBoxList1>(EnumCheckBoxList1.WidgetKey<Shade>()).AddScalar(SelectedShades.WithValue(shades)));
-        Load(list);
-
-        program.Dispatch(new[] { Shade.Light, Shade.Dark });
-
-        Assert.Equal(new[] { Shade.Light, Shade.Dark }, list.SelectedValues);
-    }
-
-    [Fact]
     public void An_enum_check_box_list_made_by_its_builder_in_a_shown_form_checks_its_values_dispatches_the_users_and_unchecks_all_when_they_are_removed()
     {
         var (program, application) = Start<Shade[], IApplication, Eto.Forms.Application>(null, shades =>
@@ -186,7 +173,7 @@ public class ListTests : Views
     [Fact]
     public void A_shown_enum_radio_button_list_made_by_its_builder_selects_its_value()
     {
-        var (_, application) = Start<Shade, IApplication, Eto.Forms.Application>(Shade.Dark, shade =>
+        var (program, application) = Start<Shade, IApplication, Eto.Forms.Application>(Shade.Dark, shade =>
             ApplicationBuilders.jqm<Shade, IForm>(FormBuilders.Form<Shade, IEnumRadioButtonList1>(
                 EnumRadioButtonList1Builders.CreateEnumRadioButtonList1<Shade, IContextMenu, IControl, ICursor, Shade>(null, shade, null, null, null, null, null))));
         application.Run(application.MainForm);
@@ -194,20 +181,10 @@ public class ListTests : Views
         var list = Assert.IsType<EnumRadioButtonList<Shade>>(application.MainForm.Content);
         Assert.Equal(Shade.Dark, list.SelectedValue);
         Assert.Equal("Dark", list.Children.OfType<RadioButton>().Single(button => button.Checked).Text);
-    }
 
-    [Fact]
-    public void An_enum_radio_button_list_selects_the_selected_value()
-    {
-        var (program, form) = Start<Shade, IForm, Form>(Shade.Medium, shade =>
-            FormBuilders.Form<Shade, IEnumRadioButtonList1>(
-                Empty<Shade, IEnumRadioButtonList1>(EnumRadioButtonList1.WidgetKey<Shade>()).AddScalar(EnumRadioButtonList1.SelectedValue<Shade>().WithValue(shade))));
-        var list = Assert.IsType<EnumRadioButtonList<Shade>>(form.Content);
-        Assert.Equal(Shade.Medium, list.SelectedValue);
+        program.Dispatch(Shade.Light);
 
-        program.Dispatch(Shade.Dark);
-
-        Assert.Same(list, form.Content);
-        Assert.Equal(Shade.Dark, list.SelectedValue);
+        Assert.Same(list, application.MainForm.Content);
+        Assert.Equal(Shade.Light, list.SelectedValue);
     }
 }
