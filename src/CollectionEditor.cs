@@ -9,6 +9,8 @@ namespace Fabulous.Eto
     [AutoOpen]
     public static class CollectionEditorBuilders
     {
+        private static readonly Lazy<global::Fabulous.ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::System.Collections.Generic.IEnumerable<object>>> DataStoreDefinition =
+            new Lazy<global::Fabulous.ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::System.Collections.Generic.IEnumerable<object>>>(() => global::Fabulous.Eto.CollectionEditor.DataStore<object>());
         /// <summary>
         /// Builds a collection editor view. Each optional argument adds its attribute only when it
         /// is present.
@@ -26,7 +28,7 @@ namespace Fabulous.Eto
             // become attributes, so omitted ones are never written to the control.
             if (dataStore != null)
             {
-                var definition = global::Fabulous.Eto.CollectionEditor.DataStore<object>();
+                var definition = DataStoreDefinition.Value;
                 // The 0UL third argument is always passed for both scalars here.
                 _attributes = StackList<ScalarAttribute>.add(ref _attributes, new ScalarAttribute(definition.Key, dataStore.Value, 0UL));
             }
