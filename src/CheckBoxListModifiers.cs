@@ -14,6 +14,8 @@ namespace Fabulous.Eto
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
     public class CheckBoxListModifiers
     {
+        private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>> DataStoreDefinition = CheckBoxList.DataStore<object>();
+
         public static WidgetBuilder<msg, a> itemTextBinding<msg, a>(WidgetBuilder<msg, a> @this, IIndirectBinding<string> itemTextBinding) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.ItemTextBinding<object>();
@@ -145,7 +147,7 @@ namespace Fabulous.Eto
         /// </summary>
         public static WidgetBuilder<msg, a> dataStore<msg, a>(WidgetBuilder<msg, a> @this, IEnumerable<object> dataStore) where a: ICheckBoxList
         {
-            var attribDef = CheckBoxList.DataStore<object>();
+            var attribDef = DataStoreDefinition;
             var attribValue = new ScalarAttribute(attribDef.Key, (object)dataStore, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));

@@ -148,6 +148,10 @@ public class ListTests : Views
 
         Assert.Equal(new[] { "a", "p" }, program.Model);
         Assert.Equal(new[] { "a", "p" }, list.SelectedKeys);
+
+        // A view with the same data store and keys keeps the check boxes as they are.
+        program.Dispatch(new[] { "a", "p" });
+        Assert.Equal(boxes, list.Children.OfType<Eto.Forms.CheckBox>());
     }
 
     [Fact]
