@@ -83,13 +83,14 @@ namespace Fabulous.Eto
         IEnumerable<object> dataStore,
         StackList<ScalarAttribute> stackList)
       {
-        // A new definition is created and registered on every call, because DataStore is a generic
-        // function rather than a cached value.
-        ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>> definition = ThemedCollectionEditor.DataStore<object>();
+        ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>> definition = Definition;
         // The value is boxed into the attribute. The trailing zero is the numeric slot, which
         // stays unused here.
         return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, (object) dataStore, 0UL));
       }
+
+      // DataStore registers a new definition at each call, so the builder asks for it once.
+      private static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>> Definition = ThemedCollectionEditor.DataStore<object>();
 
       internal static readonly ThemedCollectionEditorBuilders.AddDataStore Instance = new ThemedCollectionEditorBuilders.AddDataStore();
     }

@@ -153,7 +153,7 @@ public class EditorTests : Views
     {
         Application();
         var people = new List<object> { new Person { Name = "Ann" } };
-        var (_, editor) = Start<int, IThemedCollectionEditor, EtoThemedCollectionEditor>(0, model =>
+        var (program, editor) = Start<int, IThemedCollectionEditor, EtoThemedCollectionEditor>(0, model =>
             ThemedCollectionEditorBuilders.CreateThemedCollectionEditor<int, IControl, IContextMenu, IControl, ICursor>(null, null, Some<IEnumerable<object>>(people), Some(typeof(Person)), null, null));
         var list = editor.Children.OfType<GridView>().Single();
         Assert.Equal(people, list.DataStore);
@@ -163,6 +163,11 @@ public class EditorTests : Views
 
         Assert.Equal(2, list.DataStore.Count());
         Assert.IsType<Person>(editor.DataStore.Last());
+
+        // A view with the same data store keeps the row the user selected.
+        list.SelectedRow = 1;
+        program.Dispatch(1);
+        Assert.Equal(1, list.SelectedRow);
     }
 
     [Fact]
