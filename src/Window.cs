@@ -15,16 +15,15 @@ namespace Fabulous.Eto
         /// The 'Title' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Title { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>("Window_Title", FuncConvert.FromFunc<string, string, ScalarAttributeComparison>((a, b) => string.Equals(a, b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<string>, FSharpValueOption<string>, IViewNode>((_arg1, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> Title { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string>("Window_Title", FuncConvert.FromFunc<string, string, ScalarAttributeComparison>((a, b) => string.Equals(a, b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<string>, FSharpValueOption<string>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // The first argument, the old value, is ignored. The new value alone determines what
             // is written.
             object target = node.Target;
-            FSharpValueOption<string> AsValueOption = newValueOpt;
-            // Tag 1 is ValueSome on an F# value option, meaning the attribute is present in the
-            // new view. Tag 0 means it was removed and the property must be reset.
-            if (AsValueOption.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<string>) Window.TitleProperty).SetValue(target, newValueOpt.Item);
+            // ValueSome means the attribute is present in the new view. ValueNone means it was
+            // removed and the property must be reset.
+            if (newValueOpt.IsSome)
+                Window.TitleProperty.SetValue(target, newValueOpt.Item);
             else
             {
                 // Resetting looks the property up by name with reflection, so the target's runtime
@@ -60,12 +59,11 @@ namespace Fabulous.Eto
         /// The 'Location' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Point> Location { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Point>("Window_Location", FuncConvert.FromFunc<global::Eto.Drawing.Point, global::Eto.Drawing.Point, ScalarAttributeComparison>((a, b) => a.Equals(b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Drawing.Point>, FSharpValueOption<global::Eto.Drawing.Point>, IViewNode>((_arg1, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Point> Location { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Point>("Window_Location", FuncConvert.FromFunc<global::Eto.Drawing.Point, global::Eto.Drawing.Point, ScalarAttributeComparison>((a, b) => a.Equals(b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Drawing.Point>, FSharpValueOption<global::Eto.Drawing.Point>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             object target = node.Target;
-            FSharpValueOption<global::Eto.Drawing.Point> AsValueOption = newValueOpt;
-            if (AsValueOption.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<global::Eto.Drawing.Point>) Window.LocationProperty).SetValue(target, newValueOpt.Item);
+            if (newValueOpt.IsSome)
+                Window.LocationProperty.SetValue(target, newValueOpt.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.LocationProperty.Property);
@@ -87,12 +85,11 @@ namespace Fabulous.Eto
         /// The 'Bounds' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Rectangle> Bounds { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Rectangle>("Window_Bounds", FuncConvert.FromFunc<global::Eto.Drawing.Rectangle, global::Eto.Drawing.Rectangle, ScalarAttributeComparison>((a, b) => a.Equals(b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Drawing.Rectangle>, FSharpValueOption<global::Eto.Drawing.Rectangle>, IViewNode>((_arg1, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Rectangle> Bounds { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Rectangle>("Window_Bounds", FuncConvert.FromFunc<global::Eto.Drawing.Rectangle, global::Eto.Drawing.Rectangle, ScalarAttributeComparison>((a, b) => a.Equals(b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Drawing.Rectangle>, FSharpValueOption<global::Eto.Drawing.Rectangle>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             object target = node.Target;
-            FSharpValueOption<global::Eto.Drawing.Rectangle> AsValueOption = newValueOpt;
-            if (AsValueOption.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<global::Eto.Drawing.Rectangle>) Window.BoundsProperty).SetValue(target, newValueOpt.Item);
+            if (newValueOpt.IsSome)
+                Window.BoundsProperty.SetValue(target, newValueOpt.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.BoundsProperty.Property);
@@ -128,9 +125,9 @@ namespace Fabulous.Eto
             // The live child object is read back from the window property, so this assumes a
             // previous update already stored a child there. Its view node is found through the
             // tree context, and the diff is applied to that node rather than rebuilding the child.
-            object controlObj = ((global::Eto.Forms.IndirectBinding<object>) Window.ToolBarProperty).GetValue((object) node.Target);
+            object controlObj = Window.ToolBarProperty.GetValue(node.Target);
             ViewTreeContext owningTreeContext = node.TreeContext;
-            ((FSharpFunc<object, IViewNode>) owningTreeContext.GetViewNode).Invoke(controlObj).ApplyDiff(ref diff);
+            owningTreeContext.GetViewNode.Invoke(controlObj).ApplyDiff(ref diff);
         });
         
         /// <summary>
@@ -138,24 +135,20 @@ namespace Fabulous.Eto
         /// depends on the new value and the node alone.
         /// </summary>
         [DebuggerNonUserCode]
-        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> ToolBarUpdate<T>() => FuncConvert.FromAction<T, FSharpValueOption<Fabulous.Widget>, IViewNode>((_arg1, newValueOpt, node) =>
+        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> ToolBarUpdate<T>() => FuncConvert.FromAction<T, FSharpValueOption<Fabulous.Widget>, IViewNode>((oldValue, newValueOpt, node) =>
         {
-            FSharpValueOption<Fabulous.Widget> _ = newValueOpt;
-            FSharpValueOption<Fabulous.Widget> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                Fabulous.Widget val = newValueOpt.Item;
+                Fabulous.Widget widget = newValueOpt.Item;
                 // The widget's key selects its registered definition. The child view is created
                 // with this node as its parent, so the child joins the same tree context.
-                WidgetDefinition definition = WidgetDefinitionStore.get(val.Key);
-                ValueTuple<IViewNode, object> created = ((FSharpFunc<Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>, ValueTuple<IViewNode, object>>) definition.CreateView).Invoke(new Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(val, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+                WidgetDefinition definition = WidgetDefinitionStore.get(widget.Key);
+                ValueTuple<IViewNode, object> created = definition.CreateView.Invoke(new Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                 // Only the created object, the second item of the pair, is attached to the window.
                 // The view node in the first item is not kept here.
                 object childObj = created.Item2;
                 object target = node.Target;
-                object newChild = childObj;
-                object newChild1 = newChild;
-                bool isValueTypeNull = object.ReferenceEquals(newChild1, null);
+                bool isValueTypeNull = object.ReferenceEquals(childObj, null);
                 
                 // If creation produced a null object, the property is reset to its default instead
                 // of being set to null through the binding.
@@ -169,16 +162,15 @@ namespace Fabulous.Eto
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
                 else
-                    ((global::Eto.Forms.IndirectBinding<object>) Window.ToolBarProperty).SetValue(target, newChild);
+                    Window.ToolBarProperty.SetValue(target, childObj);
             }
             else
             {
                 // With no new widget, the child is always null, so this branch always takes the
                 // reset path and never reaches the binding setter.
                 object target = node.Target;
-                object newChild = (object) null;
-                object newChild1 = newChild;
-                bool isValueTypeNull = object.ReferenceEquals(newChild1, null);
+                object newChild = null;
+                bool isValueTypeNull = object.ReferenceEquals(newChild, null);
                 
                 if (isValueTypeNull)
                 {
@@ -190,7 +182,7 @@ namespace Fabulous.Eto
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
                 else
-                    ((global::Eto.Forms.IndirectBinding<object>) Window.ToolBarProperty).SetValue(target, newChild);
+                    Window.ToolBarProperty.SetValue(target, newChild);
             }
         });
         
@@ -207,48 +199,41 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<double> Opacity { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<double>("Window_Opacity", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<double> a;
-            FSharpValueOption<ulong> _ = oldValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<double> oldValue;
             
-            if (AsValueOption.Tag == 1)
+            if (oldValueOpt.IsSome)
             {
-                ulong v = oldValueOpt.Item;
+                ulong packed = oldValueOpt.Item;
                 
                 // Small scalar attributes hold their value packed into a ulong, so the stored bits
                 // are read back as a double here rather than converted numerically. For example,
                 // an opacity of 1.0 is stored as the IEEE 754 bit pattern 0x3FF0000000000000 and
                 // becomes 1.0 again, while a plain numeric cast of 1UL would give a tiny denormal
                 // instead.
-                a = FSharpValueOption<double>.NewValueSome(BitConverter.Int64BitsToDouble((long) v));
+                oldValue = FSharpValueOption<double>.NewValueSome(BitConverter.Int64BitsToDouble((long) packed));
             }
             else
-                a = FSharpValueOption<double>.ValueNone;
+                oldValue = FSharpValueOption<double>.ValueNone;
             
-            FSharpValueOption<double> a1 = a;
-            FSharpValueOption<double> b;
-            FSharpValueOption<ulong> _1 = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption1 = _1;
+            FSharpValueOption<double> newValue;
             
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
                 // The new value is unpacked the same way as the old one. Only this new value
                 // decides what the window receives, so the old value never reaches the target.
-                b = FSharpValueOption<double>.NewValueSome(BitConverter.Int64BitsToDouble((long) v));
+                newValue = FSharpValueOption<double>.NewValueSome(BitConverter.Int64BitsToDouble((long) packed));
             }
             else
-                b = FSharpValueOption<double>.ValueNone;
+                newValue = FSharpValueOption<double>.ValueNone;
             
-            FSharpValueOption<double> b1 = b;
             object target = node.Target;
-            FSharpValueOption<double> AsValueOption2 = b1;
             // ValueSome writes the opacity through the Eto binding. ValueNone means the attribute
             // was dropped from the view, so the property goes back to its default below rather
             // than keeping the last value.
-            if (AsValueOption2.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<double>) Window.OpacityProperty).SetValue(target, b1.Item);
+            if (newValue.IsSome)
+                Window.OpacityProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.OpacityProperty.Property);
@@ -283,28 +268,24 @@ namespace Fabulous.Eto
         {
             // Diffs go to the view node of the owner object currently held by the window, so the
             // owner must already have been set by an earlier update.
-            object controlObj = ((global::Eto.Forms.IndirectBinding<object>) Window.OwnerProperty).GetValue((object) node.Target);
+            object controlObj = Window.OwnerProperty.GetValue(node.Target);
             ViewTreeContext owningTreeContext = node.TreeContext;
-            ((FSharpFunc<object, IViewNode>) owningTreeContext.GetViewNode).Invoke(controlObj).ApplyDiff(ref diff);
+            owningTreeContext.GetViewNode.Invoke(controlObj).ApplyDiff(ref diff);
         });
         
         [DebuggerNonUserCode]
-        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> OwnerUpdate<T>() => FuncConvert.FromAction<T, FSharpValueOption<Fabulous.Widget>, IViewNode>((_arg1, newValueOpt, node) =>
+        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> OwnerUpdate<T>() => FuncConvert.FromAction<T, FSharpValueOption<Fabulous.Widget>, IViewNode>((oldValue, newValueOpt, node) =>
         {
-            FSharpValueOption<Fabulous.Widget> _ = newValueOpt;
-            FSharpValueOption<Fabulous.Widget> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                Fabulous.Widget val = newValueOpt.Item;
-                WidgetDefinition definition = WidgetDefinitionStore.get(val.Key);
+                Fabulous.Widget widget = newValueOpt.Item;
+                WidgetDefinition definition = WidgetDefinitionStore.get(widget.Key);
                 // A new owner is created through its widget definition, with this node passed as
                 // its parent node.
-                ValueTuple<IViewNode, object> created = ((FSharpFunc<Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>, ValueTuple<IViewNode, object>>) definition.CreateView).Invoke(new Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(val, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+                ValueTuple<IViewNode, object> created = definition.CreateView.Invoke(new Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                 object childObj = created.Item2;
                 object target = node.Target;
-                object newChild = childObj;
-                object newChild1 = newChild;
-                bool isValueTypeNull = object.ReferenceEquals(newChild1, null);
+                bool isValueTypeNull = object.ReferenceEquals(childObj, null);
                 
                 // A null created owner resets the Owner property to its default rather than
                 // assigning null through the binding.
@@ -318,16 +299,15 @@ namespace Fabulous.Eto
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
                 else
-                    ((global::Eto.Forms.IndirectBinding<object>) Window.OwnerProperty).SetValue(target, newChild);
+                    Window.OwnerProperty.SetValue(target, childObj);
             }
             else
             {
                 // When the owner attribute is removed, newChild is always null, so the property is
                 // always reset.
                 object target = node.Target;
-                object newChild = (object) null;
-                object newChild1 = newChild;
-                bool isValueTypeNull = object.ReferenceEquals(newChild1, null);
+                object newChild = null;
+                bool isValueTypeNull = object.ReferenceEquals(newChild, null);
                 
                 if (isValueTypeNull)
                 {
@@ -339,7 +319,7 @@ namespace Fabulous.Eto
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
                 else
-                    ((global::Eto.Forms.IndirectBinding<object>) Window.OwnerProperty).SetValue(target, newChild);
+                    Window.OwnerProperty.SetValue(target, newChild);
             }
         });
         
@@ -363,28 +343,24 @@ namespace Fabulous.Eto
         {
             // The existing menu object is read back from the window and patched in place through
             // its view node.
-            object controlObj = ((global::Eto.Forms.IndirectBinding<object>) Window.MenuProperty).GetValue((object) node.Target);
+            object controlObj = Window.MenuProperty.GetValue(node.Target);
             ViewTreeContext owningTreeContext = node.TreeContext;
-            ((FSharpFunc<object, IViewNode>) owningTreeContext.GetViewNode).Invoke(controlObj).ApplyDiff(ref diff);
+            owningTreeContext.GetViewNode.Invoke(controlObj).ApplyDiff(ref diff);
         });
         
         [DebuggerNonUserCode]
-        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> MenuUpdate<T>() => FuncConvert.FromAction<T, FSharpValueOption<Fabulous.Widget>, IViewNode>((_arg1, newValueOpt, node) =>
+        internal static FSharpFunc<T, FSharpFunc<FSharpValueOption<Fabulous.Widget>, FSharpFunc<IViewNode, Unit>>> MenuUpdate<T>() => FuncConvert.FromAction<T, FSharpValueOption<Fabulous.Widget>, IViewNode>((oldValue, newValueOpt, node) =>
         {
-            FSharpValueOption<Fabulous.Widget> _ = newValueOpt;
-            FSharpValueOption<Fabulous.Widget> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                Fabulous.Widget val = newValueOpt.Item;
-                WidgetDefinition definition = WidgetDefinitionStore.get(val.Key);
+                Fabulous.Widget widget = newValueOpt.Item;
+                WidgetDefinition definition = WidgetDefinitionStore.get(widget.Key);
                 // A new menu view is created under this node and only its object is stored on the
                 // window.
-                ValueTuple<IViewNode, object> created = ((FSharpFunc<Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>, ValueTuple<IViewNode, object>>) definition.CreateView).Invoke(new Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(val, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+                ValueTuple<IViewNode, object> created = definition.CreateView.Invoke(new Tuple<Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                 object childObj = created.Item2;
                 object target = node.Target;
-                object newChild = childObj;
-                object newChild1 = newChild;
-                bool isValueTypeNull = object.ReferenceEquals(newChild1, null);
+                bool isValueTypeNull = object.ReferenceEquals(childObj, null);
                 
                 if (isValueTypeNull)
                 {
@@ -396,16 +372,15 @@ namespace Fabulous.Eto
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
                 else
-                    ((global::Eto.Forms.IndirectBinding<object>) Window.MenuProperty).SetValue(target, newChild);
+                    Window.MenuProperty.SetValue(target, childObj);
             }
             else
             {
                 // Removing the menu always resets the property, since newChild is null on this
                 // path.
                 object target = node.Target;
-                object newChild = (object) null;
-                object newChild1 = newChild;
-                bool isValueTypeNull = object.ReferenceEquals(newChild1, null);
+                object newChild = null;
+                bool isValueTypeNull = object.ReferenceEquals(newChild, null);
                 
                 if (isValueTypeNull)
                 {
@@ -417,7 +392,7 @@ namespace Fabulous.Eto
                         property.SetValue(target, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
                 }
                 else
-                    ((global::Eto.Forms.IndirectBinding<object>) Window.MenuProperty).SetValue(target, newChild);
+                    Window.MenuProperty.SetValue(target, newChild);
             }
         });
         
@@ -428,12 +403,11 @@ namespace Fabulous.Eto
         /// The 'Icon' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Icon> Icon { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Icon>("Window_Icon", FuncConvert.FromFunc<global::Eto.Drawing.Icon, global::Eto.Drawing.Icon, ScalarAttributeComparison>((a, b) => LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<global::Eto.Drawing.Icon>(a, b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Drawing.Icon>, FSharpValueOption<global::Eto.Drawing.Icon>, IViewNode>((_arg1, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Icon> Icon { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Icon>("Window_Icon", FuncConvert.FromFunc<global::Eto.Drawing.Icon, global::Eto.Drawing.Icon, ScalarAttributeComparison>((a, b) => LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<global::Eto.Drawing.Icon>(a, b) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Drawing.Icon>, FSharpValueOption<global::Eto.Drawing.Icon>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             object target = node.Target;
-            FSharpValueOption<global::Eto.Drawing.Icon> AsValueOption = newValueOpt;
-            if (AsValueOption.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<global::Eto.Drawing.Icon>) Window.IconProperty).SetValue(target, newValueOpt.Item);
+            if (newValueOpt.IsSome)
+                Window.IconProperty.SetValue(target, newValueOpt.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.IconProperty.Property);
@@ -457,27 +431,23 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> Resizable { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_Resizable", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
                 // A bool is packed as a ulong and only exactly 1 counts as true. Every other
                 // value, 0 or anything else, gives false, so packing and unpacking must agree on 1
                 // for true.
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.ResizableProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.ResizableProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.ResizableProperty.Property);
@@ -501,24 +471,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> Maximizable { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_Maximizable", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.MaximizableProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.MaximizableProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.MaximizableProperty.Property);
@@ -542,24 +508,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> Minimizable { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_Minimizable", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.MinimizableProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.MinimizableProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.MinimizableProperty.Property);
@@ -583,24 +545,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> Closeable { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_Closeable", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.CloseableProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.CloseableProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.CloseableProperty.Property);
@@ -624,24 +582,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> ShowInTaskbar { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_ShowInTaskbar", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.ShowInTaskbarProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.ShowInTaskbarProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.ShowInTaskbarProperty.Property);
@@ -665,24 +619,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> Topmost { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_Topmost", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.TopmostProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.TopmostProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.TopmostProperty.Property);
@@ -704,12 +654,11 @@ namespace Fabulous.Eto
         /// The 'WindowState' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowState> WindowState { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowState>("Window_WindowState", FuncConvert.FromFunc<global::Eto.Forms.WindowState, global::Eto.Forms.WindowState, ScalarAttributeComparison>((a, b) => a == b ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Forms.WindowState>, FSharpValueOption<global::Eto.Forms.WindowState>, IViewNode>((_arg1, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowState> WindowState { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowState>("Window_WindowState", FuncConvert.FromFunc<global::Eto.Forms.WindowState, global::Eto.Forms.WindowState, ScalarAttributeComparison>((a, b) => a == b ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Forms.WindowState>, FSharpValueOption<global::Eto.Forms.WindowState>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             object target = node.Target;
-            FSharpValueOption<global::Eto.Forms.WindowState> AsValueOption = newValueOpt;
-            if (AsValueOption.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<global::Eto.Forms.WindowState>) Window.WindowStateProperty).SetValue(target, newValueOpt.Item);
+            if (newValueOpt.IsSome)
+                Window.WindowStateProperty.SetValue(target, newValueOpt.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.WindowStateProperty.Property);
@@ -731,12 +680,11 @@ namespace Fabulous.Eto
         /// The 'WindowStyle' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowStyle> WindowStyle { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowStyle>("Window_WindowStyle", FuncConvert.FromFunc<global::Eto.Forms.WindowStyle, global::Eto.Forms.WindowStyle, ScalarAttributeComparison>((a, b) => a == b ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Forms.WindowStyle>, FSharpValueOption<global::Eto.Forms.WindowStyle>, IViewNode>((_arg1, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowStyle> WindowStyle { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.WindowStyle>("Window_WindowStyle", FuncConvert.FromFunc<global::Eto.Forms.WindowStyle, global::Eto.Forms.WindowStyle, ScalarAttributeComparison>((a, b) => a == b ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<global::Eto.Forms.WindowStyle>, FSharpValueOption<global::Eto.Forms.WindowStyle>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             object target = node.Target;
-            FSharpValueOption<global::Eto.Forms.WindowStyle> AsValueOption = newValueOpt;
-            if (AsValueOption.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<global::Eto.Forms.WindowStyle>) Window.WindowStyleProperty).SetValue(target, newValueOpt.Item);
+            if (newValueOpt.IsSome)
+                Window.WindowStyleProperty.SetValue(target, newValueOpt.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.WindowStyleProperty.Property);
@@ -760,24 +708,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> MovableByWindowBackground { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_MovableByWindowBackground", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.MovableByWindowBackgroundProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.MovableByWindowBackgroundProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.MovableByWindowBackgroundProperty.Property);
@@ -801,24 +745,20 @@ namespace Fabulous.Eto
         [CompilationMapping(SourceConstructFlags.Value)]
         public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> AutoSize { get; } = new ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool>("Window_AutoSize", FuncConvert.FromAction<FSharpValueOption<ulong>, FSharpValueOption<ulong>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
-            FSharpValueOption<bool> a;
-            FSharpValueOption<ulong> _ = newValueOpt;
-            FSharpValueOption<ulong> AsValueOption = _;
+            FSharpValueOption<bool> newValue;
             
-            if (AsValueOption.Tag == 1)
+            if (newValueOpt.IsSome)
             {
-                ulong v = newValueOpt.Item;
+                ulong packed = newValueOpt.Item;
                 
-                a = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+                newValue = FSharpValueOption<bool>.NewValueSome(packed == 1UL);
             }
             else
-                a = FSharpValueOption<bool>.ValueNone;
+                newValue = FSharpValueOption<bool>.ValueNone;
             
-            FSharpValueOption<bool> a1 = a;
             object target = node.Target;
-            FSharpValueOption<bool> AsValueOption1 = a1;
-            if (AsValueOption1.Tag == 1)
-                ((global::Eto.Forms.IndirectBinding<bool>) Window.AutoSizeProperty).SetValue(target, a1.Item);
+            if (newValue.IsSome)
+                Window.AutoSizeProperty.SetValue(target, newValue.Item);
             else
             {
                 PropertyInfo property = target.GetType().GetProperty(Window.AutoSizeProperty.Property);
@@ -840,23 +780,21 @@ namespace Fabulous.Eto
         /// The 'Closed' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> Closed { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_Closed", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((_arg2, _arg1) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((_arg2, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> Closed { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_Closed", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // The target must be an Eto Window. Any other target throws on this cast.
             global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) node.Target;
             // The event is wrapped so that the typed Closed event can be added to and removed from
             // with plain delegates.
-            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.ClosedAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.ClosedRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.ClosedHandlerFactory.@instance);
+            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.ClosedAdder(eventTarget), new Window.ClosedRemover(eventTarget), Window.ClosedHandlerFactory.@instance);
             // The handler attached last time is stored on the node under "Closed". It is detached
             // first so that a rewire never leaves two handlers attached, which would send each
             // event twice.
-            FSharpValueOption<System.EventHandler<System.EventArgs>> _ = node.TryGetHandler<System.EventHandler<System.EventArgs>>("Closed");
-            FSharpValueOption<System.EventHandler<System.EventArgs>> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
-                eventControl.RemoveHandler(AsValueOption.Item);
+            FSharpValueOption<System.EventHandler<System.EventArgs>> previousHandler = node.TryGetHandler<System.EventHandler<System.EventArgs>>("Closed");
+            if (previousHandler.IsSome)
+                eventControl.RemoveHandler(previousHandler.Item);
             
-            FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> AsValueOption1 = newValueOpt;
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
                 FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 
@@ -876,22 +814,20 @@ namespace Fabulous.Eto
         /// The 'Closing' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>> Closing { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>>("Window_Closing", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>, ScalarAttributeComparison>((_arg2, _arg1) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>>, IViewNode>((_arg2, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>> Closing { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>>("Window_Closing", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // Closing passes the CancelEventArgs instance to the program's function while the
             // event is being raised. Because of that, the function can set Cancel before the
             // window decides whether to close.
             global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) node.Target;
-            IEvent<EventHandler<CancelEventArgs>, CancelEventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<CancelEventArgs>, CancelEventArgs>((FSharpFunc<EventHandler<CancelEventArgs>, Unit>) new Window.ClosingAdder(eventTarget), (FSharpFunc<EventHandler<CancelEventArgs>, Unit>) new Window.ClosingRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<CancelEventArgs, Unit>>, EventHandler<CancelEventArgs>>) Window.ClosingHandlerFactory.@instance);
+            IEvent<EventHandler<CancelEventArgs>, CancelEventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<CancelEventArgs>, CancelEventArgs>(new Window.ClosingAdder(eventTarget), new Window.ClosingRemover(eventTarget), Window.ClosingHandlerFactory.@instance);
             // The previous Closing handler is detached before a new one is attached, so the
             // program's function runs only once per close attempt.
-            FSharpValueOption<System.EventHandler<System.ComponentModel.CancelEventArgs>> _ = node.TryGetHandler<System.EventHandler<System.ComponentModel.CancelEventArgs>>("Closing");
-            FSharpValueOption<System.EventHandler<System.ComponentModel.CancelEventArgs>> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
-                eventControl.RemoveHandler(AsValueOption.Item);
+            FSharpValueOption<System.EventHandler<System.ComponentModel.CancelEventArgs>> previousHandler = node.TryGetHandler<System.EventHandler<System.ComponentModel.CancelEventArgs>>("Closing");
+            if (previousHandler.IsSome)
+                eventControl.RemoveHandler(previousHandler.Item);
             
-            FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>>> AsValueOption1 = newValueOpt;
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
                 FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>> fn = newValueOpt.Item;
                 
@@ -908,21 +844,19 @@ namespace Fabulous.Eto
         /// The 'LocationChanged' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> LocationChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_LocationChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((_arg2, _arg1) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((_arg2, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> LocationChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_LocationChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // The LocationChanged handler is rewired on every update, following the same detach,
             // store, attach order as Closed.
             global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) node.Target;
-            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.LocationChangedAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.LocationChangedRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.LocationChangedHandlerFactory.@instance);
+            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.LocationChangedAdder(eventTarget), new Window.LocationChangedRemover(eventTarget), Window.LocationChangedHandlerFactory.@instance);
             // The stored delegate under "LocationChanged" is what gets detached. Using a new
             // delegate here would leave the old one attached.
-            FSharpValueOption<System.EventHandler<System.EventArgs>> _ = node.TryGetHandler<System.EventHandler<System.EventArgs>>("LocationChanged");
-            FSharpValueOption<System.EventHandler<System.EventArgs>> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
-                eventControl.RemoveHandler(AsValueOption.Item);
+            FSharpValueOption<System.EventHandler<System.EventArgs>> previousHandler = node.TryGetHandler<System.EventHandler<System.EventArgs>>("LocationChanged");
+            if (previousHandler.IsSome)
+                eventControl.RemoveHandler(previousHandler.Item);
             
-            FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> AsValueOption1 = newValueOpt;
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
                 FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 
@@ -938,19 +872,17 @@ namespace Fabulous.Eto
         /// The 'OwnerChanged' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> OwnerChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_OwnerChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((_arg2, _arg1) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((_arg2, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> OwnerChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_OwnerChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // OwnerChanged follows the same order: detach the stored handler, then store and
             // attach the new one.
             global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) node.Target;
-            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.OwnerChangedAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.OwnerChangedRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.OwnerChangedHandlerFactory.@instance);
-            FSharpValueOption<System.EventHandler<System.EventArgs>> _ = node.TryGetHandler<System.EventHandler<System.EventArgs>>("OwnerChanged");
-            FSharpValueOption<System.EventHandler<System.EventArgs>> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
-                eventControl.RemoveHandler(AsValueOption.Item);
+            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.OwnerChangedAdder(eventTarget), new Window.OwnerChangedRemover(eventTarget), Window.OwnerChangedHandlerFactory.@instance);
+            FSharpValueOption<System.EventHandler<System.EventArgs>> previousHandler = node.TryGetHandler<System.EventHandler<System.EventArgs>>("OwnerChanged");
+            if (previousHandler.IsSome)
+                eventControl.RemoveHandler(previousHandler.Item);
             
-            FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> AsValueOption1 = newValueOpt;
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
                 FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 
@@ -966,18 +898,16 @@ namespace Fabulous.Eto
         /// The 'WindowStateChanged' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> WindowStateChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_WindowStateChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((_arg2, _arg1) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((_arg2, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> WindowStateChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_WindowStateChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // WindowStateChanged follows the same detach, store, attach order.
             global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) node.Target;
-            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.WindowStateChangedAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.WindowStateChangedRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.WindowStateChangedHandlerFactory.@instance);
-            FSharpValueOption<System.EventHandler<System.EventArgs>> _ = node.TryGetHandler<System.EventHandler<System.EventArgs>>("WindowStateChanged");
-            FSharpValueOption<System.EventHandler<System.EventArgs>> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
-                eventControl.RemoveHandler(AsValueOption.Item);
+            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.WindowStateChangedAdder(eventTarget), new Window.WindowStateChangedRemover(eventTarget), Window.WindowStateChangedHandlerFactory.@instance);
+            FSharpValueOption<System.EventHandler<System.EventArgs>> previousHandler = node.TryGetHandler<System.EventHandler<System.EventArgs>>("WindowStateChanged");
+            if (previousHandler.IsSome)
+                eventControl.RemoveHandler(previousHandler.Item);
             
-            FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> AsValueOption1 = newValueOpt;
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
                 FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 
@@ -993,19 +923,17 @@ namespace Fabulous.Eto
         /// The 'LogicalPixelSizeChanged' attribute
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> LogicalPixelSizeChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_LogicalPixelSizeChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((_arg2, _arg1) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((_arg2, newValueOpt, node) =>
+        public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> LogicalPixelSizeChanged { get; } = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>("Window_LogicalPixelSizeChanged", FuncConvert.FromFunc<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>, ScalarAttributeComparison>((a, b) => ScalarAttributeComparison.Different), FuncConvert.FromAction<FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>>, IViewNode>((oldValueOpt, newValueOpt, node) =>
         {
             // LogicalPixelSizeChanged is raised when the display scale changes. It is wired with
             // the same detach, store, attach order.
             global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) node.Target;
-            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.LogicalPixelSizeChangedAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.LogicalPixelSizeChangedRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.LogicalPixelSizeChangedHandlerFactory.@instance);
-            FSharpValueOption<System.EventHandler<System.EventArgs>> _ = node.TryGetHandler<System.EventHandler<System.EventArgs>>("LogicalPixelSizeChanged");
-            FSharpValueOption<System.EventHandler<System.EventArgs>> AsValueOption = _;
-            if (AsValueOption.Tag == 1)
-                eventControl.RemoveHandler(AsValueOption.Item);
+            IEvent<EventHandler<EventArgs>, EventArgs> eventControl = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.LogicalPixelSizeChangedAdder(eventTarget), new Window.LogicalPixelSizeChangedRemover(eventTarget), Window.LogicalPixelSizeChangedHandlerFactory.@instance);
+            FSharpValueOption<System.EventHandler<System.EventArgs>> previousHandler = node.TryGetHandler<System.EventHandler<System.EventArgs>>("LogicalPixelSizeChanged");
+            if (previousHandler.IsSome)
+                eventControl.RemoveHandler(previousHandler.Item);
             
-            FSharpValueOption<FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>>> AsValueOption1 = newValueOpt;
-            if (AsValueOption1.Tag == 1)
+            if (newValueOpt.IsSome)
             {
                 FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 
@@ -1090,11 +1018,11 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // InvokeFast applies both arguments in a single call instead of building an
                 // intermediate partial function.
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1137,7 +1065,7 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn;
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The sender argument is ignored, and the window is read from the node instead.
                 // Whatever the function returns is passed to the dispatcher as the message for the
@@ -1196,9 +1124,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<CancelEventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, CancelEventArgs delegateArg1)
+            internal void Invoke(object sender, CancelEventArgs args)
             {
-                FSharpFunc<object, CancelEventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, CancelEventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1234,7 +1162,7 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<global::Eto.Forms.Window, FSharpFunc<CancelEventArgs, object>> fn;
             
-            internal void Invoke(object _arg1, CancelEventArgs args)
+            internal void Invoke(object sender, CancelEventArgs args)
             {
                 // The function runs synchronously inside the Closing event, so any change it makes
                 // to args.Cancel is visible to Eto before the event returns. The returned message
@@ -1293,9 +1221,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1331,7 +1259,7 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn;
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The message built from the window and the event arguments is sent to the update
                 // loop of the program that owns the node.
@@ -1389,9 +1317,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1427,7 +1355,7 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn;
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The message is produced from the window stored on the node, not from the event's
                 // sender.
@@ -1485,9 +1413,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1523,7 +1451,7 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn;
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The message is built from the window and the arguments and then dispatched
                 // through the node.
@@ -1581,9 +1509,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1619,7 +1547,7 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<global::Eto.Forms.Window, FSharpFunc<EventArgs, object>> fn;
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The scale-change message is dispatched with the node's window as its input.
                 Dispatcher.dispatch<object>(this.node, FSharpFunc<global::Eto.Forms.Window, EventArgs>.InvokeFast<object>(this.fn, (global::Eto.Forms.Window) this.node.Target, args));
@@ -1680,9 +1608,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1717,7 +1645,7 @@ namespace Fabulous.Eto
             public override IEvent<EventHandler<EventArgs>, EventArgs> Invoke(object target)
             {
                 global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) target;
-                return RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.LocationWithEventAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.LocationWithEventRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.LocationWithEventHandlerFactory.@instance);
+                return RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.LocationWithEventAdder(eventTarget), new Window.LocationWithEventRemover(eventTarget), Window.LocationWithEventHandlerFactory.@instance);
             }
             
             internal static readonly Window.LocationChangedEventGetter @instance = new Window.LocationChangedEventGetter();
@@ -1773,9 +1701,9 @@ namespace Fabulous.Eto
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<EventArgs, Unit>> callback;
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -1808,7 +1736,7 @@ namespace Fabulous.Eto
                 global::Eto.Forms.Window eventTarget = (global::Eto.Forms.Window) target;
                 // Builds the WindowStateChanged wrapper for the given window. A non-window target
                 // throws on the cast above.
-                return RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>((FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.WindowStateWithEventAdder(eventTarget), (FSharpFunc<EventHandler<EventArgs>, Unit>) new Window.WindowStateWithEventRemover(eventTarget), (FSharpFunc<FSharpFunc<object, FSharpFunc<EventArgs, Unit>>, EventHandler<EventArgs>>) Window.WindowStateWithEventHandlerFactory.@instance);
+                return RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Window.WindowStateWithEventAdder(eventTarget), new Window.WindowStateWithEventRemover(eventTarget), Window.WindowStateWithEventHandlerFactory.@instance);
             }
             
             internal static readonly Window.WindowStateChangedEventGetter @instance = new Window.WindowStateChangedEventGetter();
