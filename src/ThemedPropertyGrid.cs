@@ -228,14 +228,13 @@ namespace Fabulous.Eto
       /// removed from the view, so the property is reset instead of left with its last value. The
       /// old value is not used.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<IEnumerable<object>> _arg1, FSharpValueOption<IEnumerable<object>> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<IEnumerable<object>> oldValueOpt, FSharpValueOption<IEnumerable<object>> newValueOpt, IViewNode node)
       {
         object target = node.Target;
-        FSharpValueOption<IEnumerable<object>> _arg2 = newValueOpt;
-        // Tag 1 is ValueSome. Only then is there a new collection to assign through the binding.
-        if (_arg2.Tag == 1)
+        // Only a ValueSome has a new collection to assign through the binding.
+        if (newValueOpt.IsSome)
         {
-          this.bindableProperty.SetValue(target, _arg2.Item);
+          this.bindableProperty.SetValue(target, newValueOpt.Item);
           return (Unit) null;
         }
         else
@@ -283,20 +282,17 @@ namespace Fabulous.Eto
       public override Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
       {
         object target = node.Target;
-        FSharpValueOption<ulong> _arg2 = newValueOpt;
         FSharpOption<bool> value;
         // Only 1UL decodes to true, and every other value decodes to false. For example, 1UL gives
         // true and 0UL gives false. A ValueNone becomes a null option, which starts the reset
         // branch below.
-        if (_arg2.Tag == 1)
-          value = new FSharpOption<bool>(_arg2.Item == 1UL);
+        if (newValueOpt.IsSome)
+          value = new FSharpOption<bool>(newValueOpt.Item == 1UL);
         else
           value = (FSharpOption<bool>) null;
-        FSharpOption<bool> _arg1 = value;
-        FSharpOption<bool> option = _arg1;
-        if (option != null)
+        if (value != null)
         {
-          bool property = option.Value;
+          bool property = value.Value;
           ThemedPropertyGrid.UseValueTypeDefaultsBinding.SetValue(target, property);
           return (Unit) null;
         }
@@ -357,13 +353,12 @@ namespace Fabulous.Eto
       /// Applies the single selected object. A ValueNone new value resets the property to its
       /// DefaultValueAttribute value, or to null or zero when it has none.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<object> _arg1, FSharpValueOption<object> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<object> oldValueOpt, FSharpValueOption<object> newValueOpt, IViewNode node)
       {
         object target = node.Target;
-        FSharpValueOption<object> _arg2 = newValueOpt;
-        if (_arg2.Tag == 1)
+        if (newValueOpt.IsSome)
         {
-          ThemedPropertyGrid.SelectedObjectBinding.SetValue(target, _arg2.Item);
+          ThemedPropertyGrid.SelectedObjectBinding.SetValue(target, newValueOpt.Item);
           return (Unit) null;
         }
         else
@@ -402,17 +397,14 @@ namespace Fabulous.Eto
       public override Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
       {
         object target = node.Target;
-        FSharpValueOption<ulong> _arg2 = newValueOpt;
         FSharpOption<bool> value;
-        if (_arg2.Tag == 1)
-          value = new FSharpOption<bool>(_arg2.Item == 1UL);
+        if (newValueOpt.IsSome)
+          value = new FSharpOption<bool>(newValueOpt.Item == 1UL);
         else
           value = (FSharpOption<bool>) null;
-        FSharpOption<bool> _arg1 = value;
-        FSharpOption<bool> option = _arg1;
-        if (option != null)
+        if (value != null)
         {
-          bool property = option.Value;
+          bool property = value.Value;
           ThemedPropertyGrid.ShowCategoriesBinding.SetValue(target, property);
           return (Unit) null;
         }
@@ -451,17 +443,14 @@ namespace Fabulous.Eto
       public override Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
       {
         object target = node.Target;
-        FSharpValueOption<ulong> _arg2 = newValueOpt;
         FSharpOption<bool> value;
-        if (_arg2.Tag == 1)
-          value = new FSharpOption<bool>(_arg2.Item == 1UL);
+        if (newValueOpt.IsSome)
+          value = new FSharpOption<bool>(newValueOpt.Item == 1UL);
         else
           value = (FSharpOption<bool>) null;
-        FSharpOption<bool> _arg1 = value;
-        FSharpOption<bool> option = _arg1;
-        if (option != null)
+        if (value != null)
         {
-          bool property = option.Value;
+          bool property = value.Value;
           ThemedPropertyGrid.ShowDescriptionBinding.SetValue(target, property);
           return (Unit) null;
         }
@@ -498,7 +487,7 @@ namespace Fabulous.Eto
       /// result, the updater re-binds the handler on every update, and the newest closure is the
       /// one that runs.
       /// </summary>
-      public override ScalarAttributeComparison Invoke(FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>> _arg2, FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>> _arg1)
+      public override ScalarAttributeComparison Invoke(FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>> a, FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>> b)
       {
         return ScalarAttributeComparison.Different;
       }
@@ -563,9 +552,9 @@ namespace Fabulous.Eto
       /// Adapts the curried F# callback to the two-argument .NET EventHandler signature. InvokeFast
       /// applies both arguments in one call.
       /// </summary>
-      internal void Invoke(object delegateArg0, PropertyValueChangedEventArgs delegateArg1)
+      internal void Invoke(object sender, PropertyValueChangedEventArgs args)
       {
-        FSharpFunc<object, PropertyValueChangedEventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+        FSharpFunc<object, PropertyValueChangedEventArgs>.InvokeFast<Unit>(this.callback, sender, args);
       }
     }
 
@@ -613,7 +602,7 @@ namespace Fabulous.Eto
       /// user function. The message it returns is dispatched through the node. The cast throws if
       /// the target is a different control type.
       /// </summary>
-      internal void Invoke(object _arg1, PropertyValueChangedEventArgs args)
+      internal void Invoke(object sender, PropertyValueChangedEventArgs args)
       {
         Dispatcher.dispatch<object>(this.node, FSharpFunc<EtoThemedPropertyGrid, PropertyValueChangedEventArgs>.InvokeFast<object>(this.fn, (EtoThemedPropertyGrid) this.node.Target, args));
       }
@@ -634,7 +623,7 @@ namespace Fabulous.Eto
       /// attached and stored. If the old one were skipped, each update would add another
       /// subscription, and one grid event would dispatch several messages.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>>> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>>> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         EtoThemedPropertyGrid eventTarget = (EtoThemedPropertyGrid) target;
@@ -643,21 +632,19 @@ namespace Fabulous.Eto
         IEvent<EventHandler<PropertyValueChangedEventArgs>, PropertyValueChangedEventArgs> eventObservable = RuntimeHelpers.CreateEvent<EventHandler<PropertyValueChangedEventArgs>, PropertyValueChangedEventArgs>(new ThemedPropertyGrid.PropertyValueChangedAdder(eventTarget), new ThemedPropertyGrid.PropertyValueChangedRemover(eventTarget), ThemedPropertyGrid.PropertyValueChangedHandlerFactory.Instance);
         // The node stores the delegate under the event's name. That stored reference is the only
         // way to find the exact delegate instance that must be removed later.
-        FSharpValueOption<EventHandler<PropertyValueChangedEventArgs>> _arg1 = node.TryGetHandler<EventHandler<PropertyValueChangedEventArgs>>("PropertyValueChanged");
-        FSharpValueOption<EventHandler<PropertyValueChangedEventArgs>> option1 = _arg1;
-        if (option1.Tag == 1)
-          eventObservable.RemoveHandler(option1.Item);
-        FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>>> option2 = newValueOpt;
+        FSharpValueOption<EventHandler<PropertyValueChangedEventArgs>> storedHandlerOpt = node.TryGetHandler<EventHandler<PropertyValueChangedEventArgs>>("PropertyValueChanged");
+        if (storedHandlerOpt.IsSome)
+          eventObservable.RemoveHandler(storedHandlerOpt.Item);
         // When the attribute is removed, the stored handler is cleared and nothing new is
         // attached. After that, the grid event no longer produces messages.
-        if (option2.Tag != 1)
+        if (newValueOpt.IsNone)
         {
           node.SetHandler<object>("PropertyValueChanged", FSharpValueOption<object>.ValueNone);
           return (Unit) null;
         }
         else
         {
-          FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>> fn = option2.Item;
+          FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<PropertyValueChangedEventArgs, object>> fn = newValueOpt.Item;
           // The delegate is built once and used both for storage and for subscription. Removal
           // depends on getting the same instance back.
           EventHandler<PropertyValueChangedEventArgs> callback = new EventHandler<PropertyValueChangedEventArgs>(new ThemedPropertyGrid.PropertyValueChangedDispatcher(node, fn).Invoke);
@@ -682,7 +669,7 @@ namespace Fabulous.Eto
       /// Always Different, for the same reason as the PropertyValueChanged comparer. The event
       /// handler is re-bound on every update so it never holds a stale closure.
       /// </summary>
-      public override ScalarAttributeComparison Invoke(FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>> _arg1)
+      public override ScalarAttributeComparison Invoke(FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>> a, FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>> b)
       {
         return ScalarAttributeComparison.Different;
       }
@@ -744,9 +731,9 @@ namespace Fabulous.Eto
       /// <summary>
       /// Converts the curried callback into the (sender, args) shape that EventHandler expects.
       /// </summary>
-      internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+      internal void Invoke(object sender, EventArgs args)
       {
-        FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+        FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
       }
     }
 
@@ -790,7 +777,7 @@ namespace Fabulous.Eto
       /// Calls the user function with the grid taken from the node target and the event args. The
       /// resulting message is then dispatched on the same node.
       /// </summary>
-      internal void Invoke(object _arg1, EventArgs args)
+      internal void Invoke(object sender, EventArgs args)
       {
         Dispatcher.dispatch<object>(this.node, FSharpFunc<EtoThemedPropertyGrid, EventArgs>.InvokeFast<object>(this.fn, (EtoThemedPropertyGrid) this.node.Target, args));
       }
@@ -811,26 +798,24 @@ namespace Fabulous.Eto
       /// ShowCategoriesChanged. The node key "ShowCategoriesChanged" must match in TryGetHandler
       /// and SetHandler, or old handlers would never be found and detached.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         EtoThemedPropertyGrid eventTarget = (EtoThemedPropertyGrid) target;
         IEvent<EventHandler<EventArgs>, EventArgs> eventObservable = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new ThemedPropertyGrid.ShowCategoriesChangedAdder(eventTarget), new ThemedPropertyGrid.ShowCategoriesChangedRemover(eventTarget), ThemedPropertyGrid.ShowCategoriesChangedHandlerFactory.Instance);
-        FSharpValueOption<EventHandler<EventArgs>> _arg1 = node.TryGetHandler<EventHandler<EventArgs>>("ShowCategoriesChanged");
-        FSharpValueOption<EventHandler<EventArgs>> option1 = _arg1;
-        if (option1.Tag == 1)
-          eventObservable.RemoveHandler(option1.Item);
-        FSharpValueOption<FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>>> option2 = newValueOpt;
+        FSharpValueOption<EventHandler<EventArgs>> storedHandlerOpt = node.TryGetHandler<EventHandler<EventArgs>>("ShowCategoriesChanged");
+        if (storedHandlerOpt.IsSome)
+          eventObservable.RemoveHandler(storedHandlerOpt.Item);
         // ValueNone means the attribute was removed, so the stored handler is cleared and no new
         // one is attached.
-        if (option2.Tag != 1)
+        if (newValueOpt.IsNone)
         {
           node.SetHandler<object>("ShowCategoriesChanged", FSharpValueOption<object>.ValueNone);
           return (Unit) null;
         }
         else
         {
-          FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>> fn = option2.Item;
+          FSharpFunc<EtoThemedPropertyGrid, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
           EventHandler<EventArgs> callback = new EventHandler<EventArgs>(new ThemedPropertyGrid.ShowCategoriesChangedDispatcher(node, fn).Invoke);
           node.SetHandler<EventHandler<EventArgs>>("ShowCategoriesChanged", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(callback));
           eventObservable.AddHandler(callback);
@@ -898,9 +883,9 @@ namespace Fabulous.Eto
       /// Converts the curried callback into the (sender, args) shape that EventHandler expects.
       /// This one is for the ShowCategories event used by the value-with-event attribute.
       /// </summary>
-      internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+      internal void Invoke(object sender, EventArgs args)
       {
-        FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+        FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
       }
     }
 
