@@ -63,11 +63,11 @@ namespace Fabulous.Eto
                 this.callback = callback;
             }
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // InvokeFast passes both arguments in one call when the callback supports
                 // two-argument invocation; otherwise it applies them one at a time.
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -109,7 +109,7 @@ namespace Fabulous.Eto
                 this.fn = fn;
             }
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The cast throws InvalidCastException if the node's Target is not an Eto control
                 // at the moment the event fires. The function's result is passed to the dispatcher
@@ -127,11 +127,11 @@ namespace Fabulous.Eto
             }
             
             /// <summary>
-            /// Runs on each view update for the LostFocus attribute. The previous value in _arg2 is
+            /// Runs on each view update for the LostFocus attribute. The previous value in oldValueOpt is
             /// never read; removal relies only on the handler stored on the node, so the node's
             /// stored handler must always match what is actually attached to the control.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 IEvent<System.EventHandler<EventArgs>, EventArgs> evt;
                 global::Eto.Forms.Control lostFocus_eventTarget;
@@ -143,28 +143,28 @@ namespace Fabulous.Eto
                 // and -= on LostFocus of the control captured here; the third argument turns an F#
                 // callback into an EventHandler.
                 evt = RuntimeHelpers.CreateEvent<System.EventHandler<EventArgs>, EventArgs>(new dwo(lostFocus_eventTarget), new dwp(lostFocus_eventTarget), dwr.joq);
-                FSharpValueOption<EventHandler<EventArgs>> tupledArg;
-                tupledArg = node.TryGetHandler<EventHandler<EventArgs>>("LostFocus");
-                // Tag 1 is the ValueSome case. Detaching the stored handler first keeps the
+                FSharpValueOption<EventHandler<EventArgs>> storedHandlerOpt;
+                storedHandlerOpt = node.TryGetHandler<EventHandler<EventArgs>>("LostFocus");
+                // Detaching the stored handler first keeps the
                 // control at no more than one LostFocus handler from this attribute; without it,
                 // each update would add another handler and one focus loss would dispatch several
                 // messages.
-                if (tupledArg.Tag == 1) {
-                    evt.RemoveHandler(tupledArg.Item);
+                if (storedHandlerOpt.IsSome) {
+                    evt.RemoveHandler(storedHandlerOpt.Item);
                 }
-                if (newValueOpt.Tag == 1) {
+                if (newValueOpt.IsSome) {
                     FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> fn;
                     fn = newValueOpt.Item;
-                    EventHandler<EventArgs> _arg1;
+                    EventHandler<EventArgs> handler;
                     // The closure keeps the node, not the control, and reads node.Target each time
                     // the event fires. The message is built from the control and the event args,
                     // then dispatched through that node.
-                    _arg1 = new EventHandler<EventArgs>(new dws(node, fn).Invoke);
+                    handler = new EventHandler<EventArgs>(new dws(node, fn).Invoke);
                     // The handler is recorded on the node before it is attached, so the next
                     // update can find and remove this exact delegate instance. Removal matches by
                     // delegate identity, so a newly built delegate would not detach it.
-                    node.SetHandler<EventHandler<EventArgs>>("LostFocus", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(_arg1));
-                    evt.AddHandler(_arg1);
+                    node.SetHandler<EventHandler<EventArgs>>("LostFocus", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(handler));
+                    evt.AddHandler(handler);
                 }
                 else {
                     // With no new value, the stored entry is cleared as well. The next update then
@@ -189,7 +189,7 @@ namespace Fabulous.Eto
             {
             }
             
-            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg1)
+            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> b)
             {
                 // Two F# functions cannot be compared for equality, so every pair counts as
                 // Different. The updater therefore runs on every view update, even when the same
@@ -251,9 +251,9 @@ namespace Fabulous.Eto
                 this.callback = callback;
             }
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -290,7 +290,7 @@ namespace Fabulous.Eto
                 this.fn = fn;
             }
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // node.Target is read when the event fires, not when the handler was created.
                 Dispatcher.dispatch<object>(this.node, FSharpFunc<global::Eto.Forms.Control, EventArgs>.InvokeFast<object>(this.fn, ((global::Eto.Forms.Control)(this.node.Target)), args));
@@ -307,30 +307,30 @@ namespace Fabulous.Eto
             
             /// <summary>
             /// Same steps as the LostFocus updater, applied to Shown under the key "Shown". The old
-            /// value _arg2 is never read here either.
+            /// value oldValueOpt is never read here either.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 IEvent<System.EventHandler<EventArgs>, EventArgs> evt;
                 global::Eto.Forms.Control shown_eventTarget;
                 shown_eventTarget = ((global::Eto.Forms.Control)(node.Target));
                 evt = RuntimeHelpers.CreateEvent<System.EventHandler<EventArgs>, EventArgs>(new dwv(shown_eventTarget), new dww(shown_eventTarget), dwy.jot);
-                FSharpValueOption<EventHandler<EventArgs>> tupledArg;
-                tupledArg = node.TryGetHandler<EventHandler<EventArgs>>("Shown");
+                FSharpValueOption<EventHandler<EventArgs>> storedHandlerOpt;
+                storedHandlerOpt = node.TryGetHandler<EventHandler<EventArgs>>("Shown");
                 // Detach the previously stored Shown handler first, so that a single Shown event
                 // produces no more than one message.
-                if (tupledArg.Tag == 1) {
-                    evt.RemoveHandler(tupledArg.Item);
+                if (storedHandlerOpt.IsSome) {
+                    evt.RemoveHandler(storedHandlerOpt.Item);
                 }
-                if (newValueOpt.Tag == 1) {
+                if (newValueOpt.IsSome) {
                     FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> fn;
                     fn = newValueOpt.Item;
-                    EventHandler<EventArgs> _arg1;
-                    _arg1 = new EventHandler<EventArgs>(new dwz(node, fn).Invoke);
+                    EventHandler<EventArgs> handler;
+                    handler = new EventHandler<EventArgs>(new dwz(node, fn).Invoke);
                     // The handler is stored before AddHandler so the next update can remove this
                     // same delegate instance.
-                    node.SetHandler<EventHandler<EventArgs>>("Shown", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(_arg1));
-                    evt.AddHandler(_arg1);
+                    node.SetHandler<EventHandler<EventArgs>>("Shown", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(handler));
+                    evt.AddHandler(handler);
                 }
                 else {
                     // Clearing the key keeps the stored state in step with the control, which now
@@ -351,7 +351,7 @@ namespace Fabulous.Eto
             {
             }
             
-            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg1)
+            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> b)
             {
                 // Function values cannot be compared, so every update counts as a change and runs
                 // the Shown updater.
@@ -412,9 +412,9 @@ namespace Fabulous.Eto
                 this.callback = callback;
             }
             
-            internal void Invoke(object delegateArg0, EventArgs delegateArg1)
+            internal void Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(this.callback, sender, args);
             }
         }
         
@@ -451,7 +451,7 @@ namespace Fabulous.Eto
                 this.fn = fn;
             }
             
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 Dispatcher.dispatch<object>(this.node, FSharpFunc<global::Eto.Forms.Control, EventArgs>.InvokeFast<object>(this.fn, ((global::Eto.Forms.Control)(this.node.Target)), args));
             }
@@ -467,30 +467,30 @@ namespace Fabulous.Eto
             
             /// <summary>
             /// Same steps again for PreLoad under the key "PreLoad". Removal depends on the stored
-            /// handler, not on _arg2.
+            /// handler, not on oldValueOpt.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 IEvent<System.EventHandler<EventArgs>, EventArgs> evt;
                 global::Eto.Forms.Control preLoad_eventTarget;
                 preLoad_eventTarget = ((global::Eto.Forms.Control)(node.Target));
                 // The add and remove steps are bound to the control cast at this point.
                 evt = RuntimeHelpers.CreateEvent<System.EventHandler<EventArgs>, EventArgs>(new dxc(preLoad_eventTarget), new dxd(preLoad_eventTarget), dxf.jow);
-                FSharpValueOption<EventHandler<EventArgs>> tupledArg;
-                tupledArg = node.TryGetHandler<EventHandler<EventArgs>>("PreLoad");
+                FSharpValueOption<EventHandler<EventArgs>> storedHandlerOpt;
+                storedHandlerOpt = node.TryGetHandler<EventHandler<EventArgs>>("PreLoad");
                 // Without this removal, PreLoad handlers would build up on the control with each
                 // view update.
-                if (tupledArg.Tag == 1) {
-                    evt.RemoveHandler(tupledArg.Item);
+                if (storedHandlerOpt.IsSome) {
+                    evt.RemoveHandler(storedHandlerOpt.Item);
                 }
-                if (newValueOpt.Tag == 1) {
+                if (newValueOpt.IsSome) {
                     FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> fn;
                     fn = newValueOpt.Item;
-                    EventHandler<EventArgs> _arg1;
-                    _arg1 = new EventHandler<EventArgs>(new dxg(node, fn).Invoke);
+                    EventHandler<EventArgs> handler;
+                    handler = new EventHandler<EventArgs>(new dxg(node, fn).Invoke);
                     // Storing before attaching lets the next update detach exactly this delegate.
-                    node.SetHandler<EventHandler<EventArgs>>("PreLoad", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(_arg1));
-                    evt.AddHandler(_arg1);
+                    node.SetHandler<EventHandler<EventArgs>>("PreLoad", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(handler));
+                    evt.AddHandler(handler);
                 }
                 else {
                     // With no handler given, the stored entry is cleared so that later updates do
@@ -511,7 +511,7 @@ namespace Fabulous.Eto
             {
             }
             
-            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg1)
+            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> b)
             {
                 // Always Different, so the PreLoad updater runs on every update.
                 return ScalarAttributeComparison.Different;
