@@ -268,16 +268,15 @@ namespace Fabulous.Eto
             /// The old value is ignored; only the new value decides between setting and resetting.
             /// </summary>
             public override Unit
-            Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node)
+            Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
 
-                FSharpValueOption<string> fsharpValueOption = newValueOpt;
-                // Tag 1 is ValueSome, so the new value is pushed through the binding. Tag 0 is
-                // ValueNone, meaning the attribute was removed and the property is reset below.
-                if (fsharpValueOption.Tag == 1)
+                // A ValueSome new value is pushed through the binding. A ValueNone means the
+                // attribute was removed, and the property is reset below.
+                if (newValueOpt.IsSome)
                 {
-                    SegmentedItem.TextBinding.SetValue(target, fsharpValueOption.Item);
+                    SegmentedItem.TextBinding.SetValue(target, newValueOpt.Item);
                     return null;
                 }
                 // The property is found by the binding's property name on the target's runtime
@@ -340,14 +339,13 @@ namespace Fabulous.Eto
             /// property is reset when it is absent.
             /// </summary>
             public override Unit
-            Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node)
+            Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
 
-                FSharpValueOption<string> fsharpValueOption = newValueOpt;
-                if (fsharpValueOption.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
-                    SegmentedItem.ToolTipBinding.SetValue(target, fsharpValueOption.Item);
+                    SegmentedItem.ToolTipBinding.SetValue(target, newValueOpt.Item);
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.ToolTipBinding.Property);
@@ -403,14 +401,13 @@ namespace Fabulous.Eto
             /// Same shape as TextUpdater, applied to ImageBinding.
             /// </summary>
             public override Unit
-            Invoke(FSharpValueOption<global::Eto.Drawing.Image> _arg1, FSharpValueOption<global::Eto.Drawing.Image> newValueOpt, IViewNode node)
+            Invoke(FSharpValueOption<global::Eto.Drawing.Image> oldValueOpt, FSharpValueOption<global::Eto.Drawing.Image> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
 
-                FSharpValueOption<global::Eto.Drawing.Image> fsharpValueOption = newValueOpt;
-                if (fsharpValueOption.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
-                    SegmentedItem.ImageBinding.SetValue(target, fsharpValueOption.Item);
+                    SegmentedItem.ImageBinding.SetValue(target, newValueOpt.Item);
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.ImageBinding.Property);
@@ -441,27 +438,24 @@ namespace Fabulous.Eto
             public override Unit
             Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
             {
-                FSharpValueOption<ulong> fsharpValueOption = newValueOpt;
-                FSharpValueOption<bool> fsharpValueOption2;
-                if (fsharpValueOption.Tag == 1)
+                FSharpValueOption<bool> valueOpt;
+                if (newValueOpt.IsSome)
                 {
-                    ulong item = fsharpValueOption.Item;
+                    ulong item = newValueOpt.Item;
                     // Small scalars arrive as ulong, and only the value 1 decodes to true. For
                     // example, 1 gives true, 0 gives false, and any other value such as 2 also
                     // gives false.
-                    fsharpValueOption2 = FSharpValueOption<bool>.NewValueSome(item == 1UL);
+                    valueOpt = FSharpValueOption<bool>.NewValueSome(item == 1UL);
                 }
                 else
                 {
-                    fsharpValueOption2 = FSharpValueOption<bool>.ValueNone;
+                    valueOpt = FSharpValueOption<bool>.ValueNone;
                 }
-                FSharpValueOption<bool> fsharpValueOption3 = fsharpValueOption2;
                 object target = node.Target;
 
-                FSharpValueOption<bool> fsharpValueOption4 = fsharpValueOption3;
-                if (fsharpValueOption4.Tag == 1)
+                if (valueOpt.IsSome)
                 {
-                    SegmentedItem.EnabledBinding.SetValue(target, fsharpValueOption4.Item);
+                    SegmentedItem.EnabledBinding.SetValue(target, valueOpt.Item);
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.EnabledBinding.Property);
@@ -491,26 +485,23 @@ namespace Fabulous.Eto
             public override Unit
             Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
             {
-                FSharpValueOption<ulong> fsharpValueOption = newValueOpt;
-                FSharpValueOption<bool> fsharpValueOption2;
-                if (fsharpValueOption.Tag == 1)
+                FSharpValueOption<bool> valueOpt;
+                if (newValueOpt.IsSome)
                 {
-                    ulong item = fsharpValueOption.Item;
+                    ulong item = newValueOpt.Item;
                     // Same decoding as Enabled: only 1 means visible, every other value means
                     // hidden.
-                    fsharpValueOption2 = FSharpValueOption<bool>.NewValueSome(item == 1UL);
+                    valueOpt = FSharpValueOption<bool>.NewValueSome(item == 1UL);
                 }
                 else
                 {
-                    fsharpValueOption2 = FSharpValueOption<bool>.ValueNone;
+                    valueOpt = FSharpValueOption<bool>.ValueNone;
                 }
-                FSharpValueOption<bool> fsharpValueOption3 = fsharpValueOption2;
                 object target = node.Target;
 
-                FSharpValueOption<bool> fsharpValueOption4 = fsharpValueOption3;
-                if (fsharpValueOption4.Tag == 1)
+                if (valueOpt.IsSome)
                 {
-                    SegmentedItem.VisibleBinding.SetValue(target, fsharpValueOption4.Item);
+                    SegmentedItem.VisibleBinding.SetValue(target, valueOpt.Item);
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.VisibleBinding.Property);
@@ -540,26 +531,23 @@ namespace Fabulous.Eto
             public override Unit
             Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
             {
-                FSharpValueOption<ulong> fsharpValueOption = newValueOpt;
-                FSharpValueOption<bool> fsharpValueOption2;
-                if (fsharpValueOption.Tag == 1)
+                FSharpValueOption<bool> valueOpt;
+                if (newValueOpt.IsSome)
                 {
-                    ulong item = fsharpValueOption.Item;
+                    ulong item = newValueOpt.Item;
                     // Same decoding as Enabled: only 1 means selected, every other value means not
                     // selected.
-                    fsharpValueOption2 = FSharpValueOption<bool>.NewValueSome(item == 1UL);
+                    valueOpt = FSharpValueOption<bool>.NewValueSome(item == 1UL);
                 }
                 else
                 {
-                    fsharpValueOption2 = FSharpValueOption<bool>.ValueNone;
+                    valueOpt = FSharpValueOption<bool>.ValueNone;
                 }
-                FSharpValueOption<bool> fsharpValueOption3 = fsharpValueOption2;
                 object target = node.Target;
 
-                FSharpValueOption<bool> fsharpValueOption4 = fsharpValueOption3;
-                if (fsharpValueOption4.Tag == 1)
+                if (valueOpt.IsSome)
                 {
-                    SegmentedItem.SelectedBinding.SetValue(target, fsharpValueOption4.Item);
+                    SegmentedItem.SelectedBinding.SetValue(target, valueOpt.Item);
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.SelectedBinding.Property);
@@ -590,27 +578,24 @@ namespace Fabulous.Eto
             public override Unit
             Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node)
             {
-                FSharpValueOption<ulong> fsharpValueOption = newValueOpt;
-                FSharpValueOption<int> fsharpValueOption2;
-                if (fsharpValueOption.Tag == 1)
+                FSharpValueOption<int> valueOpt;
+                if (newValueOpt.IsSome)
                 {
-                    ulong item = fsharpValueOption.Item;
+                    ulong item = newValueOpt.Item;
                     // The cast is unchecked by default in C#, so it keeps only the low 32 bits.
                     // For example, 300 gives 300, 0x1_0000_0005 gives 5, and 0xFFFFFFFF_FFFFFFFF
                     // gives -1.
-                    fsharpValueOption2 = FSharpValueOption<int>.NewValueSome((int)item);
+                    valueOpt = FSharpValueOption<int>.NewValueSome((int)item);
                 }
                 else
                 {
-                    fsharpValueOption2 = FSharpValueOption<int>.ValueNone;
+                    valueOpt = FSharpValueOption<int>.ValueNone;
                 }
-                FSharpValueOption<int> fsharpValueOption3 = fsharpValueOption2;
                 object target = node.Target;
 
-                FSharpValueOption<int> fsharpValueOption4 = fsharpValueOption3;
-                if (fsharpValueOption4.Tag == 1)
+                if (valueOpt.IsSome)
                 {
-                    SegmentedItem.WidthBinding.SetValue(target, fsharpValueOption4.Item);
+                    SegmentedItem.WidthBinding.SetValue(target, valueOpt.Item);
                     return null;
                 }
                 PropertyInfo property = target.GetType().GetProperty(SegmentedItem.WidthBinding.Property);
@@ -635,7 +620,7 @@ namespace Fabulous.Eto
             [DebuggerNonUserCode]
             internal ClickComparer() { }
             public override ScalarAttributeComparison
-            Invoke(FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> _arg1)
+            Invoke(FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> a, FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> b)
             {
                 // Functions cannot be compared for equality, so any two values count as Different.
                 // As a result the updater re-wires the handler on every update, even when the
@@ -710,9 +695,9 @@ namespace Fabulous.Eto
             }
 
             internal void
-            Invoke(object delegateArg0, EventArgs delegateArg1)
+            Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(callback, sender, args);
             }
         }
 
@@ -755,7 +740,7 @@ namespace Fabulous.Eto
             }
 
             internal void
-            Invoke(object _arg1, EventArgs args)
+            Invoke(object sender, EventArgs args)
             {
                 // The target is read from the node when the event fires and cast to SegmentedItem,
                 // and the sender argument is ignored. Whatever fn returns is passed to
@@ -776,7 +761,7 @@ namespace Fabulous.Eto
             /// if there is one.
             /// </summary>
             public override Unit
-            Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
 
@@ -789,25 +774,24 @@ namespace Fabulous.Eto
                 // Looks up the delegate that an earlier pass stored under "Click". Removing a
                 // handler needs that exact delegate instance, because a newly built closure is a
                 // different delegate and would remove nothing.
-                FSharpValueOption<EventHandler<EventArgs>> fsharpValueOption = node.TryGetHandler<EventHandler<EventArgs>>("Click");
-                if (fsharpValueOption.Tag == 1)
+                FSharpValueOption<EventHandler<EventArgs>> storedHandlerOpt = node.TryGetHandler<EventHandler<EventArgs>>("Click");
+                if (storedHandlerOpt.IsSome)
                 {
                     // Detaching first keeps exactly one subscription per item. Without it, each
                     // re-render would add another handler, and a single click would dispatch one
                     // message per stale handler.
-                    @event.RemoveHandler(fsharpValueOption.Item);
+                    @event.RemoveHandler(storedHandlerOpt.Item);
                 }
 
-                FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> fsharpValueOption2 = newValueOpt;
                 // ValueNone means the Click attribute is no longer set. The old handler is already
                 // detached above, so this branch only clears the stored entry and attaches
                 // nothing.
-                if (fsharpValueOption2.Tag != 1)
+                if (newValueOpt.IsNone)
                 {
                     node.SetHandler<object>("Click", FSharpValueOption<object>.ValueNone);
                     return null;
                 }
-                FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> fn = fsharpValueOption2.Item;
+                FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 EventHandler<EventArgs> eventHandler = new SegmentedItem.ClickDispatchClosure(node, fn).Invoke;
                 // The delegate is stored under the same key that is read back above, so the next
                 // pass can find and detach it. The key must stay distinct from "SelectedChanged"
@@ -830,7 +814,7 @@ namespace Fabulous.Eto
             [DebuggerNonUserCode]
             internal SelectedChangedComparer() { }
             public override ScalarAttributeComparison
-            Invoke(FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> _arg1)
+            Invoke(FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> a, FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> b)
             {
                 // Same rule as ClickComparer: handler functions are never treated as Identical, so
                 // SelectedChangedUpdater runs on every diff.
@@ -899,9 +883,9 @@ namespace Fabulous.Eto
             }
 
             internal void
-            Invoke(object delegateArg0, EventArgs delegateArg1)
+            Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(callback, sender, args);
             }
         }
 
@@ -939,7 +923,7 @@ namespace Fabulous.Eto
             }
 
             internal void
-            Invoke(object _arg1, EventArgs args)
+            Invoke(object sender, EventArgs args)
             {
                 // Reads the target when the event fires, casts it to SegmentedItem and ignores the
                 // sender. The message returned by fn goes to Dispatcher.dispatch with the node.
@@ -958,30 +942,29 @@ namespace Fabulous.Eto
             /// The previous handler is detached before a new one is stored and attached.
             /// </summary>
             public override Unit
-            Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
 
                 global::Eto.Forms.SegmentedItem forwardTarget = (global::Eto.Forms.SegmentedItem)target;
                 IEvent<EventHandler<EventArgs>, EventArgs> @event = Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new SegmentedItem.SelectedChangedAddHandler(forwardTarget), new SegmentedItem.SelectedChangedRemoveHandler(forwardTarget), SegmentedItem.SelectedChangedHandlerFactory.Instance);
 
-                FSharpValueOption<EventHandler<EventArgs>> fsharpValueOption = node.TryGetHandler<EventHandler<EventArgs>>("SelectedChanged");
-                if (fsharpValueOption.Tag == 1)
+                FSharpValueOption<EventHandler<EventArgs>> storedHandlerOpt = node.TryGetHandler<EventHandler<EventArgs>>("SelectedChanged");
+                if (storedHandlerOpt.IsSome)
                 {
                     // Detaching first prevents SelectedChanged handlers from piling up across
                     // re-renders.
-                    @event.RemoveHandler(fsharpValueOption.Item);
+                    @event.RemoveHandler(storedHandlerOpt.Item);
                 }
 
-                FSharpValueOption<FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>>> fsharpValueOption2 = newValueOpt;
                 // When the attribute is removed, only the stored entry is cleared; the old handler
                 // was already detached above.
-                if (fsharpValueOption2.Tag != 1)
+                if (newValueOpt.IsNone)
                 {
                     node.SetHandler<object>("SelectedChanged", FSharpValueOption<object>.ValueNone);
                     return null;
                 }
-                FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> fn = fsharpValueOption2.Item;
+                FSharpFunc<global::Eto.Forms.SegmentedItem, FSharpFunc<EventArgs, object>> fn = newValueOpt.Item;
                 EventHandler<EventArgs> eventHandler = new SegmentedItem.SelectedChangedDispatchClosure(node, fn).Invoke;
                 // Stored so the next pass can detach this exact delegate instance.
                 node.SetHandler<EventHandler<EventArgs>>("SelectedChanged", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(eventHandler));
@@ -1052,9 +1035,9 @@ namespace Fabulous.Eto
             }
 
             internal void
-            Invoke(object delegateArg0, EventArgs delegateArg1)
+            Invoke(object sender, EventArgs args)
             {
-                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(callback, delegateArg0, delegateArg1);
+                FSharpFunc<object, EventArgs>.InvokeFast<Unit>(callback, sender, args);
             }
         }
 
