@@ -276,11 +276,11 @@ namespace Fabulous.Eto {
       /// Only the new value decides what happens. The previous value in the first argument is never
       /// read.
       /// </summary>
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.FormattedTextWrapMode> _arg1, FSharpValueOption<global::Eto.Drawing.FormattedTextWrapMode> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.FormattedTextWrapMode> oldValueOpt, FSharpValueOption<global::Eto.Drawing.FormattedTextWrapMode> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        // Tag 1 is ValueSome in FSharpValueOption, so this branch means the attribute is still
-        // set. Tag 0, ValueNone, means it was removed and falls through to the reset below.
-        if ((newValueOpt.Tag == 1)) {
+        // ValueSome means the attribute is still set. ValueNone means it was removed and falls
+        // through to the reset below.
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.WrapBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -334,10 +334,10 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.FormattedTextTrimming> _arg1, FSharpValueOption<global::Eto.Drawing.FormattedTextTrimming> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.FormattedTextTrimming> oldValueOpt, FSharpValueOption<global::Eto.Drawing.FormattedTextTrimming> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
         // ValueSome writes through the binding. ValueNone falls through to the reflection reset.
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.TrimmingBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -383,9 +383,9 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.FormattedTextAlignment> _arg1, FSharpValueOption<global::Eto.Drawing.FormattedTextAlignment> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.FormattedTextAlignment> oldValueOpt, FSharpValueOption<global::Eto.Drawing.FormattedTextAlignment> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.AlignmentBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -436,10 +436,10 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(T _arg2, FSharpValueOption<global::Fabulous.Widget> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(T oldValue, FSharpValueOption<global::Fabulous.Widget> newValueOpt, global::Fabulous.IViewNode node) {
         // ValueNone means the font widget was removed. The property is reset the same way the
         // scalar updaters reset theirs.
-        if ((newValueOpt.Tag != 1)) {
+        if ((newValueOpt.IsNone)) {
           var target = node.Target;
           var pi = target.GetType().GetProperty(global::Fabulous.Eto.FormattedText.FontBinding.Property);
           var value = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
@@ -452,7 +452,7 @@ namespace Fabulous.Eto {
           pi.SetValue(target, (pi.PropertyType.IsValueType ? global::System.Activator.CreateInstance(pi.PropertyType) : null));
           return null;
         }
-        // Item is only read after the Tag check, because a ValueNone has no item.
+        // Item is only read after the IsNone check, because a ValueNone has no item.
         var widget = newValueOpt.Item;
   
         // The view is built through the definition registered under the widget's own key. The
@@ -517,9 +517,9 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.TextBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -566,9 +566,9 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<float> _arg1, FSharpValueOption<float> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<float> oldValueOpt, FSharpValueOption<float> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.MaximumWidthBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -614,9 +614,9 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<float> _arg1, FSharpValueOption<float> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<float> oldValueOpt, FSharpValueOption<float> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.MaximumHeightBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -662,9 +662,9 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.SizeF> _arg1, FSharpValueOption<global::Eto.Drawing.SizeF> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.SizeF> oldValueOpt, FSharpValueOption<global::Eto.Drawing.SizeF> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.MaximumSizeBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
@@ -712,9 +712,9 @@ namespace Fabulous.Eto {
         return;
       }
       
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<Brush> _arg1, FSharpValueOption<Brush> newValueOpt, global::Fabulous.IViewNode node) {
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<Brush> oldValueOpt, FSharpValueOption<Brush> newValueOpt, global::Fabulous.IViewNode node) {
         var target = node.Target;
-        if ((newValueOpt.Tag == 1)) {
+        if ((newValueOpt.IsSome)) {
           global::Fabulous.Eto.FormattedText.ForegroundBrushBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
