@@ -54,9 +54,9 @@ namespace Fabulous.Eto
             internal UrlUpdater() { }
             /// <summary>
             /// Writes the new Url to the control when one is present, and resets the property
-            /// otherwise. The previous value in _arg1 is never read.
+            /// otherwise. The previous value in oldValueOpt is never read.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Uri> _arg1, global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Uri> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Uri> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Uri> newValueOpt, global::Fabulous.IViewNode node)
             {
                 object target = node.Target;
                 if (!newValueOpt.IsNone)
@@ -76,16 +76,14 @@ namespace Fabulous.Eto
                 }
                 else
                 {
-                    PropertyInfo arg0 = prop;
-                    object arg1 = target;
-                    object arg2;
+                    object defaultValue;
                     // A value-type property is reset to its zero value from Activator. A
                     // reference-type property, such as a Uri, is reset to null.
                     if (prop.PropertyType.IsValueType)
-                        arg2 = global::System.Activator.CreateInstance(prop.PropertyType);
+                        defaultValue = global::System.Activator.CreateInstance(prop.PropertyType);
                     else
-                        arg2 = null;
-                    arg0.SetValue(arg1, arg2);
+                        defaultValue = null;
+                    prop.SetValue(target, defaultValue);
                     return null;
                 }
             }
@@ -102,19 +100,18 @@ namespace Fabulous.Eto
             /// </summary>
             public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<ulong> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<ulong> newValueOpt, global::Fabulous.IViewNode node)
             {
-                global::Microsoft.FSharp.Core.FSharpValueOption<bool> _valOpt;
+                global::Microsoft.FSharp.Core.FSharpValueOption<bool> valOpt;
                 // ValueNone means the attribute was removed from the view, not set to false. It
                 // goes down the reset path below instead of being written as a value.
                 if (newValueOpt.IsNone)
-                    _valOpt = global::Microsoft.FSharp.Core.FSharpValueOption<bool>.ValueNone;
+                    valOpt = global::Microsoft.FSharp.Core.FSharpValueOption<bool>.ValueNone;
                 else
                 {
                     ulong value = newValueOpt.Value;
                     // The flag arrives packed as a ulong, and only exactly 1 reads as true. For
                     // example, 1 gives true, while 0 and 2 both give false.
-                    _valOpt = global::Microsoft.FSharp.Core.FSharpValueOption<bool>.NewValueSome(value == 1UL);
+                    valOpt = global::Microsoft.FSharp.Core.FSharpValueOption<bool>.NewValueSome(value == 1UL);
                 }
-                global::Microsoft.FSharp.Core.FSharpValueOption<bool> valOpt = _valOpt;
                 object target = node.Target;
                 if (!valOpt.IsNone)
                 {
@@ -133,17 +130,15 @@ namespace Fabulous.Eto
                 }
                 else
                 {
-                    PropertyInfo arg0 = prop;
-                    object arg1 = target;
-                    object arg2;
+                    object defaultValue;
                     // Fallback reset when no DefaultValueAttribute is found. A value-type property
                     // gets its zero value (a bool becomes false), and a reference-type property
                     // gets null.
                     if (prop.PropertyType.IsValueType)
-                        arg2 = global::System.Activator.CreateInstance(prop.PropertyType);
+                        defaultValue = global::System.Activator.CreateInstance(prop.PropertyType);
                     else
-                        arg2 = null;
-                    arg0.SetValue(arg1, arg2);
+                        defaultValue = null;
+                    prop.SetValue(target, defaultValue);
                     return null;
                 }
             }
@@ -159,7 +154,7 @@ namespace Fabulous.Eto
             /// on every view pass and cannot be compared meaningfully, so the updater reattaches
             /// the handler on every update.
             /// </summary>
-            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> _arg2, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> _arg1)
+            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> a, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> b)
             {
                 return global::Fabulous.ScalarAttributeComparison.Different;
             }
@@ -245,7 +240,7 @@ namespace Fabulous.Eto
             /// to an Eto WebView, and its result is handed to Dispatcher.dispatch for this node as
             /// the app message. The cast throws if Target is not an Eto WebView.
             /// </summary>
-            internal void Invoke(object _arg1, global::Eto.Forms.WebViewLoadedEventArgs args)
+            internal void Invoke(object sender, global::Eto.Forms.WebViewLoadedEventArgs args)
             {
                 global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
@@ -261,7 +256,7 @@ namespace Fabulous.Eto
             /// added, or each update would stack another subscription and one event would dispatch
             /// several messages.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> _arg2, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.WebView _target = ((global::Eto.Forms.WebView) (target));
@@ -297,7 +292,7 @@ namespace Fabulous.Eto
             /// Always Different, for the same reason as NavigatedComparer. The DocumentLoaded
             /// handler is swapped on every update.
             /// </summary>
-            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> _arg2, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> _arg1)
+            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> a, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>> b)
             {
                 return global::Fabulous.ScalarAttributeComparison.Different;
             }
@@ -373,7 +368,7 @@ namespace Fabulous.Eto
             /// Calls the callback with the node's Target as the WebView rather than the event
             /// sender, then dispatches the result as a message.
             /// </summary>
-            internal void Invoke(object _arg1, global::Eto.Forms.WebViewLoadedEventArgs args)
+            internal void Invoke(object sender, global::Eto.Forms.WebViewLoadedEventArgs args)
             {
                 global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadedEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
@@ -386,9 +381,9 @@ namespace Fabulous.Eto
             /// <summary>
             /// Same swap sequence as NavigatedUpdater, keyed by "DocumentLoaded". The order is
             /// remove the previous handler, record the new one, then attach it. The old value in
-            /// _arg2 is not read.
+            /// oldValueOpt is not read.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> _arg2, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadedEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.WebView _target = ((global::Eto.Forms.WebView) (target));
@@ -419,7 +414,7 @@ namespace Fabulous.Eto
             /// <summary>
             /// Always Different. The DocumentLoading handler is swapped on every update.
             /// </summary>
-            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>> _arg2, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>> _arg1)
+            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>> a, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>> b)
             {
                 return global::Fabulous.ScalarAttributeComparison.Different;
             }
@@ -495,7 +490,7 @@ namespace Fabulous.Eto
             /// The sender is ignored. The WebView comes from node.Target, and the callback's result
             /// is dispatched as the message.
             /// </summary>
-            internal void Invoke(object _arg1, global::Eto.Forms.WebViewLoadingEventArgs args)
+            internal void Invoke(object sender, global::Eto.Forms.WebViewLoadingEventArgs args)
             {
                 global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewLoadingEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
@@ -509,7 +504,7 @@ namespace Fabulous.Eto
             /// Same swap sequence, keyed by "DocumentLoading". The previous handler is detached
             /// before the new one is stored and attached.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>>> _arg2, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>>> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewLoadingEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.WebView _target = ((global::Eto.Forms.WebView) (target));
@@ -540,7 +535,7 @@ namespace Fabulous.Eto
             /// <summary>
             /// Always Different. The OpenNewWindow handler is swapped on every update.
             /// </summary>
-            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>> _arg2, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>> _arg1)
+            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>> a, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>> b)
             {
                 return global::Fabulous.ScalarAttributeComparison.Different;
             }
@@ -616,7 +611,7 @@ namespace Fabulous.Eto
             /// Calls the callback with node.Target as the WebView and dispatches the result. The
             /// sender argument is not used.
             /// </summary>
-            internal void Invoke(object _arg1, global::Eto.Forms.WebViewNewWindowEventArgs args)
+            internal void Invoke(object sender, global::Eto.Forms.WebViewNewWindowEventArgs args)
             {
                 global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewNewWindowEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
@@ -630,7 +625,7 @@ namespace Fabulous.Eto
             /// Same swap sequence, keyed by "OpenNewWindow". The previous handler is removed, the
             /// new one recorded, then attached.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>>> _arg2, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>>> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewNewWindowEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.WebView _target = ((global::Eto.Forms.WebView) (target));
@@ -661,7 +656,7 @@ namespace Fabulous.Eto
             /// <summary>
             /// Always Different. The DocumentTitleChanged handler is swapped on every update.
             /// </summary>
-            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>> _arg2, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>> _arg1)
+            public override global::Fabulous.ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>> a, FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>> b)
             {
                 return global::Fabulous.ScalarAttributeComparison.Different;
             }
@@ -737,7 +732,7 @@ namespace Fabulous.Eto
             /// Calls the callback with node.Target as the WebView and dispatches the result. The
             /// sender argument is not used.
             /// </summary>
-            internal void Invoke(object _arg1, global::Eto.Forms.WebViewTitleEventArgs args)
+            internal void Invoke(object sender, global::Eto.Forms.WebViewTitleEventArgs args)
             {
                 global::Fabulous.Dispatcher.dispatch<object>(node, FSharpFunc<global::Eto.Forms.WebView,global::Eto.Forms.WebViewTitleEventArgs>.InvokeFast<object>(fn, (global::Eto.Forms.WebView)(node.Target), args));
             }
@@ -751,7 +746,7 @@ namespace Fabulous.Eto
             /// Same swap sequence, keyed by "DocumentTitleChanged". Remove, record, attach, in that
             /// order.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>>> _arg2, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>>> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<FSharpFunc<global::Eto.Forms.WebView,FSharpFunc<global::Eto.Forms.WebViewTitleEventArgs,object>>> newValueOpt, global::Fabulous.IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.WebView _target = ((global::Eto.Forms.WebView) (target));
