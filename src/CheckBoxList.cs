@@ -249,9 +249,9 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<global::Eto.Forms.IIndirectBinding<string>> oldAttribValueOpt, FSharpValueOption<global::Eto.Forms.IIndirectBinding<string>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                // Tag 1 is the ValueSome case of FSharpValueOption. ValueNone means the attribute
-                // was removed from the view, and the property must go back to a default.
-                if (newValueOpt.Tag == 1)
+                // ValueNone means the attribute was removed from the view, and the property must
+                // go back to a default.
+                if (newValueOpt.IsSome)
                 {
                     bindableProperty.SetValue(target, newValueOpt.Item);
                 }
@@ -308,7 +308,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<global::Eto.Forms.IIndirectBinding<string>> oldAttribValueOpt, FSharpValueOption<global::Eto.Forms.IIndirectBinding<string>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     bindableProperty.SetValue(target, newValueOpt.Item);
                 }
@@ -356,7 +356,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<global::Eto.Forms.IIndirectBinding<string>> oldAttribValueOpt, FSharpValueOption<global::Eto.Forms.IIndirectBinding<string>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     bindableProperty.SetValue(target, newValueOpt.Item);
                 }
@@ -381,12 +381,12 @@ namespace Fabulous.Eto
             internal SelectedKeysComparer()
             {
             }
-            public override ScalarAttributeComparison Invoke(IEnumerable<string> strs1, IEnumerable<string> strs2)
+            public override ScalarAttributeComparison Invoke(IEnumerable<string> oldKeys, IEnumerable<string> newKeys)
             {
                 // F# generic equality compares arrays element by element. Other sequences fall
                 // back to Equals, which for List<string> is reference equality. A new list holding
                 // the same keys is therefore Different, and the selection is written again.
-                if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<IEnumerable<string>>(strs1, strs2))
+                if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<IEnumerable<string>>(oldKeys, newKeys))
                 {
                     return ScalarAttributeComparison.Identical;
                 }
@@ -411,7 +411,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<IEnumerable<string>> oldAttribValueOpt, FSharpValueOption<IEnumerable<string>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     bindableProperty.SetValue(target, newValueOpt.Item);
                 }
@@ -441,9 +441,9 @@ namespace Fabulous.Eto
                 // Enabled arrives packed as a ulong because it is a small scalar, and only 1
                 // decodes to true. 1UL gives true, while 0UL or any other number such as 2UL gives
                 // false. An absent value stays absent and takes the reset path below.
-                FSharpValueOption<bool> newValue = newValueOpt.Tag == 1 ? FSharpValueOption<bool>.NewValueSome(newValueOpt.Item == 1UL) : FSharpValueOption<bool>.ValueNone;
+                FSharpValueOption<bool> newValue = newValueOpt.IsSome ? FSharpValueOption<bool>.NewValueSome(newValueOpt.Item == 1UL) : FSharpValueOption<bool>.ValueNone;
                 object target = node.Target;
-                if (newValue.Tag == 1)
+                if (newValue.IsSome)
                 {
                     CheckBoxList.Enabled_b.SetValue(target, newValue.Item);
                 }
@@ -498,7 +498,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<IEnumerable<object>> oldAttribValueOpt, FSharpValueOption<IEnumerable<object>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     bindableProperty.SetValue(target, newValueOpt.Item);
                 }
@@ -545,7 +545,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<global::Eto.Drawing.Color> oldAttribValueOpt, FSharpValueOption<global::Eto.Drawing.Color> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     CheckBoxList.TextColor_b.SetValue(target, newValueOpt.Item);
                 }
@@ -596,7 +596,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<global::Eto.Forms.Orientation> oldAttribValueOpt, FSharpValueOption<global::Eto.Forms.Orientation> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     CheckBoxList.Orientation_b.SetValue(target, newValueOpt.Item);
                 }
@@ -648,7 +648,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<global::Eto.Drawing.Size> oldAttribValueOpt, FSharpValueOption<global::Eto.Drawing.Size> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     CheckBoxList.Spacing_b.SetValue(target, newValueOpt.Item);
                 }
@@ -703,7 +703,7 @@ namespace Fabulous.Eto
             public override Unit Invoke(FSharpValueOption<IEnumerable<object>> oldAttribValueOpt, FSharpValueOption<IEnumerable<object>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
-                if (newValueOpt.Tag == 1)
+                if (newValueOpt.IsSome)
                 {
                     bindableProperty.SetValue(target, newValueOpt.Item);
                 }
@@ -862,12 +862,12 @@ namespace Fabulous.Eto
                 // The previous handler is detached before either branch runs. Clearing the
                 // attribute therefore unsubscribes, and setting a new callback never leaves two
                 // handlers on the control.
-                if (oldHandler.Tag == 1)
+                if (oldHandler.IsSome)
                 {
                     ((IDelegateEvent<EventHandler<EventArgs>>)controlEvent).RemoveHandler(oldHandler.Item);
                 }
 
-                if (newValueOpt.Tag != 1)
+                if (newValueOpt.IsNone)
                 {
                     // Emptying the slot after detaching keeps a later update from trying to remove
                     // a delegate that is no longer attached.
@@ -1000,12 +1000,12 @@ namespace Fabulous.Eto
                 // Must match the slot name written below, or stale delegates stay attached to the
                 // control.
                 FSharpValueOption<EventHandler<EventArgs>> oldHandler = node.TryGetHandler<EventHandler<EventArgs>>("SelectedKeysChanged");
-                if (oldHandler.Tag == 1)
+                if (oldHandler.IsSome)
                 {
                     ((IDelegateEvent<EventHandler<EventArgs>>)controlEvent).RemoveHandler(oldHandler.Item);
                 }
 
-                if (newValueOpt.Tag != 1)
+                if (newValueOpt.IsNone)
                 {
                     node.SetHandler<object>("SelectedKeysChanged", FSharpValueOption<object>.ValueNone);
                     return null;
