@@ -18,19 +18,19 @@ namespace Fabulous.Eto {
       var key = CustomCell.WidgetKey;
       // Each supplied option is mapped to a function that appends one attribute. None stays None
       // here and is resolved to the identity function when the list is built below.
-      var _arg = OptionModule.Map<Func<CellEventArgs, EtoControl>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddCreateCell.Instance, createCell);
-      var _arg1 = OptionModule.Map<Func<CellEventArgs, string>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddGetIdentifier.Instance, getIdentifier);
-      var _arg2 = OptionModule.Map<Func<CellEventArgs, float>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddGetPreferredWidth.Instance, getPreferredWidth);
-      var _arg3 = OptionModule.Map<Action<CellEventArgs, EtoControl>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddConfigureCell.Instance, configureCell);
-      var _arg4 = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddBeginEdit<msg>.Instance, onBeginEdit);
-      var _arg5 = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddCancelEdit<msg>.Instance, onCancelEdit);
-      var _arg6 = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddCommitEdit<msg>.Instance, onCommitEdit);
-      var _arg7 = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellPaintEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddPaint<msg>.Instance, onPaint);
+      var addCreateCell = OptionModule.Map<Func<CellEventArgs, EtoControl>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddCreateCell.Instance, createCell);
+      var addGetIdentifier = OptionModule.Map<Func<CellEventArgs, string>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddGetIdentifier.Instance, getIdentifier);
+      var addGetPreferredWidth = OptionModule.Map<Func<CellEventArgs, float>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddGetPreferredWidth.Instance, getPreferredWidth);
+      var addConfigureCell = OptionModule.Map<Action<CellEventArgs, EtoControl>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddConfigureCell.Instance, configureCell);
+      var addBeginEdit = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddBeginEdit<msg>.Instance, onBeginEdit);
+      var addCancelEdit = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddCancelEdit<msg>.Instance, onCancelEdit);
+      var addCommitEdit = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddCommitEdit<msg>.Instance, onCommitEdit);
+      var addPaint = OptionModule.Map<FSharpFunc<EtoCustomCell, FSharpFunc<CellPaintEventArgs, msg>>, FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(AddPaint<msg>.Instance, onPaint);
       // The eight builders are applied innermost first, so attributes are added in the order
       // create cell, identifier, preferred width, configure, begin edit, cancel edit, commit edit,
       // paint, starting from an empty list. Reordering the nesting changes the order of the scalar
       // list but not which attributes are present.
-      var scalars = OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityPaint.Instance, _arg7).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityCommitEdit.Instance, _arg6).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityCancelEdit.Instance, _arg5).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityBeginEdit.Instance, _arg4).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityConfigureCell.Instance, _arg3).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityGetPreferredWidth.Instance, _arg2).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityGetIdentifier.Instance, _arg1).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityCreateCell.Instance, _arg).Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute>.empty()))))))));
+      var scalars = OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityPaint.Instance, addPaint).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityCommitEdit.Instance, addCommitEdit).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityCancelEdit.Instance, addCancelEdit).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityBeginEdit.Instance, addBeginEdit).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityConfigureCell.Instance, addConfigureCell).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityGetPreferredWidth.Instance, addGetPreferredWidth).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityGetIdentifier.Instance, addGetIdentifier).Invoke(OptionModule.DefaultValue<FSharpFunc<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, StackAllocatedCollections.StackList.StackList<ScalarAttribute>>>(IdentityCreateCell.Instance, addCreateCell).Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute>.empty()))))))));
       // A custom cell carries only scalar attributes, so the widget and widget collection slots
       // are both ValueNone.
       return new WidgetBuilder<msg, ICustomCell>(key, new ValueTuple<StackAllocatedCollections.StackList.StackList<ScalarAttribute>, FSharpValueOption<WidgetAttribute[]>, FSharpValueOption<WidgetCollectionAttribute[]>>(scalars, FSharpValueOption<WidgetAttribute[]>.ValueNone, FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
@@ -44,7 +44,7 @@ namespace Fabulous.Eto {
       /// The identity step used when createCell is omitted. The list is returned unchanged.
       /// </summary>
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityCreateCell Instance = new IdentityCreateCell();
     }
@@ -72,7 +72,7 @@ namespace Fabulous.Eto {
       internal IdentityGetIdentifier() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityGetIdentifier Instance = new IdentityGetIdentifier();
     }
@@ -96,7 +96,7 @@ namespace Fabulous.Eto {
       internal IdentityGetPreferredWidth() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityGetPreferredWidth Instance = new IdentityGetPreferredWidth();
     }
@@ -120,7 +120,7 @@ namespace Fabulous.Eto {
       internal IdentityConfigureCell() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityConfigureCell Instance = new IdentityConfigureCell();
     }
@@ -144,7 +144,7 @@ namespace Fabulous.Eto {
       internal IdentityBeginEdit() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityBeginEdit Instance = new IdentityBeginEdit();
     }
@@ -180,8 +180,8 @@ namespace Fabulous.Eto {
         // Unlike the create, identifier, width and configure delegates, the message functions are
         // wrapped in a handler before being stored. The stored value is therefore a function that
         // returns object, not msg.
-        var param2 = new BeginEditHandler<msg>(param);
-        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(beginEdit.Key, param2, 0uL));
+        var handler = new BeginEditHandler<msg>(param);
+        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(beginEdit.Key, handler, 0uL));
       }
       /// <summary>
       /// One shared instance exists for each msg type, because a static field in a generic class is
@@ -195,7 +195,7 @@ namespace Fabulous.Eto {
       internal IdentityCancelEdit() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityCancelEdit Instance = new IdentityCancelEdit();
     }
@@ -224,8 +224,8 @@ namespace Fabulous.Eto {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>> param, StackAllocatedCollections.StackList.StackList<ScalarAttribute> stackList) {
         var cancelEdit = CustomCell.CancelEdit;
-        var param2 = new CancelEditHandler<msg>(param);
-        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(cancelEdit.Key, param2, 0uL));
+        var handler = new CancelEditHandler<msg>(param);
+        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(cancelEdit.Key, handler, 0uL));
       }
       internal static readonly AddCancelEdit<msg> Instance = new AddCancelEdit<msg>();
     }
@@ -235,7 +235,7 @@ namespace Fabulous.Eto {
       internal IdentityCommitEdit() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityCommitEdit Instance = new IdentityCommitEdit();
     }
@@ -264,8 +264,8 @@ namespace Fabulous.Eto {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(FSharpFunc<EtoCustomCell, FSharpFunc<CellEventArgs, msg>> param, StackAllocatedCollections.StackList.StackList<ScalarAttribute> stackList) {
         var commitEdit = CustomCell.CommitEdit;
-        var param2 = new CommitEditHandler<msg>(param);
-        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(commitEdit.Key, param2, 0uL));
+        var handler = new CommitEditHandler<msg>(param);
+        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(commitEdit.Key, handler, 0uL));
       }
       internal static readonly AddCommitEdit<msg> Instance = new AddCommitEdit<msg>();
     }
@@ -278,7 +278,7 @@ namespace Fabulous.Eto {
       internal IdentityPaint() {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x) {
-        return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+        return x;
       }
       internal static readonly IdentityPaint Instance = new IdentityPaint();
     }
@@ -308,8 +308,8 @@ namespace Fabulous.Eto {
       }
       public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(FSharpFunc<EtoCustomCell, FSharpFunc<CellPaintEventArgs, msg>> param, StackAllocatedCollections.StackList.StackList<ScalarAttribute> stackList) {
         var paint = CustomCell.Paint;
-        var param2 = new PaintHandler<msg>(param);
-        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(paint.Key, param2, 0uL));
+        var handler = new PaintHandler<msg>(param);
+        return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(paint.Key, handler, 0uL));
       }
       internal static readonly AddPaint<msg> Instance = new AddPaint<msg>();
     }
