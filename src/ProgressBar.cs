@@ -82,7 +82,7 @@ namespace Fabulous.Eto
 
             public override ScalarList Invoke(ScalarList x)
             {
-                return Microsoft.FSharp.Core.Operators.Identity<ScalarList>(x);
+                return x;
             }
 
             internal static readonly ProgressBarBuilders.SkipMaxValue Instance = new ProgressBarBuilders.SkipMaxValue();
@@ -106,7 +106,7 @@ namespace Fabulous.Eto
                 // The int is sign-extended into the ulong payload, with no boxed object. For
                 // example, -1 becomes 0xFFFFFFFFFFFFFFFF, and UpdateMaxValue's (int) cast turns it
                 // back into -1. The encoding and decoding must stay paired.
-                return ScalarList.add(ref stackList, new ScalarAttribute(definition.Key, (object)null, (ulong)param));
+                return ScalarList.add(ref stackList, new ScalarAttribute(definition.Key, null, (ulong)param));
             }
 
             internal static readonly ProgressBarBuilders.AddMaxValue Instance = new ProgressBarBuilders.AddMaxValue();
@@ -122,7 +122,7 @@ namespace Fabulous.Eto
 
             public override ScalarList Invoke(ScalarList x)
             {
-                return Microsoft.FSharp.Core.Operators.Identity<ScalarList>(x);
+                return x;
             }
 
             internal static readonly ProgressBarBuilders.SkipMinValue Instance = new ProgressBarBuilders.SkipMinValue();
@@ -141,7 +141,7 @@ namespace Fabulous.Eto
                 ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> definition = ProgressBar.MinValue;
                 // Same sign-extending encoding as max value. UpdateMinValue decodes it with an
                 // (int) cast, so negative minimums round-trip.
-                return ScalarList.add(ref stackList, new ScalarAttribute(definition.Key, (object)null, (ulong)param));
+                return ScalarList.add(ref stackList, new ScalarAttribute(definition.Key, null, (ulong)param));
             }
 
             internal static readonly ProgressBarBuilders.AddMinValue Instance = new ProgressBarBuilders.AddMinValue();
@@ -157,7 +157,7 @@ namespace Fabulous.Eto
 
             public override ScalarList Invoke(ScalarList x)
             {
-                return Microsoft.FSharp.Core.Operators.Identity<ScalarList>(x);
+                return x;
             }
 
             internal static readonly ProgressBarBuilders.SkipValue Instance = new ProgressBarBuilders.SkipValue();
@@ -176,7 +176,7 @@ namespace Fabulous.Eto
                 ScalarAttributeDefinitions.SmallScalarAttributeDefinition<int> definition = ProgressBar.Value;
                 // Same encoding as the other int attributes. UpdateValue takes the low 32 bits
                 // back, so any int survives the round trip.
-                return ScalarList.add(ref stackList, new ScalarAttribute(definition.Key, (object)null, (ulong)param));
+                return ScalarList.add(ref stackList, new ScalarAttribute(definition.Key, null, (ulong)param));
             }
 
             internal static readonly ProgressBarBuilders.AddValue Instance = new ProgressBarBuilders.AddValue();
@@ -192,7 +192,7 @@ namespace Fabulous.Eto
 
             public override ScalarList Invoke(ScalarList x)
             {
-                return Microsoft.FSharp.Core.Operators.Identity<ScalarList>(x);
+                return x;
             }
 
             internal static readonly ProgressBarBuilders.SkipIndeterminate Instance = new ProgressBarBuilders.SkipIndeterminate();
@@ -225,7 +225,7 @@ namespace Fabulous.Eto
                 {
                     encoded = 0L;
                 }
-                return ScalarList.add(ref stackList, new ScalarAttribute(key, (object)null, (ulong)encoded));
+                return ScalarList.add(ref stackList, new ScalarAttribute(key, null, (ulong)encoded));
             }
 
             internal static readonly ProgressBarBuilders.AddIndeterminate Instance = new ProgressBarBuilders.AddIndeterminate();
@@ -245,7 +245,7 @@ namespace Fabulous.Eto
 
             public override Microsoft.FSharp.Core.FSharpOption<WidgetAttribute> Invoke(Microsoft.FSharp.Core.FSharpOption<WidgetAttribute> x)
             {
-                return Microsoft.FSharp.Core.Operators.Identity<Microsoft.FSharp.Core.FSharpOption<WidgetAttribute>>(x);
+                return x;
             }
 
             internal static readonly ProgressBarBuilders.KeepWidgetOption Instance = new ProgressBarBuilders.KeepWidgetOption();
@@ -413,13 +413,13 @@ namespace Fabulous.Eto
 
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.FSharpValueOption<ulong> oldValueOpt, Microsoft.FSharp.Core.FSharpValueOption<ulong> newValueOpt, IViewNode node)
             {
-                // Tag 1 is ValueSome. The (int) cast keeps the low 32 bits, which reverses the
+                // The (int) cast keeps the low 32 bits, which reverses the
                 // sign extension done in AddMaxValue.
-                Microsoft.FSharp.Core.FSharpValueOption<int> newValue = newValueOpt.Tag == 1
+                Microsoft.FSharp.Core.FSharpValueOption<int> newValue = newValueOpt.IsSome
                     ? Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int)newValueOpt.Item)
                     : Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone;
                 object target = node.Target;
-                if (newValue.Tag == 1)
+                if (newValue.IsSome)
                 {
                     ProgressBar.MaxValueBinding.SetValue(target, newValue.Item);
                     return null;
@@ -463,11 +463,11 @@ namespace Fabulous.Eto
             {
                 // Reverses AddMinValue's sign extension. For example, a payload of
                 // 0xFFFFFFFFFFFFFFFF gives -1.
-                Microsoft.FSharp.Core.FSharpValueOption<int> newValue = newValueOpt.Tag == 1
+                Microsoft.FSharp.Core.FSharpValueOption<int> newValue = newValueOpt.IsSome
                     ? Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int)newValueOpt.Item)
                     : Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone;
                 object target = node.Target;
-                if (newValue.Tag == 1)
+                if (newValue.IsSome)
                 {
                     ProgressBar.MinValueBinding.SetValue(target, newValue.Item);
                     return null;
@@ -505,11 +505,11 @@ namespace Fabulous.Eto
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.FSharpValueOption<ulong> oldValueOpt, Microsoft.FSharp.Core.FSharpValueOption<ulong> newValueOpt, IViewNode node)
             {
                 // Decodes the payload written by AddValue. Only the low 32 bits are kept.
-                Microsoft.FSharp.Core.FSharpValueOption<int> newValue = newValueOpt.Tag == 1
+                Microsoft.FSharp.Core.FSharpValueOption<int> newValue = newValueOpt.IsSome
                     ? Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int)newValueOpt.Item)
                     : Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone;
                 object target = node.Target;
-                if (newValue.Tag == 1)
+                if (newValue.IsSome)
                 {
                     ProgressBar.ValueBinding.SetValue(target, newValue.Item);
                     return null;
@@ -548,11 +548,11 @@ namespace Fabulous.Eto
             {
                 // Only a payload of exactly 1 reads as true, and any other value reads as false.
                 // This matches AddIndeterminate, which writes only 0 or 1.
-                Microsoft.FSharp.Core.FSharpValueOption<bool> newValue = newValueOpt.Tag == 1
+                Microsoft.FSharp.Core.FSharpValueOption<bool> newValue = newValueOpt.IsSome
                     ? Microsoft.FSharp.Core.FSharpValueOption<bool>.NewValueSome(newValueOpt.Item == 1ul)
                     : Microsoft.FSharp.Core.FSharpValueOption<bool>.ValueNone;
                 object target = node.Target;
-                if (newValue.Tag == 1)
+                if (newValue.IsSome)
                 {
                     ProgressBar.IndeterminateBinding.SetValue(target, newValue.Item);
                     return null;
