@@ -21,7 +21,7 @@ namespace Fabulous.Eto
             var attribDef = CheckBoxList.ItemTextBinding<object>();
             // The binding is stored boxed under the key of the object-typed definition, so one key
             // serves bindings for items of any type.
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)itemTextBinding, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, itemTextBinding, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             // Appends the scalar to the deconstructed attributes and rebuilds the builder with the
             // same key. Widget and collection attributes pass through unchanged, so calls can be
@@ -32,7 +32,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> itemToolTipBinding<msg, a>(WidgetBuilder<msg, a> @this, IIndirectBinding<string> itemToolTipBinding) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.ItemToolTipBinding<object>();
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)itemToolTipBinding, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, itemToolTipBinding, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -40,7 +40,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> itemKeyBinding<msg, a>(WidgetBuilder<msg, a> @this, IIndirectBinding<string> itemKeyBinding) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.ItemKeyBinding<object>();
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)itemKeyBinding, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, itemKeyBinding, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -58,7 +58,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> textColor<msg, a>(WidgetBuilder<msg, a> @this, Color textColor) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.TextColor;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)textColor, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, textColor, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -70,7 +70,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> textColor<msg, a>(WidgetBuilder<msg, a> @this, float red, float green, float blue, float alpha) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.TextColor;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)new Color(red, green, blue, alpha), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, new Color(red, green, blue, alpha), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -82,7 +82,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> textColor<msg, a>(WidgetBuilder<msg, a> @this, Color color, float? alpha) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.TextColor;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)new Color(color, alpha), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, new Color(color, alpha), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -90,7 +90,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> textColor<msg, a>(WidgetBuilder<msg, a> @this, object controlObject, float red, float green, float blue, float alpha) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.TextColor;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)new Color(controlObject, red, green, blue, alpha), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, new Color(controlObject, red, green, blue, alpha), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -98,7 +98,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> orientation<msg, a>(WidgetBuilder<msg, a> @this, Orientation orientation) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.Orientation;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)orientation, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, orientation, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -106,7 +106,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> spacing<msg, a>(WidgetBuilder<msg, a> @this, Size spacing) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.Spacing;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)spacing, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, spacing, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -118,7 +118,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> spacing<msg, a>(WidgetBuilder<msg, a> @this, int width, int height) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.Spacing;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)new Size(width, height), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, new Size(width, height), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -126,7 +126,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> spacing<msg, a>(WidgetBuilder<msg, a> @this, Point point) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.Spacing;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)new Size(point), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, new Size(point), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -137,7 +137,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> spacing<msg, a>(WidgetBuilder<msg, a> @this, SizeF size) where a: ICheckBoxList
         {
             var attribDef = CheckBoxList.Spacing;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)new Size(size), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, new Size(size), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -148,7 +148,7 @@ namespace Fabulous.Eto
         public static WidgetBuilder<msg, a> dataStore<msg, a>(WidgetBuilder<msg, a> @this, IEnumerable<object> dataStore) where a: ICheckBoxList
         {
             var attribDef = DataStoreDefinition;
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)dataStore, 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, dataStore, 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -165,7 +165,7 @@ namespace Fabulous.Eto
             var boxEvent = FSharpFunc<FSharpFunc<IEnumerable<string>, FSharpFunc<EventArgs, msg>>, FSharpFunc<IEnumerable<string>, FSharpFunc<EventArgs, object>>>.FromConverter(BoxEvent<IEnumerable<string>, msg>);
             // Either argument may be None. With no handler, Map yields None and no change message
             // is produced. A given handler is boxed before it is stored.
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)ValueEventData.create<IEnumerable<string>, EventArgs>(selectedKeys, OptionModule.Map(boxEvent, onSelectedKeysChanged)), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, ValueEventData.create<IEnumerable<string>, EventArgs>(selectedKeys, OptionModule.Map(boxEvent, onSelectedKeysChanged)), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -178,7 +178,7 @@ namespace Fabulous.Eto
         {
             var attribDef = CheckBoxList.SelectedValuesWithEvent;
             var boxEvent = FSharpFunc<FSharpFunc<IEnumerable<object>, FSharpFunc<EventArgs, msg>>, FSharpFunc<IEnumerable<object>, FSharpFunc<EventArgs, object>>>.FromConverter(BoxEvent<IEnumerable<object>, msg>);
-            var attribValue = new ScalarAttribute(attribDef.Key, (object)ValueEventData.create<IEnumerable<object>, EventArgs>(selectedValues, OptionModule.Map(boxEvent, onSelectedValuesChanged)), 0UL);
+            var attribValue = new ScalarAttribute(attribDef.Key, ValueEventData.create<IEnumerable<object>, EventArgs>(selectedValues, OptionModule.Map(boxEvent, onSelectedValuesChanged)), 0UL);
             var (scalars, widgets, collections) = @this.Attributes;
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribValue), widgets, collections));
         }
@@ -191,7 +191,7 @@ namespace Fabulous.Eto
         private static FSharpFunc<T, FSharpFunc<EventArgs, object>> BoxEvent<T, msg>(FSharpFunc<T, FSharpFunc<EventArgs, msg>> onChanged)
         {
             return FSharpFunc<T, FSharpFunc<EventArgs, object>>.FromConverter(value =>
-                FSharpFunc<EventArgs, object>.FromConverter(args => (object)onChanged.Invoke(value).Invoke(args)));
+                FSharpFunc<EventArgs, object>.FromConverter(args => onChanged.Invoke(value).Invoke(args)));
         }
     }
 }
