@@ -22,10 +22,10 @@ namespace Fabulous.Eto
     {
       // The property name passed to the binding must match the Eto control property, because
       // clearing the value looks that property up by name through reflection.
-      global::Eto.Forms.PropertyBinding<IEnumerable<object>> val1 = new global::Eto.Forms.PropertyBinding<IEnumerable<object>>(nameof (DataStore), true);
-      string property = val1.Property;
+      global::Eto.Forms.PropertyBinding<IEnumerable<object>> bindableProperty = new global::Eto.Forms.PropertyBinding<IEnumerable<object>>(nameof (DataStore), true);
+      string property = bindableProperty.Property;
       // Values are compared with CompareDataStore to decide whether the update step runs at all.
-      var attrData = ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>>.CreateAttributeData(ThemedCollectionEditor.CompareDataStore.Instance, new ThemedCollectionEditor.UpdateDataStore(val1));
+      var attrData = ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>>.CreateAttributeData(ThemedCollectionEditor.CompareDataStore.Instance, new ThemedCollectionEditor.UpdateDataStore(bindableProperty));
       var attributeKey = AttributeDefinitionStore.registerScalar(attrData, property);
       return new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>>(attributeKey);
     }
@@ -111,7 +111,7 @@ namespace Fabulous.Eto
       /// The old value is ignored; only the new value decides what is written to the control.
       /// </summary>
       public override Unit Invoke(
-        FSharpValueOption<IEnumerable<object>> _arg1,
+        FSharpValueOption<IEnumerable<object>> oldValueOpt,
         FSharpValueOption<IEnumerable<object>> newValueOpt,
         IViewNode node)
       {
@@ -126,14 +126,14 @@ namespace Fabulous.Eto
           // preferred; otherwise it falls back to null for reference types or a default instance
           // for value types.
           default:
-            PropertyInfo property = ((object) target).GetType().GetProperty(this.bindableProperty.Property);
+            PropertyInfo property = target.GetType().GetProperty(this.bindableProperty.Property);
             object[] customAttributes = Attribute.GetCustomAttributes(((MemberInfo) property), typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (customAttributes.Length != 0)
             {
               property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
               break;
             }
-            property.SetValue(target, !((Type) property.PropertyType).IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
+            property.SetValue(target, !property.PropertyType.IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
             break;
         }
         return (Unit) null;
@@ -173,7 +173,7 @@ namespace Fabulous.Eto
       /// rather than a captured binding.
       /// </summary>
       public override Unit Invoke(
-        FSharpValueOption<Type> _arg1,
+        FSharpValueOption<Type> oldValueOpt,
         FSharpValueOption<Type> newValueOpt,
         IViewNode node)
       {
@@ -184,14 +184,14 @@ namespace Fabulous.Eto
             ((global::Eto.Forms.IndirectBinding<Type>) ThemedCollectionEditor.ElementTypeBinding).SetValue(target, newValueOpt.Value);
             break;
           default:
-            PropertyInfo property = ((object) target).GetType().GetProperty(ThemedCollectionEditor.ElementTypeBinding.Property);
+            PropertyInfo property = target.GetType().GetProperty(ThemedCollectionEditor.ElementTypeBinding.Property);
             object[] customAttributes = Attribute.GetCustomAttributes(((MemberInfo) property), typeof(System.ComponentModel.DefaultValueAttribute), true);
             if (customAttributes.Length != 0)
             {
               property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
               break;
             }
-            property.SetValue(target, !((Type) property.PropertyType).IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
+            property.SetValue(target, !property.PropertyType.IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
             break;
         }
         return (Unit) null;
@@ -218,7 +218,7 @@ namespace Fabulous.Eto
         // applies to whatever was mounted last.
         object obj = ((global::Eto.Forms.IndirectBinding<object>) ThemedCollectionEditor.ExtraContentBinding).GetValue(node.Target);
         ViewTreeContext treeContext = node.TreeContext;
-        ((FSharpFunc<object, IViewNode>) treeContext.GetViewNode).Invoke(obj).ApplyDiff(ref diff);
+        treeContext.GetViewNode.Invoke(obj).ApplyDiff(ref diff);
         return (Unit) null;
       }
 
@@ -238,12 +238,12 @@ namespace Fabulous.Eto
       /// not consulted.
       /// </summary>
       public override Unit Invoke(
-        a _arg1,
+        a oldValue,
         FSharpValueOption<global::Fabulous.Widget> newValueOpt,
         IViewNode node)
       {
         object view = null;
-        if (newValueOpt.Tag == 1)
+        if (newValueOpt.IsSome)
         {
           global::Fabulous.Widget widget = newValueOpt.Value;
           WidgetDefinition definition = WidgetDefinitionStore.get(widget.Key);
@@ -255,7 +255,7 @@ namespace Fabulous.Eto
         object target = node.Target;
         // If no view was produced, the property falls back to the same default reset rules used by
         // the scalar updaters.
-        if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, (object) null))
+        if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, null))
         {
           ((global::Eto.Forms.IndirectBinding<object>) ThemedCollectionEditor.ExtraContentBinding).SetValue(target, view);
           return (Unit) null;
@@ -267,7 +267,7 @@ namespace Fabulous.Eto
           property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
           return (Unit) null;
         }
-        property.SetValue(target, !((Type) property.PropertyType).IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
+        property.SetValue(target, !property.PropertyType.IsValueType ? (object) null : Activator.CreateInstance(property.PropertyType));
         return (Unit) null;
       }
 
