@@ -106,9 +106,9 @@ namespace Fabulous.Eto
             /// <summary>
             /// Ordinal string equality; two nulls count as identical, so no update is made.
             /// </summary>
-            public override ScalarAttributeComparison Invoke(string _arg1, string newValue)
+            public override ScalarAttributeComparison Invoke(string oldValue, string newValue)
             {
-                if (string.Equals(_arg1, newValue))
+                if (string.Equals(oldValue, newValue))
                 {
                     return ScalarAttributeComparison.Identical;
                 }
@@ -131,7 +131,7 @@ namespace Fabulous.Eto
             /// Sets Name from the new value, or restores the property default when the attribute is
             /// absent.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
 
@@ -176,7 +176,7 @@ namespace Fabulous.Eto
             {
                 // The diff applies to the settings object currently held by the document, located
                 // through the tree context, so it is changed in place rather than replaced.
-                object target = PrintSettingsValue.GetValue((object)node.Target);
+                object target = PrintSettingsValue.GetValue(node.Target);
 
                 ViewTreeContext treeContext = node.TreeContext;
                 IViewNode valueNode = treeContext.GetViewNode.Invoke(target);
@@ -201,7 +201,7 @@ namespace Fabulous.Eto
             /// The first argument, the old value, is ignored; the property is always set from the
             /// new value alone.
             /// </summary>
-            public override Unit Invoke(T _arg1, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
+            public override Unit Invoke(T oldValue, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
             {
                     object target;
                     PropertyInfo pi;
@@ -215,10 +215,9 @@ namespace Fabulous.Eto
                         ValueTuple<IViewNode, object> valueTuple = ((FSharpFunc<Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>, ValueTuple<IViewNode, object>>)widgetDefinition.CreateView).Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(widget, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
                         object item = valueTuple.Item2;
                         target = node.Target;
-                        object target2 = item;
                         // If creation yields null, the property falls back to its declared default
                         // rather than being set to null directly.
-                        if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target2, null))
+                        if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(item, null))
                         {
                             pi = target.GetType().GetProperty(PrintSettingsValue.Property);
                             attrs = Attribute.GetCustomAttributes(pi, typeof(System.ComponentModel.DefaultValueAttribute), true);
@@ -233,7 +232,7 @@ namespace Fabulous.Eto
                         }
                         else
                         {
-                            PrintSettingsValue.SetValue(target, target2);
+                            PrintSettingsValue.SetValue(target, item);
                         }
                     }
                     else
@@ -311,7 +310,7 @@ namespace Fabulous.Eto
             {
             }
 
-            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> _arg1)
+            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> newValue)
             {
                 // Function values cannot be compared for equality, so the comparer always reports
                 // Different and the updater runs on every view update, replacing the handler each
@@ -426,7 +425,7 @@ namespace Fabulous.Eto
                 this.fn = fn;
             }
 
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // The user function receives the live document taken from the node, not the event
                 // sender, and its result is handed to the dispatcher as a message.
@@ -447,7 +446,7 @@ namespace Fabulous.Eto
             /// Rebinds the Printing event so exactly one dispatcher for the current function is
             /// attached.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.PrintDocument eventTarget = (global::Eto.Forms.PrintDocument)target;
@@ -495,7 +494,7 @@ namespace Fabulous.Eto
             {
             }
 
-            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> _arg1)
+            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>> newValue)
             {
                 // Always Different for the same reason as Printing: closures are not comparable,
                 // so the handler is rebuilt on every update.
@@ -603,7 +602,7 @@ namespace Fabulous.Eto
                 this.fn = fn;
             }
 
-            internal void Invoke(object _arg1, EventArgs args)
+            internal void Invoke(object sender, EventArgs args)
             {
                 // Same pattern as Printing: the user function sees the node's document and its
                 // result is dispatched as a message.
@@ -624,7 +623,7 @@ namespace Fabulous.Eto
             /// Rebinds the Printed event so exactly one dispatcher for the current function is
             /// attached.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.PrintDocument eventTarget = (global::Eto.Forms.PrintDocument)target;
@@ -662,7 +661,7 @@ namespace Fabulous.Eto
             {
             }
 
-            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>> _arg1)
+            public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>> newValue)
             {
                 // Always Different because closures cannot be compared; PrintPage is rewired on
                 // every update.
@@ -770,7 +769,7 @@ namespace Fabulous.Eto
                 this.fn = fn;
             }
 
-            internal void Invoke(object _arg1, global::Eto.Forms.PrintPageEventArgs args)
+            internal void Invoke(object sender, global::Eto.Forms.PrintPageEventArgs args)
             {
                 // The page event arguments pass straight through to the user function; its result
                 // is dispatched as a message.
@@ -791,7 +790,7 @@ namespace Fabulous.Eto
             /// Rebinds the PrintPage event so exactly one dispatcher for the current function is
             /// attached.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>>> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.PrintDocument, FSharpFunc<global::Eto.Forms.PrintPageEventArgs, object>>> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
                 global::Eto.Forms.PrintDocument eventTarget = (global::Eto.Forms.PrintDocument)target;
