@@ -324,7 +324,7 @@ namespace Fabulous.Eto
       /// The first argument, the previous value, is never read. Only the new value decides the
       /// outcome, so the same new value gives the same result whatever came before.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         // node.Target must be the native object that has the property named by the binding.
         // Nothing here checks its type.
         object target1 = node.Target;
@@ -394,7 +394,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal DesignersUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string[]> _arg1, FSharpValueOption<string[]> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string[]> oldValueOpt, FSharpValueOption<string[]> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.DesignersBinding.Property);
@@ -446,7 +446,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal DevelopersUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string[]> _arg1, FSharpValueOption<string[]> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string[]> oldValueOpt, FSharpValueOption<string[]> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.DevelopersBinding.Property);
@@ -496,7 +496,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal DocumentersUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string[]> _arg1, FSharpValueOption<string[]> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string[]> oldValueOpt, FSharpValueOption<string[]> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.DocumentersBinding.Property);
@@ -542,7 +542,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal LicenseUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.LicenseBinding.Property);
@@ -594,7 +594,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal LogoUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<global::Eto.Drawing.Image> _arg1, FSharpValueOption<global::Eto.Drawing.Image> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<global::Eto.Drawing.Image> oldValueOpt, FSharpValueOption<global::Eto.Drawing.Image> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.LogoBinding.Property);
@@ -644,7 +644,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal ProgramDescriptionUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.ProgramDescriptionBinding.Property);
@@ -694,7 +694,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal ProgramNameUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.ProgramNameBinding.Property);
@@ -743,7 +743,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal TitleUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.TitleBinding.Property);
@@ -793,7 +793,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal VersionUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.VersionBinding.Property);
@@ -844,7 +844,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal WebsiteUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<Uri> _arg1, FSharpValueOption<Uri> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<Uri> oldValueOpt, FSharpValueOption<Uri> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.WebsiteBinding.Property);
@@ -894,7 +894,7 @@ namespace Fabulous.Eto
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
       internal WebsiteLabelUpdater() {
       }
-      public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+      public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
         object target1 = node.Target;
         if (newValueOpt.IsNone) {
           global::System.Reflection.PropertyInfo copySource1 = target1.GetType().GetProperty(AboutDialog.WebsiteLabelBinding.Property);
