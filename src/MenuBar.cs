@@ -216,14 +216,11 @@ namespace Fabulous.Eto
         {
           converted = global::Microsoft.FSharp.Core.FSharpValueOption<bool>.ValueNone;
         }
-        global::Microsoft.FSharp.Core.FSharpValueOption<bool>
-          val =
-            converted;
         object target = node.Target;
         
         // No new value means the attribute was removed, so the property goes back to its default
         // rather than keeping the last value set.
-        if (val.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<bool>.Tags.ValueNone)
+        if (converted.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<bool>.Tags.ValueNone)
         {
           PropertyInfo property = target.GetType().GetProperty(global::Fabulous.Eto.MenuBar.Trim_PropertyBinding.Property);
           // A DefaultValueAttribute on the property, inherited ones included, takes priority over
@@ -240,7 +237,7 @@ namespace Fabulous.Eto
           property.SetValue(target, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : (object)null);
           return (global::Microsoft.FSharp.Core.Unit)null;
         }
-        global::Fabulous.Eto.MenuBar.Trim_PropertyBinding.SetValue(target, val.Value);
+        global::Fabulous.Eto.MenuBar.Trim_PropertyBinding.SetValue(target, converted.Value);
         return (global::Microsoft.FSharp.Core.Unit)null;
       }
       internal static readonly global::Fabulous.Eto.MenuBar.TrimUpdateNode Instance = new global::Fabulous.Eto.MenuBar.TrimUpdateNode();
@@ -272,7 +269,7 @@ namespace Fabulous.Eto
       internal IncludeSystemItemsUpdateNode()
       {
       }
-      public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::Eto.Forms.MenuBarSystemItems> _arg1, global::Microsoft.FSharp.Core.FSharpValueOption<global::Eto.Forms.MenuBarSystemItems> newValueOpt, global::Fabulous.IViewNode node)
+      public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::Eto.Forms.MenuBarSystemItems> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<global::Eto.Forms.MenuBarSystemItems> newValueOpt, global::Fabulous.IViewNode node)
       {
         object target = node.Target;
         
@@ -344,7 +341,7 @@ namespace Fabulous.Eto
       internal QuitItemUpdateNode()
       {
       }
-      public override global::Microsoft.FSharp.Core.Unit Invoke(T _arg1, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.Widget> newValueOpt, global::Fabulous.IViewNode node)
+      public override global::Microsoft.FSharp.Core.Unit Invoke(T oldValue, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.Widget> newValueOpt, global::Fabulous.IViewNode node)
       {
         PropertyInfo property;
         object[] customAttributes;
@@ -373,7 +370,7 @@ namespace Fabulous.Eto
         object target1 = node.Target;
         // A definition that yields no view is treated like a removal, so a null is never written
         // through the binding.
-        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, (object) null))
+        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, null))
         {
           property = target1.GetType().GetProperty(global::Fabulous.Eto.MenuBar.QuitItem_PropertyBinding.Property);
           customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
@@ -422,7 +419,7 @@ namespace Fabulous.Eto
       internal AboutItemUpdateNode()
       {
       }
-      public override global::Microsoft.FSharp.Core.Unit Invoke(T _arg1, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.Widget> newValueOpt, global::Fabulous.IViewNode node)
+      public override global::Microsoft.FSharp.Core.Unit Invoke(T oldValue, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.Widget> newValueOpt, global::Fabulous.IViewNode node)
       {
         PropertyInfo property;
         object[] customAttributes;
@@ -445,7 +442,7 @@ namespace Fabulous.Eto
         global::System.ValueTuple<global::Fabulous.IViewNode, object> created = definition.CreateView.Invoke(new global::System.Tuple<global::Fabulous.Widget, global::Fabulous.ViewTreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>>(widget, node.TreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>.NewValueSome(node)));
         object view = created.Item2;
         object target1 = node.Target;
-        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, (object) null))
+        if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(view, null))
         {
           property = target1.GetType().GetProperty(global::Fabulous.Eto.MenuBar.AboutItem_PropertyBinding.Property);
           customAttributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
