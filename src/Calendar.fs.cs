@@ -238,7 +238,7 @@ namespace Fabulous.Eto
       /// The previous value is ignored; only the new value decides what is written. ValueNone means
       /// the attribute was removed from the view and the property must be reset.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<DateTime> _arg1, FSharpValueOption<DateTime> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<DateTime> oldValueOpt, FSharpValueOption<DateTime> newValueOpt, IViewNode node)
       {
         // The node's target is assumed to be the control that owns the bound property; the
         // property is looked up on its runtime type, not on a declared type.
@@ -256,8 +256,6 @@ namespace Fabulous.Eto
           }
           else
           {
-            System.Reflection.PropertyInfo propertyInfo = property;
-            object obj = target;
             object value;
             // Reset to the type's own default. For DateTime that is zero ticks, 0001-01-01
             // 00:00:00; for reference types it is null.
@@ -269,7 +267,7 @@ namespace Fabulous.Eto
             {
               value = null;
             }
-            propertyInfo.SetValue(obj, value);
+            property.SetValue(target, value);
           }
         }
         else
@@ -318,7 +316,7 @@ namespace Fabulous.Eto
       /// Same reset-or-write logic as MinDateUpdate, bound to the maximum date property. Removing
       /// the attribute resets the maximum instead of leaving the last written value.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<DateTime> _arg1, FSharpValueOption<DateTime> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<DateTime> oldValueOpt, FSharpValueOption<DateTime> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         if (newValueOpt.IsNone)
@@ -333,8 +331,6 @@ namespace Fabulous.Eto
           }
           else
           {
-            System.Reflection.PropertyInfo propertyInfo = property;
-            object obj = target;
             object value;
             // A DateTime reset gives zero ticks, the smallest DateTime, not DateTime.MaxValue.
             if (property.PropertyType.IsValueType)
@@ -345,7 +341,7 @@ namespace Fabulous.Eto
             {
               value = null;
             }
-            propertyInfo.SetValue(obj, value);
+            property.SetValue(target, value);
           }
         }
         else
@@ -393,7 +389,7 @@ namespace Fabulous.Eto
       /// Same reset-or-write logic for the selected date. A removed attribute clears the selection
       /// to the zero DateTime rather than keeping what the user picked.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<DateTime> _arg1, FSharpValueOption<DateTime> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<DateTime> oldValueOpt, FSharpValueOption<DateTime> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         if (newValueOpt.IsNone)
@@ -406,8 +402,6 @@ namespace Fabulous.Eto
           }
           else
           {
-            System.Reflection.PropertyInfo propertyInfo = property;
-            object obj = target;
             object value;
             if (property.PropertyType.IsValueType)
             {
@@ -417,7 +411,7 @@ namespace Fabulous.Eto
             {
               value = null;
             }
-            propertyInfo.SetValue(obj, value);
+            property.SetValue(target, value);
           }
         }
         else
@@ -473,7 +467,7 @@ namespace Fabulous.Eto
       /// Resets or writes through the binding captured at construction; the property name used by
       /// reflection is that binding's.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<Range<DateTime>> _arg1, FSharpValueOption<Range<DateTime>> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<Range<DateTime>> oldValueOpt, FSharpValueOption<Range<DateTime>> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         if (newValueOpt.IsNone)
@@ -488,8 +482,6 @@ namespace Fabulous.Eto
           }
           else
           {
-            System.Reflection.PropertyInfo propertyInfo = property;
-            object obj = target;
             object value;
             if (property.PropertyType.IsValueType)
             {
@@ -499,7 +491,7 @@ namespace Fabulous.Eto
             {
               value = null;
             }
-            propertyInfo.SetValue(obj, value);
+            property.SetValue(target, value);
           }
         }
         else
@@ -548,7 +540,7 @@ namespace Fabulous.Eto
       /// Removing Mode resets the property to the enum's zero value, which may not match the
       /// control's own initial mode.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<CalendarMode> _arg1, FSharpValueOption<CalendarMode> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<CalendarMode> oldValueOpt, FSharpValueOption<CalendarMode> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         if (newValueOpt.IsNone)
@@ -561,8 +553,6 @@ namespace Fabulous.Eto
           }
           else
           {
-            System.Reflection.PropertyInfo propertyInfo = property;
-            object obj = target;
             object value;
             if (property.PropertyType.IsValueType)
             {
@@ -572,7 +562,7 @@ namespace Fabulous.Eto
             {
               value = null;
             }
-            propertyInfo.SetValue(obj, value);
+            property.SetValue(target, value);
           }
         }
         else
@@ -597,7 +587,7 @@ namespace Fabulous.Eto
       /// Functions cannot be compared for equality, so the comparison always reports Different. As
       /// a result the handler is rewired on every update that still carries this attribute.
       /// </summary>
-      public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> _arg1)
+      public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> newValue)
       {
         return ScalarAttributeComparison.Different;
       }
@@ -712,7 +702,7 @@ namespace Fabulous.Eto
       /// cast to the Eto Calendar, so the node's target must still be that control when the event
       /// fires.
       /// </summary>
-      internal void Invoke(object _arg1, EventArgs args)
+      internal void Invoke(object sender, EventArgs args)
       {
         // The user function maps the control and event args to a message, and that message is
         // handed to the dispatcher for this node.
@@ -733,7 +723,7 @@ namespace Fabulous.Eto
       /// the new one is attached and stored. Attaching without detaching would leave the old
       /// closure subscribed, so one change would dispatch several messages.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
       {
         IEvent<EventHandler<EventArgs>, EventArgs> value;
         {
@@ -745,10 +735,10 @@ namespace Fabulous.Eto
         }
         // The key must match the one used in SetHandler below and in the removal branch; a
         // different key would lose track of the attached delegate.
-        FSharpValueOption<EventHandler<EventArgs>> fSharpValueOption = node.TryGetHandler<EventHandler<EventArgs>>("SelectedDateChanged");
-        if (fSharpValueOption.IsNone == false)
+        FSharpValueOption<EventHandler<EventArgs>> oldHandler = node.TryGetHandler<EventHandler<EventArgs>>("SelectedDateChanged");
+        if (oldHandler.IsNone == false)
         {
-          ((IDelegateEvent<EventHandler<EventArgs>>) value).RemoveHandler(fSharpValueOption.Value);
+          ((IDelegateEvent<EventHandler<EventArgs>>) value).RemoveHandler(oldHandler.Value);
         }
         if (newValueOpt.IsNone == false)
         {
@@ -783,7 +773,7 @@ namespace Fabulous.Eto
       /// Always Different for the same reason as the date event: handler functions are not
       /// comparable, so every update rewires.
       /// </summary>
-      public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> _arg1)
+      public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>> newValue)
       {
         return ScalarAttributeComparison.Different;
       }
@@ -883,7 +873,7 @@ namespace Fabulous.Eto
         this.fn = fn;
       }
       
-      internal void Invoke(object _arg1, EventArgs args)
+      internal void Invoke(object sender, EventArgs args)
       {
         // The control passed to the user function is node.Target cast to the Eto Calendar, not the
         // event sender.
@@ -903,7 +893,7 @@ namespace Fabulous.Eto
       /// Same detach-then-attach sequence as the date handler, keyed by "SelectedRangeChanged". The
       /// two keys must stay distinct so the two events do not remove each other's delegates.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+      public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Calendar, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
       {
         IEvent<EventHandler<EventArgs>, EventArgs> value;
         {
@@ -913,10 +903,10 @@ namespace Fabulous.Eto
         }
         // A stored handler exists only if an earlier update attached one; on the first update this
         // is ValueNone and nothing is removed.
-        FSharpValueOption<EventHandler<EventArgs>> fSharpValueOption = node.TryGetHandler<EventHandler<EventArgs>>("SelectedRangeChanged");
-        if (fSharpValueOption.IsNone == false)
+        FSharpValueOption<EventHandler<EventArgs>> oldHandler = node.TryGetHandler<EventHandler<EventArgs>>("SelectedRangeChanged");
+        if (oldHandler.IsNone == false)
         {
-          ((IDelegateEvent<EventHandler<EventArgs>>) value).RemoveHandler(fSharpValueOption.Value);
+          ((IDelegateEvent<EventHandler<EventArgs>>) value).RemoveHandler(oldHandler.Value);
         }
         if (newValueOpt.IsNone == false)
         {
