@@ -76,11 +76,11 @@ namespace Fabulous.Eto
 			{
 			}
 
-			public override ScalarAttributeComparison Invoke(IMaskedTextProvider<T> c, IMaskedTextProvider<T> b)
+			public override ScalarAttributeComparison Invoke(IMaskedTextProvider<T> a, IMaskedTextProvider<T> b)
 			{
 				// F# generic equality decides whether two providers count as the same. Identical
 				// skips the updater, so an equal provider is never reassigned to the control.
-				if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<IMaskedTextProvider<T>>(c, b))
+				if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<IMaskedTextProvider<T>>(a, b))
 				{
 					return ScalarAttributeComparison.Identical;
 				}
@@ -102,13 +102,13 @@ namespace Fabulous.Eto
 				this.bindableProperty = bindableProperty;
 			}
 
-			public override Unit Invoke(FSharpValueOption<IMaskedTextProvider<T>> _arg1, FSharpValueOption<IMaskedTextProvider<T>> newValueOpt, IViewNode node)
+			public override Unit Invoke(FSharpValueOption<IMaskedTextProvider<T>> oldValueOpt, FSharpValueOption<IMaskedTextProvider<T>> newValueOpt, IViewNode node)
 			{
 				object target = node.Target;
-				// Tag 1 is ValueSome: a new value is written through the binding. ValueNone means
+				// ValueSome: a new value is written through the binding. ValueNone means
 				// the attribute was dropped from the view, so the property is reset below instead
 				// of left holding the old value.
-				if (newValueOpt.Tag == 1)
+				if (newValueOpt.IsSome)
 				{
 					this.bindableProperty.SetValue(target, newValueOpt.Item);
 					return null;
@@ -139,11 +139,11 @@ namespace Fabulous.Eto
 			{
 			}
 
-			public override ScalarAttributeComparison Invoke(T c, T b)
+			public override ScalarAttributeComparison Invoke(T a, T b)
 			{
 				// Identical values skip the update, so setting the same Value again writes nothing
 				// to the control and raises no ValueChanged from this path.
-				if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<T>(c, b))
+				if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<T>(a, b))
 				{
 					return ScalarAttributeComparison.Identical;
 				}
@@ -165,10 +165,10 @@ namespace Fabulous.Eto
 				this.bindableProperty = bindableProperty;
 			}
 
-			public override Unit Invoke(FSharpValueOption<T> _arg1, FSharpValueOption<T> newValueOpt, IViewNode node)
+			public override Unit Invoke(FSharpValueOption<T> oldValueOpt, FSharpValueOption<T> newValueOpt, IViewNode node)
 			{
 				object target = node.Target;
-				if (newValueOpt.Tag == 1)
+				if (newValueOpt.IsSome)
 				{
 					this.bindableProperty.SetValue(target, newValueOpt.Item);
 					return null;
@@ -200,7 +200,7 @@ namespace Fabulous.Eto
 			/// and the updater always resubscribes. This is what lets a closure that captured fresh
 			/// state replace the old one.
 			/// </summary>
-			public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>> _arg1)
+			public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>> oldValue, FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>> newValue)
 			{
 				return ScalarAttributeComparison.Different;
 			}
@@ -298,7 +298,7 @@ namespace Fabulous.Eto
 				this.fn = fn;
 			}
 
-			internal void Invoke(object _arg1, EventArgs args)
+			internal void Invoke(object sender, EventArgs args)
 			{
 				// The control is read from node.Target when the event fires, not captured at
 				// subscription time. The message the function returns goes to the dispatcher for
@@ -315,7 +315,7 @@ namespace Fabulous.Eto
 			{
 			}
 
-			public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
+			public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.MaskedTextStepper<T>, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node)
 			{
 				IEvent<EventHandler<EventArgs>, EventArgs> valueChangedEvent;
 				object target = node.Target;
@@ -326,15 +326,15 @@ namespace Fabulous.Eto
 				// The previous delegate must be detached before anything else. Without this, every
 				// view update would add one more ValueChanged subscription and each change would
 				// dispatch once per past update.
-				FSharpValueOption<EventHandler<EventArgs>> fSharpValueOption = node.TryGetHandler<EventHandler<EventArgs>>("ValueChanged");
-				if (fSharpValueOption.Tag == 1)
+				FSharpValueOption<EventHandler<EventArgs>> oldHandler = node.TryGetHandler<EventHandler<EventArgs>>("ValueChanged");
+				if (oldHandler.IsSome)
 				{
-					valueChangedEvent.RemoveHandler(fSharpValueOption.Item);
+					valueChangedEvent.RemoveHandler(oldHandler.Item);
 				}
 				// A missing handler only clears the stored entry. The old delegate is already
 				// unsubscribed, so the control is left with no ValueChanged subscription of its
 				// own.
-				if (newValueOpt.Tag != 1)
+				if (newValueOpt.IsNone)
 				{
 					node.SetHandler<object>("ValueChanged", FSharpValueOption<object>.ValueNone);
 					return null;
