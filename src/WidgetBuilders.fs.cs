@@ -141,7 +141,7 @@ namespace Fabulous.Eto
             /// </summary>
             public override Unit Invoke(WidgetDiff diff, IViewNode node)
             {
-                var convertedValue = Application.MainFormBinding.GetValue((object)node.Target);
+                var convertedValue = Application.MainFormBinding.GetValue(node.Target);
                 var context = node.TreeContext;
                 FSharpFunc<object, IViewNode> getViewNode = context.GetViewNode;
                 // GetViewNode maps a control object back to the view node that owns it. The form
@@ -205,10 +205,9 @@ namespace Fabulous.Eto
                     // the other item and is not kept here.
                     var convertedValue = tuple.Item2;
                     var target = node.Target;
-                    var viewTarget = (object)convertedValue;
                     // A view that yields no control object is handled the same way as a removed
                     // attribute: the property is reset to its default.
-                    if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(viewTarget, null))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(convertedValue, null))
                     {
                         var setPropertyValue = target.GetType().GetProperty(Application.MainFormBinding.Property);
                         var attrs = Attribute.GetCustomAttributes(setPropertyValue, typeof(System.ComponentModel.DefaultValueAttribute), true);
@@ -225,7 +224,7 @@ namespace Fabulous.Eto
                     {
                         // The new form replaces the current main form through the binding. No old
                         // form is detached first.
-                        Application.MainFormBinding.SetValue(target, viewTarget);
+                        Application.MainFormBinding.SetValue(target, convertedValue);
                     }
                     return null;
                 }
@@ -568,10 +567,10 @@ namespace Fabulous.Eto
                 // Handlers are stored on the node under the event name, so this lookup finds the
                 // delegate that an earlier pass attached, if any.
                 var prevHandler = node.TryGetHandler<EventHandler<global::Eto.Forms.LocalizeEventArgs>>("LocalizeString");
-                // Tag 1 is the ValueSome case. The old delegate is detached before anything else
+                // The old delegate is detached before anything else
                 // happens, so the event never carries two handlers from this node, even when the
                 // same function is set again.
-                if (prevHandler.Tag == 1)
+                if (prevHandler.IsSome)
                 {
                     transformed.RemoveHandler(prevHandler.Item);
                 }
@@ -712,7 +711,7 @@ namespace Fabulous.Eto
                 // handler is removed first, so each node attaches at most one.
                 var transformed = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Application.InitializedAdder(sender), new Application.InitializedRemover(sender), Application.InitializedHandlerFactory.Instance);
                 var prevHandler = node.TryGetHandler<EventHandler<EventArgs>>("Initialized");
-                if (prevHandler.Tag == 1)
+                if (prevHandler.IsSome)
                 {
                     transformed.RemoveHandler(prevHandler.Item);
                 }
@@ -850,7 +849,7 @@ namespace Fabulous.Eto
                 // Same remove-then-add pattern as the other events, applied here to Terminating.
                 var transformed = RuntimeHelpers.CreateEvent<EventHandler<CancelEventArgs>, CancelEventArgs>(new Application.TerminatingAdder(sender), new Application.TerminatingRemover(sender), Application.TerminatingHandlerFactory.Instance);
                 var prevHandler = node.TryGetHandler<EventHandler<CancelEventArgs>>("Terminating");
-                if (prevHandler.Tag == 1)
+                if (prevHandler.IsSome)
                 {
                     transformed.RemoveHandler(prevHandler.Item);
                 }
@@ -985,7 +984,7 @@ namespace Fabulous.Eto
                 // Same remove-then-add pattern, applied to the UnhandledException event.
                 var transformed = RuntimeHelpers.CreateEvent<EventHandler<global::Eto.UnhandledExceptionEventArgs>, global::Eto.UnhandledExceptionEventArgs>(new Application.UnhandledExceptionAdder(sender), new Application.UnhandledExceptionRemover(sender), Application.UnhandledExceptionHandlerFactory.Instance);
                 var prevHandler = node.TryGetHandler<EventHandler<global::Eto.UnhandledExceptionEventArgs>>("UnhandledException");
-                if (prevHandler.Tag == 1)
+                if (prevHandler.IsSome)
                 {
                     transformed.RemoveHandler(prevHandler.Item);
                 }
@@ -1118,7 +1117,7 @@ namespace Fabulous.Eto
                 // Same remove-then-add pattern, applied to the NotificationActivated event.
                 var transformed = RuntimeHelpers.CreateEvent<EventHandler<global::Eto.Forms.NotificationEventArgs>, global::Eto.Forms.NotificationEventArgs>(new Application.NotificationActivatedAdder(sender), new Application.NotificationActivatedRemover(sender), Application.NotificationActivatedHandlerFactory.Instance);
                 var prevHandler = node.TryGetHandler<EventHandler<global::Eto.Forms.NotificationEventArgs>>("NotificationActivated");
-                if (prevHandler.Tag == 1)
+                if (prevHandler.IsSome)
                 {
                     transformed.RemoveHandler(prevHandler.Item);
                 }
@@ -1253,7 +1252,7 @@ namespace Fabulous.Eto
                 // Same remove-then-add pattern, applied to the IsActiveChanged event.
                 var transformed = RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Application.IsActiveChangedAdder(sender), new Application.IsActiveChangedRemover(sender), Application.IsActiveChangedHandlerFactory.Instance);
                 var prevHandler = node.TryGetHandler<EventHandler<EventArgs>>("IsActiveChanged");
-                if (prevHandler.Tag == 1)
+                if (prevHandler.IsSome)
                 {
                     transformed.RemoveHandler(prevHandler.Item);
                 }
