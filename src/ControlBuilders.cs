@@ -63,7 +63,7 @@ public static partial class Control
         /// The sender argument is ignored. The control passed to fn always comes from the node, not
         /// from the event source.
         /// </summary>
-        internal void Invoke(object _arg1, global::Eto.Forms.KeyEventArgs args)
+        internal void Invoke(object sender, global::Eto.Forms.KeyEventArgs args)
         {
             // The node's target is read at the moment the event fires, not when the handler is
             // built. The cast assumes the target is still an Eto Control. Whatever message fn
@@ -82,22 +82,22 @@ public static partial class Control
         internal KeyDownUpdater()
         {
         }
-        public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> newValueOpt, IViewNode node)
+        public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> newValueOpt, IViewNode node)
         {
             global::Eto.Forms.Control target = (global::Eto.Forms.Control)node.Target;
             // The add and remove closures for KeyDown are the classes dtp and dtq. The factory
             // wraps an F# callback into an EventHandler, but this updater only ever passes
             // ready-made delegates to AddHandler and RemoveHandler.
             IEvent<System.EventHandler<global::Eto.Forms.KeyEventArgs>, global::Eto.Forms.KeyEventArgs> @event = RuntimeHelpers.CreateEvent<System.EventHandler<global::Eto.Forms.KeyEventArgs>, global::Eto.Forms.KeyEventArgs>((FSharpFunc<System.EventHandler<global::Eto.Forms.KeyEventArgs>, Unit>)new Control.dtp(target), (FSharpFunc<System.EventHandler<global::Eto.Forms.KeyEventArgs>, Unit>)new Control.dtq(target), (FSharpFunc<FSharpFunc<object, FSharpFunc<global::Eto.Forms.KeyEventArgs, Unit>>, System.EventHandler<global::Eto.Forms.KeyEventArgs>>)Control.KeyDownDelegateFactory.Instance);
-            FSharpValueOption<System.EventHandler<global::Eto.Forms.KeyEventArgs>> fSharpValueOption = node.TryGetHandler<System.EventHandler<global::Eto.Forms.KeyEventArgs>>("KeyDown");
+            FSharpValueOption<System.EventHandler<global::Eto.Forms.KeyEventArgs>> prevHandler = node.TryGetHandler<System.EventHandler<global::Eto.Forms.KeyEventArgs>>("KeyDown");
             // The old delegate has to be detached through the stored reference. Building a new
             // dispatcher would create a different delegate that the event would not recognise, so
             // the old one would stay subscribed and every key press would be dispatched twice.
-            if (fSharpValueOption.IsSome)
+            if (prevHandler.IsSome)
             {
-                @event.RemoveHandler(fSharpValueOption.Value);
+                @event.RemoveHandler(prevHandler.Value);
             }
-            // The previous attribute value (_arg2) is ignored. The stored handler is the only
+            // The previous attribute value (oldValueOpt) is ignored. The stored handler is the only
             // record of what is attached, so a removal or a replacement always starts from it.
             if (newValueOpt.IsNone)
             {
@@ -128,7 +128,7 @@ public static partial class Control
         internal KeyEventComparer()
         {
         }
-        public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>> _arg1)
+        public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>> b)
         {
             // Returning Different on every comparison makes the updater run on each view update.
             // Function values cannot be compared in a meaningful way, so a lambda recreated with
@@ -222,7 +222,7 @@ public static partial class Control
             this.node = node;
             this.fn = fn;
         }
-        internal void Invoke(object _arg1, global::Eto.Forms.KeyEventArgs args)
+        internal void Invoke(object sender, global::Eto.Forms.KeyEventArgs args)
         {
             // Read the target and cast it when the event fires. The result of fn goes to the
             // node's update loop.
@@ -240,16 +240,16 @@ public static partial class Control
         internal KeyUpUpdater()
         {
         }
-        public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> newValueOpt, IViewNode node)
+        public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.KeyEventArgs, object>>> newValueOpt, IViewNode node)
         {
             global::Eto.Forms.Control target = (global::Eto.Forms.Control)node.Target;
             IEvent<System.EventHandler<global::Eto.Forms.KeyEventArgs>, global::Eto.Forms.KeyEventArgs> @event = RuntimeHelpers.CreateEvent<System.EventHandler<global::Eto.Forms.KeyEventArgs>, global::Eto.Forms.KeyEventArgs>((FSharpFunc<System.EventHandler<global::Eto.Forms.KeyEventArgs>, Unit>)new Control.KeyUpAdder(target), (FSharpFunc<System.EventHandler<global::Eto.Forms.KeyEventArgs>, Unit>)new Control.KeyUpRemover(target), (FSharpFunc<FSharpFunc<object, FSharpFunc<global::Eto.Forms.KeyEventArgs, Unit>>, System.EventHandler<global::Eto.Forms.KeyEventArgs>>)Control.KeyUpDelegateFactory.Instance);
-            FSharpValueOption<System.EventHandler<global::Eto.Forms.KeyEventArgs>> fSharpValueOption = node.TryGetHandler<System.EventHandler<global::Eto.Forms.KeyEventArgs>>("KeyUp");
+            FSharpValueOption<System.EventHandler<global::Eto.Forms.KeyEventArgs>> prevHandler = node.TryGetHandler<System.EventHandler<global::Eto.Forms.KeyEventArgs>>("KeyUp");
             // Detach the stored delegate, not a newly built one. A new one would not match, and
             // the old subscription would keep firing.
-            if (fSharpValueOption.IsSome)
+            if (prevHandler.IsSome)
             {
-                @event.RemoveHandler(fSharpValueOption.Value);
+                @event.RemoveHandler(prevHandler.Value);
             }
             if (newValueOpt.IsNone)
             {
@@ -280,7 +280,7 @@ public static partial class Control
         internal TextInputComparer()
         {
         }
-        public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>> _arg1)
+        public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>> b)
         {
             return ScalarAttributeComparison.Different;
         }
@@ -371,7 +371,7 @@ public static partial class Control
             this.node = node;
             this.fn = fn;
         }
-        internal void Invoke(object _arg1, global::Eto.Forms.TextInputEventArgs args)
+        internal void Invoke(object sender, global::Eto.Forms.TextInputEventArgs args)
         {
             // The control is taken from the node's target at fire time, and the message fn builds
             // is sent to the node's update loop.
@@ -389,16 +389,16 @@ public static partial class Control
         internal TextInputUpdater()
         {
         }
-        public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>>> newValueOpt, IViewNode node)
+        public override Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<global::Eto.Forms.TextInputEventArgs, object>>> newValueOpt, IViewNode node)
         {
             global::Eto.Forms.Control target = (global::Eto.Forms.Control)node.Target;
             IEvent<System.EventHandler<global::Eto.Forms.TextInputEventArgs>, global::Eto.Forms.TextInputEventArgs> @event = RuntimeHelpers.CreateEvent<System.EventHandler<global::Eto.Forms.TextInputEventArgs>, global::Eto.Forms.TextInputEventArgs>((FSharpFunc<System.EventHandler<global::Eto.Forms.TextInputEventArgs>, Unit>)new Control.TextInputAdder(target), (FSharpFunc<System.EventHandler<global::Eto.Forms.TextInputEventArgs>, Unit>)new Control.TextInputRemover(target), (FSharpFunc<FSharpFunc<object, FSharpFunc<global::Eto.Forms.TextInputEventArgs, Unit>>, System.EventHandler<global::Eto.Forms.TextInputEventArgs>>)Control.TextInputDelegateFactory.Instance);
-            FSharpValueOption<System.EventHandler<global::Eto.Forms.TextInputEventArgs>> fSharpValueOption = node.TryGetHandler<System.EventHandler<global::Eto.Forms.TextInputEventArgs>>("TextInput");
+            FSharpValueOption<System.EventHandler<global::Eto.Forms.TextInputEventArgs>> prevHandler = node.TryGetHandler<System.EventHandler<global::Eto.Forms.TextInputEventArgs>>("TextInput");
             // Remove through the stored delegate, because a new dispatcher delegate would not be
             // equal to it.
-            if (fSharpValueOption.IsSome)
+            if (prevHandler.IsSome)
             {
-                @event.RemoveHandler(fSharpValueOption.Value);
+                @event.RemoveHandler(prevHandler.Value);
             }
             if (newValueOpt.IsNone)
             {
