@@ -15,7 +15,7 @@ namespace Fabulous.Eto
         {
             // These mirror the table-layout padding helpers but use the panel's Padding key. Every
             // overload stores an Eto Padding.
-            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, (object)padding, 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, padding, 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -25,7 +25,7 @@ namespace Fabulous.Eto
         public static Fabulous.WidgetBuilder<msg, marker> padding<msg, marker>(Fabulous.WidgetBuilder<msg, marker> @this, int all) where marker : IPanel
         {
             // 5 gives padding of 5 on every side.
-            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, (object)new global::Eto.Drawing.Padding(all), 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, new global::Eto.Drawing.Padding(all), 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -35,7 +35,7 @@ namespace Fabulous.Eto
         public static Fabulous.WidgetBuilder<msg, marker> padding<msg, marker>(Fabulous.WidgetBuilder<msg, marker> @this, int horizontal, int vertical) where marker : IPanel
         {
             // (10, 4) gives left and right 10, and top and bottom 4.
-            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, (object)new global::Eto.Drawing.Padding(horizontal, vertical), 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, new global::Eto.Drawing.Padding(horizontal, vertical), 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -44,7 +44,7 @@ namespace Fabulous.Eto
         }
         public static Fabulous.WidgetBuilder<msg, marker> padding<msg, marker>(Fabulous.WidgetBuilder<msg, marker> @this, int left, int top, int right, int bottom) where marker : IPanel
         {
-            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, (object)new global::Eto.Drawing.Padding(left, top, right, bottom), 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.Padding).Key, new global::Eto.Drawing.Padding(left, top, right, bottom), 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -55,7 +55,7 @@ namespace Fabulous.Eto
         {
             // The value is stored as an Eto Size under the MinimumSize key. The other overloads
             // convert to Size first, so the stored type is always Size.
-            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, (object)minimumSize, 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, minimumSize, 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -64,7 +64,7 @@ namespace Fabulous.Eto
         }
         public static Fabulous.WidgetBuilder<msg, marker> minimumSize<msg, marker>(Fabulous.WidgetBuilder<msg, marker> @this, int width, int height) where marker : IPanel
         {
-            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, (object)new global::Eto.Drawing.Size(width, height), 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, new global::Eto.Drawing.Size(width, height), 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -74,7 +74,7 @@ namespace Fabulous.Eto
         public static Fabulous.WidgetBuilder<msg, marker> minimumSize<msg, marker>(Fabulous.WidgetBuilder<msg, marker> @this, global::Eto.Drawing.Point point) where marker : IPanel
         {
             // Point X becomes the width and Y becomes the height, so (200, 100) gives 200 by 100.
-            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, (object)new global::Eto.Drawing.Size(point), 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, new global::Eto.Drawing.Size(point), 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
@@ -84,7 +84,7 @@ namespace Fabulous.Eto
         public static Fabulous.WidgetBuilder<msg, marker> minimumSize<msg, marker>(Fabulous.WidgetBuilder<msg, marker> @this, global::Eto.Drawing.SizeF size) where marker : IPanel
         {
             // The SizeF is converted to an integer Size, so fractional parts are not kept.
-            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, (object)new global::Eto.Drawing.Size(size), 0UL);
+            var attribute = new Fabulous.ScalarAttribute((Panel.MinimumSize).Key, new global::Eto.Drawing.Size(size), 0UL);
             var attributes = @this.Attributes;
             var content = attributes.Item3;
             var container = attributes.Item2;
