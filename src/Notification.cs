@@ -73,7 +73,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal IconUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Icon> _arg1, FSharpValueOption<global::Eto.Drawing.Icon> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Icon> oldValueOpt, FSharpValueOption<global::Eto.Drawing.Icon> newValueOpt, IViewNode node) {
                 var target = node.Target;
                 // ValueNone means the attribute was removed from the view, so the property is
                 // reset instead of left holding its last value.
@@ -150,7 +150,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal ContentImageUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Image> _arg1, FSharpValueOption<global::Eto.Drawing.Image> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Image> oldValueOpt, FSharpValueOption<global::Eto.Drawing.Image> newValueOpt, IViewNode node) {
                 var target = node.Target;
                 // A removed attribute resets the property to its declared default, or to null for
                 // a reference type.
@@ -219,7 +219,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal MessageUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
                 var target = node.Target;
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.MessageBinding.Property);
@@ -286,7 +286,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal TitleUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
                 var target = node.Target;
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.TitleBinding.Property);
@@ -351,7 +351,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal UserDataUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
                 var target = node.Target;
                 if (newValueOpt.IsNone) {
                     var prop = target.GetType().GetProperty(global::Fabulous.Eto.Notification.UserDataBinding.Property);
@@ -391,7 +391,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal ActivatedComparer() {
             }
-            public override ScalarAttributeComparison Invoke(Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>> _arg2, Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>> _arg1) {
+            public override ScalarAttributeComparison Invoke(Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>> a, Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>> b) {
                 return ScalarAttributeComparison.Different;
             }
 
@@ -408,7 +408,7 @@ namespace Fabulous.Eto
             public global::Eto.Forms.Notification eventTarget;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal ActivatedAddHandler(global::Eto.Forms.Notification eventTarget) {
-                this.eventTarget = (global::Eto.Forms.Notification)eventTarget;
+                this.eventTarget = eventTarget;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(System.EventHandler<System.EventArgs> eventDelegate) {
                 this.eventTarget.Activated += eventDelegate;
@@ -426,7 +426,7 @@ namespace Fabulous.Eto
             public global::Eto.Forms.Notification eventTarget;
             [System.Diagnostics.DebuggerNonUserCode()]
             internal ActivatedRemoveHandler(global::Eto.Forms.Notification eventTarget) {
-                this.eventTarget = (global::Eto.Forms.Notification)eventTarget;
+                this.eventTarget = eventTarget;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(System.EventHandler<System.EventArgs> eventDelegate) {
                 this.eventTarget.Activated -= eventDelegate;
@@ -445,7 +445,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<object, FSharpFunc<System.EventArgs, Unit>> callback;
             public ActivatedCallback(FSharpFunc<object, FSharpFunc<System.EventArgs, Unit>> callback) {
-                this.callback = (FSharpFunc<object, FSharpFunc<System.EventArgs, Unit>>)callback;
+                this.callback = callback;
             }
             internal void Invoke(object delegateArg0, System.EventArgs delegateArg1) {
                 // InvokeFast applies both arguments in one call instead of applying them one at a
@@ -464,8 +464,8 @@ namespace Fabulous.Eto
             internal ActivatedDelegateFactory() {
             }
             public override System.EventHandler<System.EventArgs> Invoke(FSharpFunc<object, FSharpFunc<System.EventArgs, Unit>> callback) {
-                var callbackExpr = new global::Fabulous.Eto.Notification.ActivatedCallback(callback);
-                var eventDelegate = new System.EventHandler<System.EventArgs>(callbackExpr.Invoke);
+                var adapter = new global::Fabulous.Eto.Notification.ActivatedCallback(callback);
+                var eventDelegate = new System.EventHandler<System.EventArgs>(adapter.Invoke);
                 return eventDelegate;
             }
 
@@ -485,14 +485,14 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>> fn;
             public ActivatedHandlerClosure(IViewNode node, Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>> fn) {
-                this.node = (IViewNode)node;
-                this.fn = (Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, object>>)fn;
+                this.node = node;
+                this.fn = fn;
             }
-            internal void Invoke(object _arg1, System.EventArgs args) {
+            internal void Invoke(object sender, System.EventArgs args) {
                 // The target is read and cast when the event fires, not when the handler is
                 // attached. The value returned by the user function is passed to
                 // Dispatcher.dispatch for this node.
-                Dispatcher.dispatch<object>(node, Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, System.EventArgs>.InvokeFast(this.fn, (global::Eto.Forms.Notification)(object)(this.node.Target), args));
+                Dispatcher.dispatch<object>(node, Microsoft.FSharp.Core.FSharpFunc<global::Eto.Forms.Notification, System.EventArgs>.InvokeFast(this.fn, (global::Eto.Forms.Notification)(this.node.Target), args));
             }
         }
 
@@ -505,12 +505,12 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal ActivatedUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Notification, FSharpFunc<System.EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Notification, FSharpFunc<System.EventArgs, object>>> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Notification, FSharpFunc<System.EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Notification, FSharpFunc<System.EventArgs, object>>> newValueOpt, IViewNode node) {
                 var eventTarget = node.Target;
-                var eventTargetExpr = (global::Eto.Forms.Notification)eventTarget;
+                var notification = (global::Eto.Forms.Notification)eventTarget;
                 // Wraps the Activated event of this target as an F# delegate event, so handlers
                 // can be added and removed through one interface.
-                var eventObj = Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<System.EventHandler<System.EventArgs>, System.EventArgs>(new global::Fabulous.Eto.Notification.ActivatedAddHandler(eventTargetExpr), new global::Fabulous.Eto.Notification.ActivatedRemoveHandler(eventTargetExpr), global::Fabulous.Eto.Notification.ActivatedDelegateFactory.Instance);
+                var eventObj = Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<System.EventHandler<System.EventArgs>, System.EventArgs>(new global::Fabulous.Eto.Notification.ActivatedAddHandler(notification), new global::Fabulous.Eto.Notification.ActivatedRemoveHandler(notification), global::Fabulous.Eto.Notification.ActivatedDelegateFactory.Instance);
                 // The delegate stored under "Activated" is the exact instance that was subscribed
                 // earlier. Removal needs that same reference.
                 var prevHandlerValueOption = node.TryGetHandler<System.EventHandler<System.EventArgs>>("Activated");
@@ -528,8 +528,8 @@ namespace Fabulous.Eto
                 }
                 else {
                    var fn = newValueOpt.Value;
-                   var nodeExpr = new global::Fabulous.Eto.Notification.ActivatedHandlerClosure(node, fn);
-                   var newHandler = new System.EventHandler<System.EventArgs>(nodeExpr.Invoke);
+                   var handlerClosure = new global::Fabulous.Eto.Notification.ActivatedHandlerClosure(node, fn);
+                   var newHandler = new System.EventHandler<System.EventArgs>(handlerClosure.Invoke);
                    // The handler is stored before it is subscribed. The next update can then find
                    // it and remove it.
                    node.SetHandler("Activated", FSharpValueOption<System.EventHandler<System.EventArgs>>.NewValueSome(newHandler));
