@@ -22,12 +22,12 @@ namespace Fabulous.Eto
     {
       int widgetKey = DynamicControl.WidgetKey;
       StackList<ScalarAttribute> stackList;
-      StackList<ScalarAttribute> stackList1 = StackList<ScalarAttribute>.empty();
+      StackList<ScalarAttribute> emptyList = StackList<ScalarAttribute>.empty();
       // The X setting is applied first, and the Y setting is layered onto the result on the next
       // line. When an option is None, the identity function returns the list unchanged and no
       // attribute is emitted for that axis. Some(null) still adds an attribute, and its value is
       // null.
-      stackList = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(DynamicControlBuilders.XScaleIdentity.Instance, OptionModule.Map<bool?, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(DynamicControlBuilders.AddXScale.Instance, xScale)).Invoke(stackList1);
+      stackList = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(DynamicControlBuilders.XScaleIdentity.Instance, OptionModule.Map<bool?, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(DynamicControlBuilders.AddXScale.Instance, xScale)).Invoke(emptyList);
       // With no content, Choose drops the None and the widget array is empty, but it is still
       // wrapped in ValueSome. Collection attributes are always ValueNone.
       return new WidgetBuilder<msg, IDynamicControl>(widgetKey, new ValueTuple<StackList<ScalarAttribute>, FSharpValueOption<WidgetAttribute[]>, FSharpValueOption<WidgetCollectionAttribute[]>>(OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(DynamicControlBuilders.YScaleIdentity.Instance, OptionModule.Map<bool?, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(DynamicControlBuilders.AddYScale.Instance, yScale)).Invoke(stackList), FSharpValueOption<WidgetAttribute[]>.NewValueSome(ArrayModule.Choose<FSharpOption<WidgetAttribute>, WidgetAttribute>(DynamicControlBuilders.AttributeIdentity.Instance, new FSharpOption<WidgetAttribute>[1]
@@ -47,7 +47,7 @@ namespace Fabulous.Eto
 
       public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
       {
-        return Operators.Identity<StackList<ScalarAttribute>>(x);
+        return x;
       }
 
       internal static readonly DynamicControlBuilders.XScaleIdentity Instance = new DynamicControlBuilders.XScaleIdentity();
@@ -65,7 +65,7 @@ namespace Fabulous.Eto
       {
         ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> xScale = DynamicControl.XScale<object>();
         // The nullable flag is boxed, so a null setting is stored as a null object.
-        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(xScale.Key, (object) param, 0ul));
+        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(xScale.Key, param, 0ul));
       }
 
       internal static readonly DynamicControlBuilders.AddXScale Instance = new DynamicControlBuilders.AddXScale();
@@ -81,7 +81,7 @@ namespace Fabulous.Eto
 
       public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
       {
-        return Operators.Identity<StackList<ScalarAttribute>>(x);
+        return x;
       }
 
       internal static readonly DynamicControlBuilders.YScaleIdentity Instance = new DynamicControlBuilders.YScaleIdentity();
@@ -98,7 +98,7 @@ namespace Fabulous.Eto
       public override StackList<ScalarAttribute> Invoke(bool? param, StackList<ScalarAttribute> stackList)
       {
         ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> yScale = DynamicControl.YScale<object>();
-        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(yScale.Key, (object) param, 0ul));
+        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(yScale.Key, param, 0ul));
       }
 
       internal static readonly DynamicControlBuilders.AddYScale Instance = new DynamicControlBuilders.AddYScale();
@@ -117,7 +117,7 @@ namespace Fabulous.Eto
       /// </summary>
       public override FSharpOption<WidgetAttribute> Invoke(FSharpOption<WidgetAttribute> x)
       {
-        return Operators.Identity<FSharpOption<WidgetAttribute>>(x);
+        return x;
       }
 
       internal static readonly DynamicControlBuilders.AttributeIdentity Instance = new DynamicControlBuilders.AttributeIdentity();
@@ -259,7 +259,7 @@ namespace Fabulous.Eto
       /// previous widget, is ignored, and a new view is created from the new widget whenever one is
       /// present.
       /// </summary>
-      public override Microsoft.FSharp.Core.Unit Invoke(T _arg1, FSharpValueOption<Fabulous.Widget> newValueOpt, IViewNode node)
+      public override Microsoft.FSharp.Core.Unit Invoke(T oldValue, FSharpValueOption<Fabulous.Widget> newValueOpt, IViewNode node)
       {
         object newValue = null;
         if (newValueOpt.IsSome)
@@ -333,7 +333,7 @@ namespace Fabulous.Eto
       /// ValueNone means the setting was removed from the widget. ValueSome, even when it holds
       /// null, is passed straight to the binding. The previous value is ignored.
       /// </summary>
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<bool?> _arg1, FSharpValueOption<bool?> newValueOpt, IViewNode node)
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<bool?> oldValueOpt, FSharpValueOption<bool?> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         if (newValueOpt.IsSome)
@@ -385,7 +385,7 @@ namespace Fabulous.Eto
         this.bindableProperty = bindableProperty;
       }
 
-      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<bool?> _arg1, FSharpValueOption<bool?> newValueOpt, IViewNode node)
+      public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<bool?> oldValueOpt, FSharpValueOption<bool?> newValueOpt, IViewNode node)
       {
         object target = node.Target;
         if (newValueOpt.IsSome)
