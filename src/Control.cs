@@ -17,17 +17,16 @@ internal sealed partial class dsx : Microsoft.FSharp.Core.OptimizedClosures.FSha
 /// set to false.
 /// </summary>
 public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node) {
-FSharpValueOption<bool> _valOpt15;
+FSharpValueOption<bool> valueOpt;
 if (newValueOpt.IsSome)
   {
   ulong v = newValueOpt.Value;
-  _valOpt15 = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+  valueOpt = FSharpValueOption<bool>.NewValueSome(v == 1UL);
   }
 else
   {
-  _valOpt15 = FSharpValueOption<bool>.ValueNone;
+  valueOpt = FSharpValueOption<bool>.ValueNone;
   }
-FSharpValueOption<bool> valueOpt = _valOpt15;
 
 object target = node.Target;
 if (valueOpt.IsNone)
@@ -67,17 +66,16 @@ internal sealed class dsy : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<F
 /// nln.
 /// </summary>
 public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node) {
-FSharpValueOption<bool> _valOpt16;
+FSharpValueOption<bool> valueOpt;
 if (newValueOpt.IsSome)
   {
   ulong v = newValueOpt.Value;
-  _valOpt16 = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+  valueOpt = FSharpValueOption<bool>.NewValueSome(v == 1UL);
   }
 else
   {
-  _valOpt16 = FSharpValueOption<bool>.ValueNone;
+  valueOpt = FSharpValueOption<bool>.ValueNone;
   }
-FSharpValueOption<bool> valueOpt = _valOpt16;
 
 object target = node.Target;
 if (valueOpt.IsNone)
@@ -129,7 +127,7 @@ internal sealed class dta : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<F
 /// The old value is ignored. The new value, or a reset when there is none, is written straight to
 /// the target.
 /// </summary>
-public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Color> _arg1, FSharpValueOption<global::Eto.Drawing.Color> newValueOpt, IViewNode node) {
+public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Color> oldValueOpt, FSharpValueOption<global::Eto.Drawing.Color> newValueOpt, IViewNode node) {
 object target = node.Target;
 if (newValueOpt.IsNone)
   {
@@ -165,7 +163,7 @@ internal sealed class dtb : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<W
 /// registered with the tree context.
 /// </summary>
 public override Microsoft.FSharp.Core.Unit Invoke(WidgetDiff diff, IViewNode node) {
-object childNode = ((global::Eto.Forms.IndirectBinding<object>)(Control.nlr)).GetValue((object)(node.Target));
+object childNode = ((global::Eto.Forms.IndirectBinding<object>)(Control.nlr)).GetValue(node.Target);
 FSharpFunc<object, IViewNode> getViewNode = node.TreeContext.GetViewNode;
 getViewNode.Invoke(childNode).ApplyDiff(ref diff);
 return null;
@@ -181,7 +179,7 @@ internal sealed class dtc<TOldValue> : Microsoft.FSharp.Core.OptimizedClosures.F
 /// <summary>
 /// A missing new widget resets the content property, so the old child is detached from the control.
 /// </summary>
-public override Microsoft.FSharp.Core.Unit Invoke(TOldValue _arg1, FSharpValueOption<Fabulous.Widget> newValueOpt, IViewNode node) {
+public override Microsoft.FSharp.Core.Unit Invoke(TOldValue oldValue, FSharpValueOption<Fabulous.Widget> newValueOpt, IViewNode node) {
 object componentViewNode;
 PropertyInfo property;
 object[] customAttributes;
@@ -205,15 +203,14 @@ else
   Fabulous.Widget newViewElement = newValueOpt.Value;
   // The widget's Key selects a definition from the shared store. The current node is passed as the
   // parent so the new view joins this tree.
-  WidgetDefinition def1 = WidgetDefinitionStore.@get(newViewElement.Key);
-  ValueTuple<IViewNode, object> tuple = def1.CreateView.Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(newViewElement, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
+  WidgetDefinition definition = WidgetDefinitionStore.@get(newViewElement.Key);
+  ValueTuple<IViewNode, object> tuple = definition.CreateView.Invoke(new Tuple<global::Fabulous.Widget, ViewTreeContext, FSharpValueOption<IViewNode>>(newViewElement, node.TreeContext, FSharpValueOption<IViewNode>.NewValueSome(node)));
   componentViewNode = tuple.Item2;
   }
 object target = node.Target;
-object obj = (object)componentViewNode;
 // CreateView can still return a null view. In that case the property is reset rather than set to
 // null through the binding.
-if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(obj, null))
+if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(componentViewNode, null))
   {
   property = target.GetType().GetProperty(Control.nlr.Property);
   customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
@@ -229,7 +226,7 @@ if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(obj, null))
   }
 else
   {
-  ((global::Eto.Forms.IndirectBinding<object>)Control.nlr).SetValue(target, obj);
+  ((global::Eto.Forms.IndirectBinding<object>)Control.nlr).SetValue(target, componentViewNode);
   }
 return null;
 }
@@ -258,7 +255,7 @@ internal dtd() {}
 [Serializable]
 internal sealed class dte : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<FSharpValueOption<string>, FSharpValueOption<string>, IViewNode, Microsoft.FSharp.Core.Unit>
 {
-public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node) {
+public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node) {
 object target = node.Target;
 if (newValueOpt.IsNone)
   {
@@ -293,17 +290,16 @@ internal sealed class dtf : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<F
 /// 4294967297 becomes 1. Callers should keep values within the int range.
 /// </summary>
 public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node) {
-FSharpValueOption<int> _valOpt17;
+FSharpValueOption<int> valueOpt;
 if (newValueOpt.IsSome)
   {
   ulong v = newValueOpt.Value;
-  _valOpt17 = FSharpValueOption<int>.NewValueSome((int)v);
+  valueOpt = FSharpValueOption<int>.NewValueSome((int)v);
   }
 else
   {
-  _valOpt17 = FSharpValueOption<int>.ValueNone;
+  valueOpt = FSharpValueOption<int>.ValueNone;
   }
-FSharpValueOption<int> valueOpt = _valOpt17;
 
 object target = node.Target;
 if (valueOpt.IsNone)
@@ -338,17 +334,16 @@ internal sealed class dtg : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<F
 /// Applies the same only-1-is-true rule to the property bound by nlz.
 /// </summary>
 public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<ulong> oldValueOpt, FSharpValueOption<ulong> newValueOpt, IViewNode node) {
-FSharpValueOption<bool> _valOpt18;
+FSharpValueOption<bool> valueOpt;
 if (newValueOpt.IsSome)
   {
   ulong v = newValueOpt.Value;
-  _valOpt18 = FSharpValueOption<bool>.NewValueSome(v == 1UL);
+  valueOpt = FSharpValueOption<bool>.NewValueSome(v == 1UL);
   }
 else
   {
-  _valOpt18 = FSharpValueOption<bool>.ValueNone;
+  valueOpt = FSharpValueOption<bool>.ValueNone;
   }
-FSharpValueOption<bool> valueOpt = _valOpt18;
 
 object target = node.Target;
 if (valueOpt.IsNone)
@@ -383,7 +378,7 @@ internal sealed class dth : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<F
 /// F# functions cannot be compared for equality, so every update is treated as Different. The
 /// handler below is therefore swapped on every pass, even when the same function is supplied.
 /// </summary>
-public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> _arg1) {
+public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>> b) {
     return ScalarAttributeComparison.Different;
 }
 internal static readonly Control.dth jnf;
@@ -474,26 +469,26 @@ public dtm(IViewNode node, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<Even
 /// Each SizeChanged call runs fn against the node's current target and dispatches the resulting
 /// message through this node. The target must be an Eto Control, or the cast throws.
 /// </summary>
-internal void Invoke(object _arg1, EventArgs args) {
-Dispatcher.dispatch<object>(this.node, FSharpFunc<global::Eto.Forms.Control, EventArgs>.InvokeFast<object>(this.fn, (global::Eto.Forms.Control)((object)(this.node.Target)), args));
+internal void Invoke(object sender, EventArgs args) {
+Dispatcher.dispatch<object>(this.node, FSharpFunc<global::Eto.Forms.Control, EventArgs>.InvokeFast<object>(this.fn, (global::Eto.Forms.Control)this.node.Target, args));
 }
 }
 [Serializable]
 internal sealed class dtn : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>>, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>>, IViewNode, Microsoft.FSharp.Core.Unit>
 {
-public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> _arg2, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node) {
+public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> oldValueOpt, FSharpValueOption<FSharpFunc<global::Eto.Forms.Control, FSharpFunc<EventArgs, object>>> newValueOpt, IViewNode node) {
 object target = node.Target;
 global::Eto.Forms.Control element = (global::Eto.Forms.Control)target;
 // Builds a per-call F# event view over this control's SizeChanged, so handlers can be added and
 // removed on this control.
-Microsoft.FSharp.Control.IEvent<EventHandler<EventArgs>, EventArgs> _event7 = global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Control.dti(element), new Control.dtj(element), Control.dtl.jng);
+Microsoft.FSharp.Control.IEvent<EventHandler<EventArgs>, EventArgs> sizeChangedEvent = global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<EventHandler<EventArgs>, EventArgs>(new Control.dti(element), new Control.dtj(element), Control.dtl.jng);
 // The previously stored handler is removed first. Without this step, each update would add one
 // more subscription, and a single resize would dispatch several messages.
 FSharpValueOption<EventHandler<EventArgs>> valueOpt = node.TryGetHandler<EventHandler<EventArgs>>("SizeChanged");
 if (valueOpt.IsSome)
   {
   EventHandler<EventArgs> handler = valueOpt.Value;
-  ((Microsoft.FSharp.Control.IDelegateEvent<EventHandler<EventArgs>>)_event7).RemoveHandler(handler);
+  ((Microsoft.FSharp.Control.IDelegateEvent<EventHandler<EventArgs>>)sizeChangedEvent).RemoveHandler(handler);
   }
 if (newValueOpt.IsNone)
   {
@@ -507,7 +502,7 @@ else
   // exact delegate.
   EventHandler<EventArgs> wrappedFn = new EventHandler<EventArgs>(new Control.dtm(node, fn).Invoke);
   node.SetHandler<EventHandler<EventArgs>>("SizeChanged", FSharpValueOption<EventHandler<EventArgs>>.NewValueSome(wrappedFn));
-  ((Microsoft.FSharp.Control.IDelegateEvent<EventHandler<EventArgs>>)_event7).AddHandler(wrappedFn);
+  ((Microsoft.FSharp.Control.IDelegateEvent<EventHandler<EventArgs>>)sizeChangedEvent).AddHandler(wrappedFn);
   }
 return null;
 }
@@ -522,7 +517,7 @@ internal sealed class dto : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<F
 /// <summary>
 /// Key handlers are functions too, so like dth they are always reported as Different.
 /// </summary>
-public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<KeyEventArgs, object>> _arg2, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<KeyEventArgs, object>> _arg1) {
+public override ScalarAttributeComparison Invoke(FSharpFunc<global::Eto.Forms.Control, FSharpFunc<KeyEventArgs, object>> a, FSharpFunc<global::Eto.Forms.Control, FSharpFunc<KeyEventArgs, object>> b) {
     return ScalarAttributeComparison.Different;
 }
 internal static readonly Control.dto jni;
