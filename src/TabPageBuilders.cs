@@ -44,7 +44,7 @@ namespace Fabulous.Eto
             internal TextDefault() { }
             public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x)
             {
-                return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+                return x;
             }
             internal static readonly TabPageBuilders.TextDefault Instance;
             static TextDefault()
@@ -66,7 +66,7 @@ namespace Fabulous.Eto
                 ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<string> definition = TabPage.Text;
                 // The text is boxed and stored under the key of the TabPage.Text definition; the
                 // trailing value is always zero here.
-                return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, (object)param, 0ul));
+                return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, param, 0ul));
             }
             internal static readonly TabPageBuilders.AddText Instance;
             static AddText()
@@ -84,7 +84,7 @@ namespace Fabulous.Eto
             internal ImageDefault() { }
             public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x)
             {
-                return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+                return x;
             }
             internal static readonly TabPageBuilders.ImageDefault Instance;
             static ImageDefault()
@@ -104,7 +104,7 @@ namespace Fabulous.Eto
             public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(global::Eto.Drawing.Image param, StackAllocatedCollections.StackList.StackList<ScalarAttribute> stackList)
             {
                 ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Image> definition = TabPage.Image;
-                return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, (object)param, 0ul));
+                return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, param, 0ul));
             }
             internal static readonly TabPageBuilders.AddImage Instance;
             static AddImage()
@@ -123,7 +123,7 @@ namespace Fabulous.Eto
             internal ClickDefault() { }
             public override StackAllocatedCollections.StackList.StackList<ScalarAttribute> Invoke(StackAllocatedCollections.StackList.StackList<ScalarAttribute> x)
             {
-                return Operators.Identity<StackAllocatedCollections.StackList.StackList<ScalarAttribute>>(x);
+                return x;
             }
             internal static readonly TabPageBuilders.ClickDefault Instance;
             static ClickDefault()
@@ -161,7 +161,7 @@ namespace Fabulous.Eto
             {
                 ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<global::Eto.Forms.TabPage, FSharpFunc<EventArgs, object>>> definition = TabPage.Click;
                 FSharpFunc<global::Eto.Forms.TabPage, FSharpFunc<EventArgs, object>> handler = new TabPageBuilders.ClickHandler<msg>(param);
-                return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, (object)handler, 0ul));
+                return StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, handler, 0ul));
             }
             internal static readonly TabPageBuilders.AddClick<msg> Instance;
             static AddClick()
@@ -180,7 +180,7 @@ namespace Fabulous.Eto
             internal ChooseWidget() { }
             public override FSharpOption<WidgetAttribute> Invoke(FSharpOption<WidgetAttribute> x)
             {
-                return Operators.Identity<FSharpOption<WidgetAttribute>>(x);
+                return x;
             }
             internal static readonly TabPageBuilders.ChooseWidget Instance;
             static ChooseWidget()
