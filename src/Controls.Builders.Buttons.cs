@@ -44,34 +44,34 @@ namespace Fabulous.Eto {
 
             if (OptionModule.IsSome(selectionMode))
                 stackList = StackList<ScalarAttribute>.add(ref stackList,
-                    new ScalarAttribute(SegmentedButtonWidget.SelectionMode.Key, (object)selectionMode.Value, 0ul));
+                    new ScalarAttribute(SegmentedButtonWidget.SelectionMode.Key, selectionMode.Value, 0ul));
 
             // Callbacks are stored boxed to object so one scalar attribute type can carry any
             // message type.
             if (OptionModule.IsSome(onItemClick))
                 stackList = StackList<ScalarAttribute>.add(ref stackList,
-                    new ScalarAttribute(SegmentedButtonWidget.ItemClick.Key, (object)new EventClosures.ItemClickInvoke<TMsg>(onItemClick.Value), 0ul));
+                    new ScalarAttribute(SegmentedButtonWidget.ItemClick.Key, new EventClosures.ItemClickInvoke<TMsg>(onItemClick.Value), 0ul));
 
             if (OptionModule.IsSome(onSelectedItemChanged))
                 stackList = StackList<ScalarAttribute>.add(ref stackList,
-                    new ScalarAttribute(SegmentedButtonWidget.SelectedItemChanged.Key, (object)new e.edz.SegmentedButtonSelectedItemChangedHandler<TMsg>(onSelectedItemChanged.Value), 0ul));
+                    new ScalarAttribute(SegmentedButtonWidget.SelectedItemChanged.Key, new e.edz.SegmentedButtonSelectedItemChangedHandler<TMsg>(onSelectedItemChanged.Value), 0ul));
 
             // The three selection pairs are always added, even when both the value and its
             // callback are None, so the widget always receives these keys.
             ValueEventData<IEnumerable<EtoSegmentedItem>, EventArgs> selectedItemsData =
                 ValueEventData.create<IEnumerable<EtoSegmentedItem>, EventArgs>(selectedItems, OptionModule.Map(e.edz.SegmentedItemsEventInvoker<TMsg>.Instance, onSelectedItemsChanged));
             stackList = StackList<ScalarAttribute>.add(ref stackList,
-                new ScalarAttribute(SegmentedButtonWidget.SelectedItemsWithEvent.Key, (object)selectedItemsData, 0ul));
+                new ScalarAttribute(SegmentedButtonWidget.SelectedItemsWithEvent.Key, selectedItemsData, 0ul));
 
             ValueEventData<IEnumerable<int>, EventArgs> selectedIndexesData =
                 ValueEventData.create<IEnumerable<int>, EventArgs>(selectedIndexes, OptionModule.Map(e.edz.IndexesEventInvoker<TMsg>.Instance, onSelectedIndexesChanged));
             stackList = StackList<ScalarAttribute>.add(ref stackList,
-                new ScalarAttribute(SegmentedButtonWidget.SelectedIndexesWithEvent.Key, (object)selectedIndexesData, 0ul));
+                new ScalarAttribute(SegmentedButtonWidget.SelectedIndexesWithEvent.Key, selectedIndexesData, 0ul));
 
             ValueEventData<int, EventArgs> selectedIndexData =
                 ValueEventData.create<int, EventArgs>(selectedIndex, OptionModule.Map(e.edz.IntEventInvoker<TMsg>.Instance, onSelectedIndexChanged));
             stackList = StackList<ScalarAttribute>.add(ref stackList,
-                new ScalarAttribute(SegmentedButtonWidget.SelectedIndexWithEvent.Key, (object)selectedIndexData, 0ul));
+                new ScalarAttribute(SegmentedButtonWidget.SelectedIndexWithEvent.Key, selectedIndexData, 0ul));
 
             // The selected item and cursor are nested widgets, compiled here and attached as
             // widget attributes rather than scalars.
