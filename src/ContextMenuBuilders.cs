@@ -15,19 +15,19 @@ public static class ContextMenuBuilders
   public static CollectionBuilder<msg, IContextMenu, IControl> CreateContextMenu<msg>([OptionalArgument] FSharpOption<bool> trim, [OptionalArgument] FSharpOption<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>> onOpening, [OptionalArgument] FSharpOption<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>> onClosed, [OptionalArgument] FSharpOption<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>> onClosing)
   {
     int widgetKey = ContextMenu.WidgetKey;
-    StackList<ScalarAttribute> stackList1;
-    StackList<ScalarAttribute> stackList2;
-    StackList<ScalarAttribute> stackList3;
-    StackList<ScalarAttribute> stackList4 = StackList<ScalarAttribute>.empty();
+    StackList<ScalarAttribute> withClosed;
+    StackList<ScalarAttribute> withOpening;
+    StackList<ScalarAttribute> withTrim;
+    StackList<ScalarAttribute> initial = StackList<ScalarAttribute>.empty();
     // Attributes are added in a fixed order: trim, opening, closed, closing. Each step maps the
     // option to an "add" function or falls back to an identity function, then applies it to the
     // list from the step before.
-    stackList3 = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.TrimIdentity.Instance, OptionModule.Map<bool, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddTrim.Instance, trim)).Invoke(stackList4);
-    stackList2 = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.OpeningIdentity.Instance, OptionModule.Map<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddOpening<msg>.Instance, onOpening)).Invoke(stackList3);
-    stackList1 = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.ClosedIdentity.Instance, OptionModule.Map<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddClosed<msg>.Instance, onClosed)).Invoke(stackList2);
+    withTrim = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.TrimIdentity.Instance, OptionModule.Map<bool, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddTrim.Instance, trim)).Invoke(initial);
+    withOpening = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.OpeningIdentity.Instance, OptionModule.Map<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddOpening<msg>.Instance, onOpening)).Invoke(withTrim);
+    withClosed = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.ClosedIdentity.Instance, OptionModule.Map<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddClosed<msg>.Instance, onClosed)).Invoke(withOpening);
     // The handler passed as onClosing lands in the Closing attribute, and onClosed in Closed;
     // swapping the Add classes here would wire a handler to the wrong event.
-    StackList<ScalarAttribute> attributes = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.ClosingIdentity.Instance, OptionModule.Map<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddClosing<msg>.Instance, onClosing)).Invoke(stackList1);
+    StackList<ScalarAttribute> attributes = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.ClosingIdentity.Instance, OptionModule.Map<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, msg>>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ContextMenuBuilders.AddClosing<msg>.Instance, onClosing)).Invoke(withClosed);
     // The attribute list travels with the builder; children added to it go under
     // ContextMenu.Items.
     return new CollectionBuilder<msg, IContextMenu, IControl>(widgetKey, attributes, ContextMenu.Items);
@@ -48,7 +48,7 @@ public static class ContextMenuBuilders
 
     public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
     {
-      return Operators.Identity<StackList<ScalarAttribute>>(x);
+      return x;
     }
   }
 
@@ -90,7 +90,7 @@ public static class ContextMenuBuilders
 
     public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
     {
-      return Operators.Identity<StackList<ScalarAttribute>>(x);
+      return x;
     }
   }
 
@@ -136,7 +136,7 @@ public static class ContextMenuBuilders
       ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, object>>> opening = ContextMenu.Opening;
       FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, object>> callback = new ContextMenuBuilders.OpeningCallback<msg>(param);
       // Handler attributes carry the callback as the object value and leave the numeric data at 0.
-      return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(opening.Key, (object) callback, 0UL));
+      return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(opening.Key, callback, 0UL));
     }
   }
 
@@ -152,7 +152,7 @@ public static class ContextMenuBuilders
 
     public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
     {
-      return Operators.Identity<StackList<ScalarAttribute>>(x);
+      return x;
     }
   }
 
@@ -193,7 +193,7 @@ public static class ContextMenuBuilders
     {
       ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, object>>> closed = ContextMenu.Closed;
       FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, object>> callback = new ContextMenuBuilders.ClosedCallback<msg>(param);
-      return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(closed.Key, (object) callback, 0UL));
+      return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(closed.Key, callback, 0UL));
     }
   }
 
@@ -209,7 +209,7 @@ public static class ContextMenuBuilders
 
     public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
     {
-      return Operators.Identity<StackList<ScalarAttribute>>(x);
+      return x;
     }
   }
 
@@ -250,7 +250,7 @@ public static class ContextMenuBuilders
     {
       ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, object>>> closing = ContextMenu.Closing;
       FSharpFunc<EtoContextMenu, FSharpFunc<EventArgs, object>> callback = new ContextMenuBuilders.ClosingCallback<msg>(param);
-      return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(closing.Key, (object) callback, 0UL));
+      return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(closing.Key, callback, 0UL));
     }
   }
 }
