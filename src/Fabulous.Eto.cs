@@ -44,7 +44,7 @@ namespace Fabulous.Eto
             /// always 0. The key comes from DynamicScrollable.Border, unlike the other settings,
             /// which use DynamicTable or DynamicItem definitions.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::Eto.Forms.BorderType param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicScrollable.Border; return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::Eto.Forms.BorderType param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicScrollable.Border; return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, 0UL)); }
 
             internal static readonly AddBorder Instance = new AddBorder();
         }
@@ -74,7 +74,7 @@ namespace Fabulous.Eto
             /// is boxed as is. That means Some null still adds an attribute, with a null payload,
             /// rather than being treated as omitted.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<global::Eto.Drawing.Padding> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicTable.Padding<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<global::Eto.Drawing.Padding> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicTable.Padding<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, 0UL)); }
 
             internal static readonly AddPadding Instance = new AddPadding();
         }
@@ -101,7 +101,7 @@ namespace Fabulous.Eto
             /// Spacing works the same way as padding. It uses the DynamicTable spacing key, and a
             /// Some wrapping a null Nullable still adds an attribute whose boxed value is null.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<global::Eto.Drawing.Size> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicTable.Spacing<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<global::Eto.Drawing.Size> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicTable.Spacing<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, 0UL)); }
 
             internal static readonly AddSpacing Instance = new AddSpacing();
         }
@@ -135,7 +135,7 @@ namespace Fabulous.Eto
             /// still adds an attribute with 0 rather than being skipped. Code that reads this
             /// attribute back must look at the numeric slot, not the boxed value.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(bool param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicTable.Visible; return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, null, param ? (ulong)1 : (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(bool param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicTable.Visible; return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, null, param ? 1UL : 0UL)); }
 
             internal static readonly AddVisible Instance = new AddVisible();
         }
@@ -162,7 +162,7 @@ namespace Fabulous.Eto
             /// The xScale key comes from DynamicItem rather than DynamicTable. Some null is boxed
             /// and added, so it is distinct from None, which leaves the list untouched.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicControl.XScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicControl.XScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, 0UL)); }
 
             internal static readonly AddXScale Instance = new AddXScale();
         }
@@ -190,7 +190,7 @@ namespace Fabulous.Eto
             /// yScale mirrors xScale, using the DynamicItem YScale key. A Some null value still
             /// produces an attribute with a null payload.
             /// </summary>
-            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicControl.YScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, (ulong)0)); }
+            public override StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> Invoke(global::System.Nullable<bool> param, StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute> stackList) { var definition = global::Fabulous.Eto.DynamicControl.YScale<global::System.Object>(); return StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(definition.Key, param, 0UL)); }
 
             internal static readonly AddYScale Instance = new AddYScale();
         }
