@@ -162,12 +162,12 @@ namespace Fabulous.Eto
                 this.bindableProperty = bindableProperty;
             }
 
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Collections.Generic.IEnumerable<object>> _arg1, global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Collections.Generic.IEnumerable<object>> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Collections.Generic.IEnumerable<object>> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Collections.Generic.IEnumerable<object>> newValueOpt, global::Fabulous.IViewNode node)
             {
                 var target = node.Target;
-                // Tag 0 is ValueNone, meaning the attribute was removed from the view, so the
+                // ValueNone means the attribute was removed from the view, so the
                 // property is reset on the live control instead of being left with its last value.
-                if (newValueOpt.Tag == 0)
+                if (newValueOpt.IsNone)
                 {
                     // The property is looked up by the same name the binding writes to, so the
                     // reset and the normal set reach the same member.
@@ -228,12 +228,12 @@ namespace Fabulous.Eto
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
             internal ElementTypeUpdater() { }
 
-            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Type> _arg1, global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Type> newValueOpt, global::Fabulous.IViewNode node)
+            public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Type> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<global::System.Type> newValueOpt, global::Fabulous.IViewNode node)
             {
                 var target = node.Target;
-                // Tag 0 is ValueNone. The element type is reset to the control's default rather
+                // The element type is reset to the control's default rather
                 // than kept from the previous view.
-                if (newValueOpt.Tag == 0)
+                if (newValueOpt.IsNone)
                 {
                     global::System.Reflection.PropertyInfo prop = target.GetType().GetProperty(ElementTypeBinding.Property);
                     object[] attrs = global::System.Attribute.GetCustomAttributes(prop, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
