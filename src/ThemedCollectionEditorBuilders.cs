@@ -21,32 +21,32 @@ namespace Fabulous.Eto
     {
       // The widget key selects the registered definition that later creates the real Eto control
       // for this builder.
-      int p = ThemedCollectionEditor.WidgetKey;
-      StackList<ScalarAttribute> f = StackList<ScalarAttribute>.empty();
+      int widgetKey = ThemedCollectionEditor.WidgetKey;
+      StackList<ScalarAttribute> emptyScalars = StackList<ScalarAttribute>.empty();
       // A supplied data store becomes a function that appends its scalar. When it is absent, the
       // identity function below is used, leaving the list unchanged.
-      FSharpOption<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>> map1 = OptionModule.Map<IEnumerable<object>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.AddDataStore.Instance, dataStore);
-      FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>> defaultValue1 = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.KeepDataStoreScalars.Instance, map1);
+      FSharpOption<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>> addDataStore = OptionModule.Map<IEnumerable<object>, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.AddDataStore.Instance, dataStore);
+      FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>> dataStoreStep = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.KeepDataStoreScalars.Instance, addDataStore);
       // Scalars are threaded through in a fixed order, data store first and element type second.
       // With both supplied the list holds two entries; with neither it stays empty.
-      StackList<ScalarAttribute> stackList1 = defaultValue1.Invoke(f);
-      FSharpOption<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>> map2 = OptionModule.Map<Type, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.AddElementType.Instance, elementType);
-      FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>> defaultValue2 = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.KeepElementTypeScalars.Instance, map2);
+      StackList<ScalarAttribute> withDataStore = dataStoreStep.Invoke(emptyScalars);
+      FSharpOption<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>> addElementType = OptionModule.Map<Type, FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.AddElementType.Instance, elementType);
+      FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>> elementTypeStep = OptionModule.DefaultValue<FSharpFunc<StackList<ScalarAttribute>, StackList<ScalarAttribute>>>(ThemedCollectionEditorBuilders.KeepElementTypeScalars.Instance, addElementType);
       // The result of the data store step feeds this step, so dropping one link in the chain
       // silently loses the scalar that was added before it.
-      StackList<ScalarAttribute> stackList2 = defaultValue2.Invoke(stackList1);
+      StackList<ScalarAttribute> scalars = elementTypeStep.Invoke(withDataStore);
       // Each child widget is compiled now, while the builder is created, not when the view is
       // mounted.
-      FSharpOption<WidgetAttribute> map3 = OptionModule.Map<WidgetBuilder<msg, extraContent>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapExtraContent<msg, extraContent>.Instance, extraContentWidget);
-      FSharpOption<WidgetAttribute> map4 = OptionModule.Map<WidgetBuilder<msg, contextMenu>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapContextMenu<msg, contextMenu>.Instance, contextMenuWidget);
-      FSharpOption<WidgetAttribute> map5 = OptionModule.Map<WidgetBuilder<msg, content>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapContent<msg, content>.Instance, contentWidget);
-      FSharpOption<WidgetAttribute> map6 = OptionModule.Map<WidgetBuilder<msg, cursor>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapCursor<msg, cursor>.Instance, cursorWidget);
+      FSharpOption<WidgetAttribute> extraContentAttribute = OptionModule.Map<WidgetBuilder<msg, extraContent>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapExtraContent<msg, extraContent>.Instance, extraContentWidget);
+      FSharpOption<WidgetAttribute> contextMenuAttribute = OptionModule.Map<WidgetBuilder<msg, contextMenu>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapContextMenu<msg, contextMenu>.Instance, contextMenuWidget);
+      FSharpOption<WidgetAttribute> contentAttribute = OptionModule.Map<WidgetBuilder<msg, content>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapContent<msg, content>.Instance, contentWidget);
+      FSharpOption<WidgetAttribute> cursorAttribute = OptionModule.Map<WidgetBuilder<msg, cursor>, WidgetAttribute>(ThemedCollectionEditorBuilders.MapCursor<msg, cursor>.Instance, cursorWidget);
       // The array has exactly four slots, one for each optional child. Choose keeps only the
       // supplied ones, so passing just a cursor yields a one-element attribute array.
-      FSharpOption<WidgetAttribute>[] fsharpOptionArray = new FSharpOption<WidgetAttribute>[4]{ map3, map4, map5, map6 };
+      FSharpOption<WidgetAttribute>[] optionalWidgets = new FSharpOption<WidgetAttribute>[4]{ extraContentAttribute, contextMenuAttribute, contentAttribute, cursorAttribute };
       // Widget attributes are always wrapped in ValueSome, even when the array is empty. No widget
       // collection attributes are produced, so the third element is always ValueNone.
-      return new WidgetBuilder<msg, IThemedCollectionEditor>(p, new ValueTuple<StackList<ScalarAttribute>, FSharpValueOption<WidgetAttribute[]>, FSharpValueOption<WidgetCollectionAttribute[]>>(stackList2, FSharpValueOption<WidgetAttribute[]>.NewValueSome(ArrayModule.Choose<FSharpOption<WidgetAttribute>, WidgetAttribute>(ThemedCollectionEditorBuilders.SelectAttribute.Instance, fsharpOptionArray)), FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
+      return new WidgetBuilder<msg, IThemedCollectionEditor>(widgetKey, new ValueTuple<StackList<ScalarAttribute>, FSharpValueOption<WidgetAttribute[]>, FSharpValueOption<WidgetCollectionAttribute[]>>(scalars, FSharpValueOption<WidgetAttribute[]>.NewValueSome(ArrayModule.Choose<FSharpOption<WidgetAttribute>, WidgetAttribute>(ThemedCollectionEditorBuilders.SelectAttribute.Instance, optionalWidgets)), FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
     }
 
     /// <summary>
@@ -62,7 +62,7 @@ namespace Fabulous.Eto
 
       public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
       {
-        return Operators.Identity<StackList<ScalarAttribute>>(x);
+        return x;
       }
 
       internal static readonly ThemedCollectionEditorBuilders.KeepDataStoreScalars Instance = new ThemedCollectionEditorBuilders.KeepDataStoreScalars();
@@ -86,7 +86,7 @@ namespace Fabulous.Eto
         ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<IEnumerable<object>> definition = Definition;
         // The value is boxed into the attribute. The trailing zero is the numeric slot, which
         // stays unused here.
-        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, (object) dataStore, 0UL));
+        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, dataStore, 0UL));
       }
 
       // DataStore registers a new definition at each call, so the builder asks for it once.
@@ -108,7 +108,7 @@ namespace Fabulous.Eto
 
       public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
       {
-        return Operators.Identity<StackList<ScalarAttribute>>(x);
+        return x;
       }
 
       internal static readonly ThemedCollectionEditorBuilders.KeepElementTypeScalars Instance = new ThemedCollectionEditorBuilders.KeepElementTypeScalars();
@@ -128,7 +128,7 @@ namespace Fabulous.Eto
       public override StackList<ScalarAttribute> Invoke(Type elementType, StackList<ScalarAttribute> stackList)
       {
         ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Type> definition = ThemedCollectionEditor.ElementType;
-        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, (object) elementType, 0UL));
+        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(definition.Key, elementType, 0UL));
       }
 
       internal static readonly ThemedCollectionEditorBuilders.AddElementType Instance = new ThemedCollectionEditorBuilders.AddElementType();
@@ -148,7 +148,7 @@ namespace Fabulous.Eto
 
       public override FSharpOption<WidgetAttribute> Invoke(FSharpOption<WidgetAttribute> x)
       {
-        return Operators.Identity<FSharpOption<WidgetAttribute>>(x);
+        return x;
       }
 
       internal static readonly ThemedCollectionEditorBuilders.SelectAttribute Instance = new ThemedCollectionEditorBuilders.SelectAttribute();
