@@ -71,7 +71,7 @@ namespace Fabulous.Eto
             public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
             {
                 // Used when no selected value is given. It returns the list untouched.
-                return Operators.Identity(x);
+                return x;
             }
         }
 
@@ -120,7 +120,7 @@ namespace Fabulous.Eto
             [DebuggerNonUserCode]
             public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
             {
-                return Operators.Identity(x);
+                return x;
             }
         }
 
@@ -170,7 +170,7 @@ namespace Fabulous.Eto
             [DebuggerNonUserCode]
             public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
             {
-                return Operators.Identity(x);
+                return x;
             }
         }
 
@@ -223,7 +223,7 @@ namespace Fabulous.Eto
             [DebuggerNonUserCode]
             public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x)
             {
-                return Operators.Identity(x);
+                return x;
             }
         }
 
@@ -308,7 +308,7 @@ namespace Fabulous.Eto
             {
                 // Identity as the chooser means Some values are kept as they are and None entries
                 // are dropped.
-                return Operators.Identity(x);
+                return x;
             }
         }
 
