@@ -432,14 +432,14 @@ namespace Fabulous.Eto
       {
         // Unpacks the ulong by a plain cast to int. For example, a packed 300 sets Position to
         // 300. The cast keeps only the low 32 bits.
-        var y = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
+        var positionOpt = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
         var target = node.Target;
         // ValueNone means the attribute was dropped from the view, so the property is reset rather
         // than left at its last value.
-        if (y.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
+        if (positionOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
         }
         else {
-          ((global::Eto.Forms.IndirectBinding<int>) PositionBinding).SetValue(target, y.Item);
+          ((global::Eto.Forms.IndirectBinding<int>) PositionBinding).SetValue(target, positionOpt.Item);
           return null;
         }
         {
@@ -468,12 +468,12 @@ namespace Fabulous.Eto
       {
         // Reinterprets the 64 bits as a double instead of converting the number. The packed value
         // is the bit pattern of the double, not its integer value.
-        var y = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<double>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<double>.NewValueSome(System.BitConverter.Int64BitsToDouble((long) newValueOpt.Item)));
+        var relativePositionOpt = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<double>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<double>.NewValueSome(System.BitConverter.Int64BitsToDouble((long) newValueOpt.Item)));
         var target = node.Target;
-        if (y.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
+        if (relativePositionOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
         }
         else {
-          ((global::Eto.Forms.IndirectBinding<double>) RelativePositionBinding).SetValue(target, y.Item);
+          ((global::Eto.Forms.IndirectBinding<double>) RelativePositionBinding).SetValue(target, relativePositionOpt.Item);
           return null;
         }
         {
@@ -501,12 +501,12 @@ namespace Fabulous.Eto
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<ulong> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<ulong> newValueOpt, global::Fabulous.IViewNode node)
       {
         // Same cast-to-int unpacking as PositionUpdater.
-        var y = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
+        var widthOpt = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
         var target = node.Target;
-        if (y.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
+        if (widthOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
         }
         else {
-          ((global::Eto.Forms.IndirectBinding<int>) SplitterWidthBinding).SetValue(target, y.Item);
+          ((global::Eto.Forms.IndirectBinding<int>) SplitterWidthBinding).SetValue(target, widthOpt.Item);
           return null;
         }
         {
@@ -574,7 +574,7 @@ namespace Fabulous.Eto
             return null;
           }
           else {
-            ((global::Eto.Forms.IndirectBinding<object>) Panel1Binding).SetValue(target, (object) null);
+            ((global::Eto.Forms.IndirectBinding<object>) Panel1Binding).SetValue(target, null);
             return null;
           }
         }
@@ -583,26 +583,24 @@ namespace Fabulous.Eto
           var target = node.Target;
           // CreateView receives the widget, the tree context and this node as parent. Item2 of the
           // result is the created native control that goes into the panel.
-          var itemOpt = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(new global::System.Tuple<global::Fabulous.Widget, global::Fabulous.ViewTreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>>(widget, node.TreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>.NewValueSome(node))).Item2;
-          var target1 = target;
-          var value = (object) itemOpt;
+          var value = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(new global::System.Tuple<global::Fabulous.Widget, global::Fabulous.ViewTreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>>(widget, node.TreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>.NewValueSome(node))).Item2;
           
           // If the created view is null, the panel is reset instead of being assigned null
           // directly.
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(value, null)) {
-            var property = target1.GetType().GetProperty(Panel1Binding.Property);
+            var property = target.GetType().GetProperty(Panel1Binding.Property);
             var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
             
             if (attributes.Length > 0) {
-              property.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
+              property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
               return null;
             }
             
-            property.SetValue(target1, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : null);
+            property.SetValue(target, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : null);
             return null;
           }
           else {
-            ((global::Eto.Forms.IndirectBinding<object>) Panel1Binding).SetValue(target1, value);
+            ((global::Eto.Forms.IndirectBinding<object>) Panel1Binding).SetValue(target, value);
             return null;
           }
         }
@@ -619,12 +617,12 @@ namespace Fabulous.Eto
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<ulong> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<ulong> newValueOpt, global::Fabulous.IViewNode node)
       {
         // Same cast-to-int unpacking and reset rule as the other size updaters.
-        var y = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
+        var minimumSizeOpt = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
         var target = node.Target;
-        if (y.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
+        if (minimumSizeOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
         }
         else {
-          ((global::Eto.Forms.IndirectBinding<int>) Panel1MinimumSizeBinding).SetValue(target, y.Item);
+          ((global::Eto.Forms.IndirectBinding<int>) Panel1MinimumSizeBinding).SetValue(target, minimumSizeOpt.Item);
           return null;
         }
         {
@@ -690,31 +688,29 @@ namespace Fabulous.Eto
             return null;
           }
           else {
-            ((global::Eto.Forms.IndirectBinding<object>) Panel2Binding).SetValue(target, (object) null);
+            ((global::Eto.Forms.IndirectBinding<object>) Panel2Binding).SetValue(target, null);
             return null;
           }
         }
         else {
           var widget = newValueOpt.Item;
           var target = node.Target;
-          var itemOpt = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(new global::System.Tuple<global::Fabulous.Widget, global::Fabulous.ViewTreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>>(widget, node.TreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>.NewValueSome(node))).Item2;
-          var target1 = target;
-          var value = (object) itemOpt;
+          var value = WidgetDefinitionStore.get(widget.Key).CreateView.Invoke(new global::System.Tuple<global::Fabulous.Widget, global::Fabulous.ViewTreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>>(widget, node.TreeContext, global::Microsoft.FSharp.Core.FSharpValueOption<global::Fabulous.IViewNode>.NewValueSome(node))).Item2;
           
           if (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(value, null)) {
-            var property = target1.GetType().GetProperty(Panel2Binding.Property);
+            var property = target.GetType().GetProperty(Panel2Binding.Property);
             var attributes = global::System.Attribute.GetCustomAttributes(property, typeof(global::System.ComponentModel.DefaultValueAttribute), true);
             
             if (attributes.Length > 0) {
-              property.SetValue(target1, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
+              property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)attributes[0]).Value);
               return null;
             }
             
-            property.SetValue(target1, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : null);
+            property.SetValue(target, property.PropertyType.IsValueType ? global::System.Activator.CreateInstance(property.PropertyType) : null);
             return null;
           }
           else {
-            ((global::Eto.Forms.IndirectBinding<object>) Panel2Binding).SetValue(target1, value);
+            ((global::Eto.Forms.IndirectBinding<object>) Panel2Binding).SetValue(target, value);
             return null;
           }
         }
@@ -731,12 +727,12 @@ namespace Fabulous.Eto
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.FSharpValueOption<ulong> oldValueOpt, global::Microsoft.FSharp.Core.FSharpValueOption<ulong> newValueOpt, global::Fabulous.IViewNode node)
       {
         // Same cast-to-int unpacking and reset rule as Panel1MinimumSizeUpdater.
-        var y = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
+        var minimumSizeOpt = (newValueOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<global::Microsoft.FSharp.Core.Unit>.Tags.ValueNone ? global::Microsoft.FSharp.Core.FSharpValueOption<int>.ValueNone : global::Microsoft.FSharp.Core.FSharpValueOption<int>.NewValueSome((int) newValueOpt.Item));
         var target = node.Target;
-        if (y.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
+        if (minimumSizeOpt.Tag == global::Microsoft.FSharp.Core.FSharpValueOption<object>.Tags.ValueNone) {
         }
         else {
-          ((global::Eto.Forms.IndirectBinding<int>) Panel2MinimumSizeBinding).SetValue(target, y.Item);
+          ((global::Eto.Forms.IndirectBinding<int>) Panel2MinimumSizeBinding).SetValue(target, minimumSizeOpt.Item);
           return null;
         }
         {
@@ -817,9 +813,9 @@ namespace Fabulous.Eto
       /// <summary>
       /// Adapts a curried F# callback to the (sender, args) delegate shape.
       /// </summary>
-      internal void Invoke(object delegateArg0, System.EventArgs delegateArg1)
+      internal void Invoke(object sender, System.EventArgs args)
       {
-        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, delegateArg0, delegateArg1);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, sender, args);
       }
     }
     [global::System.Serializable]
@@ -956,9 +952,9 @@ namespace Fabulous.Eto
       {
         this.callback = callback;
       }
-      internal void Invoke(object delegateArg0, global::Eto.Forms.SplitterPositionChangingEventArgs delegateArg1)
+      internal void Invoke(object sender, global::Eto.Forms.SplitterPositionChangingEventArgs args)
       {
-        global::Microsoft.FSharp.Core.FSharpFunc<object, global::Eto.Forms.SplitterPositionChangingEventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, delegateArg0, delegateArg1);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, global::Eto.Forms.SplitterPositionChangingEventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, sender, args);
       }
     }
     [global::System.Serializable]
@@ -1086,9 +1082,9 @@ namespace Fabulous.Eto
       {
         this.callback = callback;
       }
-      internal void Invoke(object delegateArg0, System.EventArgs delegateArg1)
+      internal void Invoke(object sender, System.EventArgs args)
       {
-        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, delegateArg0, delegateArg1);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, sender, args);
       }
     }
     [global::System.Serializable]
@@ -1213,9 +1209,9 @@ namespace Fabulous.Eto
       {
         this.callback = callback;
       }
-      internal void Invoke(object delegateArg0, System.EventArgs delegateArg1)
+      internal void Invoke(object sender, System.EventArgs args)
       {
-        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, delegateArg0, delegateArg1);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, sender, args);
       }
     }
     [global::System.Serializable]
@@ -1328,9 +1324,9 @@ namespace Fabulous.Eto
       {
         this.callback = callback;
       }
-      internal void Invoke(object delegateArg0, System.EventArgs delegateArg1)
+      internal void Invoke(object sender, System.EventArgs args)
       {
-        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, delegateArg0, delegateArg1);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, System.EventArgs>.InvokeFast<global::Microsoft.FSharp.Core.Unit>(this.callback, sender, args);
       }
     }
     [global::System.Serializable]
@@ -1359,8 +1355,8 @@ namespace Fabulous.Eto
       /// </summary>
       public override global::Microsoft.FSharp.Control.IEvent<global::System.EventHandler<global::System.EventArgs>, global::System.EventArgs> Invoke(object target)
       {
-        var target1 = (global::Eto.Forms.Splitter) target;
-        return global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<global::System.EventHandler<global::System.EventArgs>, global::System.EventArgs>(new PositionWithEventAddHandler(target1), new PositionWithEventRemoveHandler(target1), PositionWithEventDelegateFactory.Instance);
+        var splitter = (global::Eto.Forms.Splitter) target;
+        return global::Microsoft.FSharp.Core.CompilerServices.RuntimeHelpers.CreateEvent<global::System.EventHandler<global::System.EventArgs>, global::System.EventArgs>(new PositionWithEventAddHandler(splitter), new PositionWithEventRemoveHandler(splitter), PositionWithEventDelegateFactory.Instance);
       }
       internal static readonly PositionWithEventGetEvent Instance = new PositionWithEventGetEvent();
     }
