@@ -46,17 +46,17 @@ namespace Fabulous.Eto
                 // Text is stored under the inherited TextControl key, not a RichTextArea one, so
                 // both share one attribute.
                 var attribDef = TextControl.Text;
-                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, (object)text.Value, 0ul));
+                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, text.Value, 0ul));
             }
             if (selectionForeground != null)
             {
                 var attribDef = RichTextArea.SelectionForeground;
-                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, (object)selectionForeground.Value, 0ul));
+                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, selectionForeground.Value, 0ul));
             }
             if (selectionBackground != null)
             {
                 var attribDef = RichTextArea.SelectionBackground;
-                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, (object)selectionBackground.Value, 0ul));
+                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, selectionBackground.Value, 0ul));
             }
             // Booleans go in the numeric slot as 1 or 0 with no boxed object. Boxed values above
             // and below instead carry 0 in that slot.
@@ -83,7 +83,7 @@ namespace Fabulous.Eto
             if (rtf != null)
             {
                 var attribDef = RichTextArea.Rtf;
-                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, (object)rtf.Value, 0ul));
+                attributes = StackList<ScalarAttribute>.add(ref attributes, new ScalarAttribute(attribDef.Key, rtf.Value, 0ul));
             }
 
             // Font, family, typeface and cursor are nested widget builders. They are compiled here
