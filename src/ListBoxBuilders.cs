@@ -39,11 +39,11 @@ namespace Fabulous.Eto
             ScalarStack scalars = ScalarStack.empty();
             if (itemImageBinding != null)
             {
-                scalars = ScalarStack.add(ref scalars, new ScalarAttribute(ListBoxModule.ItemImageBinding<object>().Key, (object)itemImageBinding.Value, 0UL));
+                scalars = ScalarStack.add(ref scalars, new ScalarAttribute(ListBoxModule.ItemImageBinding<object>().Key, itemImageBinding.Value, 0UL));
             }
             if (imageBinding != null)
             {
-                scalars = ScalarStack.add(ref scalars, new ScalarAttribute(ListBoxModule.ImageBinding<object>().Key, (object)imageBinding.Value, 0UL));
+                scalars = ScalarStack.add(ref scalars, new ScalarAttribute(ListBoxModule.ImageBinding<object>().Key, imageBinding.Value, 0UL));
             }
             if (onActivated != null)
             {
@@ -54,8 +54,8 @@ namespace Fabulous.Eto
                 FSharpFunc<EtoListBox, FSharpFunc<EventArgs, object>> boxedHandler =
                     FSharpFunc<EtoListBox, FSharpFunc<EventArgs, object>>.FromConverter(
                         listBox => FSharpFunc<EventArgs, object>.FromConverter(
-                            args => (object)FSharpFunc<EtoListBox, EventArgs>.InvokeFast<msg>(handler, listBox, args)));
-                scalars = ScalarStack.add(ref scalars, new ScalarAttribute(ListBoxModule.Activated.Key, (object)boxedHandler, 0UL));
+                            args => FSharpFunc<EtoListBox, EventArgs>.InvokeFast<msg>(handler, listBox, args)));
+                scalars = ScalarStack.add(ref scalars, new ScalarAttribute(ListBoxModule.Activated.Key, boxedHandler, 0UL));
             }
 
             // The order is fixed as context menu, font, cursor, so the widget attributes always
