@@ -34,7 +34,7 @@ namespace Fabulous.Eto {
             (left, right) => left.Equals(right) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different
           ),
           FuncConvert.FromFunc<FSharpValueOption<global::Eto.Drawing.Padding?>, FSharpValueOption<global::Eto.Drawing.Padding?>, IViewNode, Unit>(
-            (_arg1, newValueOpt, node) => {
+            (oldValueOpt, newValueOpt, node) => {
               var target = node.Target;
               // ValueNone means the attribute was removed from the view, so the control property
               // is put back to a default rather than left stale.
@@ -73,7 +73,7 @@ namespace Fabulous.Eto {
             (left, right) => left.Equals(right) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different
           ),
           FuncConvert.FromFunc<FSharpValueOption<global::Eto.Drawing.Size?>, FSharpValueOption<global::Eto.Drawing.Size?>, IViewNode, Unit>(
-            (_arg1, newValueOpt, node) => {
+            (oldValueOpt, newValueOpt, node) => {
               var target = node.Target;
               if (newValueOpt.IsNone) {
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
@@ -123,7 +123,7 @@ namespace Fabulous.Eto {
             (left, right) => left.Equals(right) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different
           ),
           FuncConvert.FromFunc<FSharpValueOption<bool?>, FSharpValueOption<bool?>, IViewNode, Unit>(
-            (_arg1, newValueOpt, node) => {
+            (oldValueOpt, newValueOpt, node) => {
               var target = node.Target;
               if (newValueOpt.IsNone) {
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
@@ -154,7 +154,7 @@ namespace Fabulous.Eto {
             (left, right) => left.Equals(right) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different
           ),
           FuncConvert.FromFunc<FSharpValueOption<bool?>, FSharpValueOption<bool?>, IViewNode, Unit>(
-            (_arg1, newValueOpt, node) => {
+            (oldValueOpt, newValueOpt, node) => {
               var target = node.Target;
               if (newValueOpt.IsNone) {
                 var propInfo = target.GetType().GetProperty(bindableProperty.Property);
