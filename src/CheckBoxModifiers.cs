@@ -17,7 +17,7 @@ namespace Fabulous.Eto
         /// indeterminate.
         /// </summary>
         private static FSharpFunc<bool?, FSharpFunc<EventArgs, object>> BoxMessage<msg>(FSharpFunc<bool?, FSharpFunc<EventArgs, msg>> onCheckedChanged) =>
-            FuncConvert.FromFunc<bool?, EventArgs, object>((value, args) => (object)onCheckedChanged.Invoke(value).Invoke(args));
+            FuncConvert.FromFunc<bool?, EventArgs, object>((value, args) => onCheckedChanged.Invoke(value).Invoke(args));
 
         /// <summary>
         /// Map leaves None as None, so no handler is stored when onCheckedChanged is omitted.
@@ -28,16 +28,16 @@ namespace Fabulous.Eto
         /// <summary>
         /// Stored as 1 or 0 in the numeric slot.
         /// </summary>
-        public static WidgetBuilder<msg, a> threeState<msg,a>(WidgetBuilder<msg, a> @this, bool threeState) where a:ICheckBox => AddScalarAttribute(@this, new ScalarAttribute(CheckBox.ThreeState.Key, (object)null, threeState ? 1ul : 0ul));
+        public static WidgetBuilder<msg, a> threeState<msg,a>(WidgetBuilder<msg, a> @this, bool threeState) where a:ICheckBox => AddScalarAttribute(@this, new ScalarAttribute(CheckBox.ThreeState.Key, null, threeState ? 1ul : 0ul));
         /// <summary>
         /// The value and the optional handler share one attribute, so the value and its change
         /// message are always set together.
         /// </summary>
-        public static WidgetBuilder<msg, a> @checked<msg,a>(WidgetBuilder<msg, a> @this, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute] FSharpOption<bool?> @checked, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute] FSharpOption<FSharpFunc<bool?, FSharpFunc<global::System.EventArgs, msg>>> onCheckedChanged) where a:ICheckBox => AddScalarAttribute(@this, new ScalarAttribute(CheckBox.CheckedWithEvent.Key, (object)ValueEventData.create<bool?, EventArgs>(@checked, BoxMessage(onCheckedChanged)), 0ul));
+        public static WidgetBuilder<msg, a> @checked<msg,a>(WidgetBuilder<msg, a> @this, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute] FSharpOption<bool?> @checked, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute] FSharpOption<FSharpFunc<bool?, FSharpFunc<global::System.EventArgs, msg>>> onCheckedChanged) where a:ICheckBox => AddScalarAttribute(@this, new ScalarAttribute(CheckBox.CheckedWithEvent.Key, ValueEventData.create<bool?, EventArgs>(@checked, BoxMessage(onCheckedChanged)), 0ul));
         /// <summary>
         /// A plain bool is always wrapped as Some, so this overload can't set the indeterminate
         /// (null) state.
         /// </summary>
-        public static WidgetBuilder<msg, a> @checked<msg,a>(WidgetBuilder<msg, a> @this, bool value, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute] FSharpOption<FSharpFunc<bool?, FSharpFunc<global::System.EventArgs, msg>>> onCheckedChanged) where a:ICheckBox => AddScalarAttribute(@this, new ScalarAttribute(CheckBox.CheckedWithEvent.Key, (object)ValueEventData.create<bool?, EventArgs>(FSharpOption<bool?>.Some(new bool?(value)), BoxMessage(onCheckedChanged)), 0ul));
+        public static WidgetBuilder<msg, a> @checked<msg,a>(WidgetBuilder<msg, a> @this, bool value, [global::Microsoft.FSharp.Core.OptionalArgumentAttribute] FSharpOption<FSharpFunc<bool?, FSharpFunc<global::System.EventArgs, msg>>> onCheckedChanged) where a:ICheckBox => AddScalarAttribute(@this, new ScalarAttribute(CheckBox.CheckedWithEvent.Key, ValueEventData.create<bool?, EventArgs>(FSharpOption<bool?>.Some(new bool?(value)), BoxMessage(onCheckedChanged)), 0ul));
     }
 }
