@@ -23,7 +23,7 @@ namespace Fabulous.Eto
             // The bool is packed into the numeric slot as 1 for true and 0 for false, with no
             // boxed object. The enum modifiers below do the reverse: they box the value and leave
             // the number at 0.
-            var attribute = new ScalarAttribute(attribDef.Key, (object)null, antiAlias ? 1UL : 0UL);
+            var attribute = new ScalarAttribute(attribDef.Key, null, antiAlias ? 1UL : 0UL);
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribute), attributes.Item2, attributes.Item3));
         }
 
@@ -34,7 +34,7 @@ namespace Fabulous.Eto
             var attribDef = Graphics.ImageInterpolation;
             var attributes = @this.Attributes;
             var scalars = attributes.Item1;
-            var attribute = new ScalarAttribute(attribDef.Key, (object)imageInterpolation, 0UL);
+            var attribute = new ScalarAttribute(attribDef.Key, imageInterpolation, 0UL);
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribute), attributes.Item2, attributes.Item3));
         }
 
@@ -45,7 +45,7 @@ namespace Fabulous.Eto
             var attribDef = Graphics.PixelOffsetMode;
             var attributes = @this.Attributes;
             var scalars = attributes.Item1;
-            var attribute = new ScalarAttribute(attribDef.Key, (object)pixelOffsetMode, 0UL);
+            var attribute = new ScalarAttribute(attribDef.Key, pixelOffsetMode, 0UL);
             return new WidgetBuilder<msg, a>(@this.Key, (StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(ref scalars, attribute), attributes.Item2, attributes.Item3));
         }
 }
