@@ -73,7 +73,7 @@ namespace Fabulous.Eto
             }
 
             public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x) =>
-                Operators.Identity(x);
+                x;
 
             internal static readonly TextDefault Instance = new TextDefault();
         }
@@ -108,7 +108,7 @@ namespace Fabulous.Eto
             }
 
             public override StackList<ScalarAttribute> Invoke(StackList<ScalarAttribute> x) =>
-                Operators.Identity(x);
+                x;
 
             internal static readonly TextColorDefault Instance = new TextColorDefault();
         }
@@ -151,7 +151,7 @@ namespace Fabulous.Eto
             /// None".
             /// </summary>
             public override FSharpOption<WidgetAttribute> Invoke(FSharpOption<WidgetAttribute> x) =>
-                Operators.Identity(x);
+                x;
 
             internal static readonly KeepAttribute Instance = new KeepAttribute();
         }
