@@ -78,7 +78,7 @@ namespace Fabulous.Eto
             /// fresh through its registered definition, and the current node is passed as the
             /// parent.
             /// </summary>
-            public override Unit Invoke(a _arg1, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
+            public override Unit Invoke(a oldValue, FSharpValueOption<global::Fabulous.Widget> newValueOpt, IViewNode node)
             {
                 object view = null;
                 if (newValueOpt.IsSome)
@@ -146,7 +146,7 @@ namespace Fabulous.Eto
             /// The previous value is never read. Some sets the new text, and None resets the
             /// property by reflection. A null string inside Some is passed to the binding as it is.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<string> _arg1, FSharpValueOption<string> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<string> oldValueOpt, FSharpValueOption<string> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
                 if (newValueOpt.IsSome)
@@ -198,7 +198,7 @@ namespace Fabulous.Eto
             /// reset is Activator.CreateInstance, which gives an all-default Color rather than
             /// null.
             /// </summary>
-            public override Unit Invoke(FSharpValueOption<Color> _arg1, FSharpValueOption<Color> newValueOpt, IViewNode node)
+            public override Unit Invoke(FSharpValueOption<Color> oldValueOpt, FSharpValueOption<Color> newValueOpt, IViewNode node)
             {
                 object target = node.Target;
                 if (newValueOpt.IsSome)
