@@ -68,7 +68,7 @@ namespace Fabulous.Eto
         }
         // StackList is a value type passed by ref, so the returned list is the one holding the new
         // attribute.
-        return global::StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(key, (object) null, payload));
+        return global::StackAllocatedCollections.StackList.StackList<global::Fabulous.ScalarAttribute>.add(ref stackList, new global::Fabulous.ScalarAttribute(key, null, payload));
       }
       internal static readonly global::Fabulous.Eto.MenuBarBuilders.AddTrim Instance = new global::Fabulous.Eto.MenuBarBuilders.AddTrim();
     }
@@ -99,7 +99,7 @@ namespace Fabulous.Eto
       public override StackList<ScalarAttribute> Invoke(global::Eto.Forms.MenuBarSystemItems param, StackList<ScalarAttribute> stackList)
       {
         ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Forms.MenuBarSystemItems> includeSystemItems = global::Fabulous.Eto.MenuBar.IncludeSystemItems;
-        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(includeSystemItems.Key, (object) param, 0UL));
+        return StackList<ScalarAttribute>.add(ref stackList, new ScalarAttribute(includeSystemItems.Key, param, 0UL));
       }
       internal static readonly global::Fabulous.Eto.MenuBarBuilders.AddIncludeSystemItems Instance = new global::Fabulous.Eto.MenuBarBuilders.AddIncludeSystemItems();
     }
