@@ -49,7 +49,7 @@ namespace Fabulous.Eto
                 (
                     StackAllocatedCollections.StackList.StackList<ScalarAttribute>.add(
                         ref scalars,
-                        new ScalarAttribute(expandedDefinition.Key, (object)expandedData, 0ul)),
+                        new ScalarAttribute(expandedDefinition.Key, expandedData, 0ul)),
                     FSharpValueOption<WidgetAttribute[]>.NewValueSome(chosen),
                     FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone
                 ));
@@ -60,7 +60,7 @@ namespace Fabulous.Eto
         {
             return FSharpFunc<bool, FSharpFunc<EventArgs, object>>.FromConverter(value =>
                 FSharpFunc<EventArgs, object>.FromConverter(args =>
-                    (object)FSharpFunc<bool, EventArgs>.InvokeFast<TMsg>(handler, value, args)));
+                    FSharpFunc<bool, EventArgs>.InvokeFast<TMsg>(handler, value, args)));
         }
 
         private static FSharpOption<WidgetAttribute> ToWidgetAttribute<TMsg, TMarker>(
