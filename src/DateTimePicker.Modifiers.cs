@@ -91,7 +91,7 @@ namespace Fabulous.Eto
             // invoked when the event fires, not here.
             var boxMsg = FSharpFunc<FSharpFunc<DateTime?, FSharpFunc<EventArgs, msg>>, FSharpFunc<DateTime?, FSharpFunc<EventArgs, object>>>.FromConverter(
                 e => FSharpFunc<DateTime?, FSharpFunc<EventArgs, object>>.FromConverter(
-                    x => FSharpFunc<EventArgs, object>.FromConverter(ev => (object)e.Invoke(x).Invoke(ev))));
+                    x => FSharpFunc<EventArgs, object>.FromConverter(ev => e.Invoke(x).Invoke(ev))));
 
             // When onValueChanged is None, Map yields None and no handler is stored. The value is
             // passed through as given, so None and Some(null) reach the event data as distinct
@@ -111,7 +111,7 @@ namespace Fabulous.Eto
         {
             var boxMsg = FSharpFunc<FSharpFunc<DateTime?, FSharpFunc<EventArgs, msg>>, FSharpFunc<DateTime?, FSharpFunc<EventArgs, object>>>.FromConverter(
                 e => FSharpFunc<DateTime?, FSharpFunc<EventArgs, object>>.FromConverter(
-                    x => FSharpFunc<EventArgs, object>.FromConverter(ev => (object)e.Invoke(x).Invoke(ev))));
+                    x => FSharpFunc<EventArgs, object>.FromConverter(ev => e.Invoke(x).Invoke(ev))));
 
             // This overload always wraps the date as Some of a non-null DateTime?, so it never
             // passes None or a null date.
