@@ -94,21 +94,21 @@ namespace Fabulous.Eto {
       /// The old value is ignored; only the new value decides between setting and resetting the
       /// property.
       /// </summary>
-      public override Unit Invoke(FSharpValueOption<LibVLCSharp.Shared.MediaPlayer> _arg1, FSharpValueOption<LibVLCSharp.Shared.MediaPlayer> newValueOpt, IViewNode node) {
-        object obj = node.Target;
+      public override Unit Invoke(FSharpValueOption<LibVLCSharp.Shared.MediaPlayer> oldValueOpt, FSharpValueOption<LibVLCSharp.Shared.MediaPlayer> newValueOpt, IViewNode node) {
+        object target = node.Target;
         // ValueNone means the attribute was dropped from the view, so the property is reset rather
         // than left holding the previous player.
         if (!newValueOpt.IsSome)
         {
           // Looks the property up by name on the runtime type of the target, so that type must
           // expose a property with this binding's name.
-          PropertyInfo property = obj.GetType().GetProperty(MediaPlayerBinding.Property);
+          PropertyInfo property = target.GetType().GetProperty(MediaPlayerBinding.Property);
           object[] customAttributes = Attribute.GetCustomAttributes(property, typeof(System.ComponentModel.DefaultValueAttribute), true);
           // A declared default wins over the type default; the first such attribute is the one
           // applied.
           if (customAttributes.Length > 0)
           {
-            property.SetValue(obj, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
+            property.SetValue(target, ((System.ComponentModel.DefaultValueAttribute)customAttributes[0]).Value);
             return null;
           }
           else
@@ -116,7 +116,7 @@ namespace Fabulous.Eto {
             // Without a declared default, value types get their zero instance and reference types
             // get null.
             property.SetValue(
-              obj,
+              target,
               property.PropertyType.IsValueType
                 ? Activator.CreateInstance(property.PropertyType)
                 : null);
@@ -125,7 +125,7 @@ namespace Fabulous.Eto {
         }
         else
         {
-          MediaPlayerBinding.SetValue(obj, newValueOpt.Item);
+          MediaPlayerBinding.SetValue(target, newValueOpt.Item);
           return null;
         }
       }
