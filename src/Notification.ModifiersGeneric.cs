@@ -82,7 +82,7 @@ namespace Fabulous.Eto
             FSharpFunc<global::Eto.Forms.Notification, FSharpFunc<EventArgs, object>> handler =
                 FSharpFunc<global::Eto.Forms.Notification, FSharpFunc<EventArgs, object>>.FromConverter(
                     sender => FSharpFunc<EventArgs, object>.FromConverter(
-                        args => (object)onActivated.Invoke(sender).Invoke(args)));
+                        args => onActivated.Invoke(sender).Invoke(args)));
             // The handler is placed in the object slot. A new wrapper is built on every call to
             // this method, so two builds from the same onActivated produce different handler
             // instances.
