@@ -21,7 +21,7 @@ namespace Fabulous.Eto
             return FSharpFunc<TValue, FSharpFunc<EventArgs, object>>.FromConverter(value =>
             {
                 FSharpFunc<EventArgs, TMsg> inner = fn.Invoke(value);
-                return FSharpFunc<EventArgs, object>.FromConverter(args => (object)inner.Invoke(args));
+                return FSharpFunc<EventArgs, object>.FromConverter(args => inner.Invoke(args));
             });
         }
 
