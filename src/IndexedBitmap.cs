@@ -56,7 +56,7 @@ namespace Fabulous.Eto
             [System.Diagnostics.DebuggerNonUserCode()]
             internal PaletteUpdater() {
             }
-            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Palette> _arg1, FSharpValueOption<global::Eto.Drawing.Palette> newValueOpt, IViewNode node) {
+            public override Microsoft.FSharp.Core.Unit Invoke(FSharpValueOption<global::Eto.Drawing.Palette> oldValueOpt, FSharpValueOption<global::Eto.Drawing.Palette> newValueOpt, IViewNode node) {
                 var target = node.Target;
                 // ValueNone resets the property through reflection to its declared default, or to
                 // the zero value or null for its type.
