@@ -16,7 +16,7 @@ namespace Fabulous.Eto
             return FSharpFunc<global::Eto.Forms.DropDown, FSharpFunc<TArgs, object>>.FromConverter(sender =>
             {
                 FSharpFunc<TArgs, TMsg> inner = fn.Invoke(sender);
-                return FSharpFunc<TArgs, object>.FromConverter(args => (object)inner.Invoke(args));
+                return FSharpFunc<TArgs, object>.FromConverter(args => inner.Invoke(args));
             });
         }
 
