@@ -44,7 +44,7 @@ namespace Fabulous.Eto
             {
                 return stackList;
             }
-            return StackList<ScalarAttribute>.@add(ref stackList, new ScalarAttribute(definition.Key, (object)value.Value, 0ul));
+            return StackList<ScalarAttribute>.@add(ref stackList, new ScalarAttribute(definition.Key, value.Value, 0ul));
         }
     }
 
