@@ -19,16 +19,18 @@ namespace Fabulous.Eto {
     }
 
     /// <summary>
-    /// Each call builds and registers a fresh definition with AttributeDefinitionStore, under the
-    /// bound property's name.
+    /// The first call builds and registers the definition with AttributeDefinitionStore, under the
+    /// bound property's name; later calls return that one, so a view keeps its key from render to
+    /// render.
     /// </summary>
     public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Padding?> Padding<a>() {
+      if (padding.HasValue) return padding.Value;
       // The string must equal the control's property name, since removal looks the property up by
       // this name through reflection.
       var bindableProperty = new PropertyBinding<global::Eto.Drawing.Padding?>("Padding", true);
       var propName = bindableProperty.Property;
 
-      return new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Padding?>(
+      padding = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Padding?>(
         AttributeDefinitionStore.registerScalar(ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Padding?>.CreateAttributeData(
           FuncConvert.FromFunc<global::Eto.Drawing.Padding?, global::Eto.Drawing.Padding?, ScalarAttributeComparison>(
             (left, right) => left.Equals(right) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different
@@ -58,16 +60,18 @@ namespace Fabulous.Eto {
               return null;
             }))),
         propName);
+      return padding.Value;
     }
 
     /// <summary>
     /// Same scheme as Padding, applied to the Spacing size.
     /// </summary>
     public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Size?> Spacing<a>() {
+      if (spacing.HasValue) return spacing.Value;
       var bindableProperty = new PropertyBinding<global::Eto.Drawing.Size?>("Spacing", true);
       var propName = bindableProperty.Property;
 
-      return new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Size?>(
+      spacing = new ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Size?>(
         AttributeDefinitionStore.registerScalar(ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<global::Eto.Drawing.Size?>.CreateAttributeData(
           FuncConvert.FromFunc<global::Eto.Drawing.Size?, global::Eto.Drawing.Size?, ScalarAttributeComparison>(
             (left, right) => left.Equals(right) ? ScalarAttributeComparison.Identical : ScalarAttributeComparison.Different
@@ -89,6 +93,7 @@ namespace Fabulous.Eto {
               return null;
             }))),
         propName);
+      return spacing.Value;
     }
 
     public static ScalarAttributeDefinitions.SmallScalarAttributeDefinition<bool> Visible {
@@ -110,8 +115,8 @@ namespace Fabulous.Eto {
     }
 
     /// <summary>
-    /// Same scheme as Padding. A removed value resets XScale, and null is compared as a value of
-    /// its own.
+    /// Same update as Padding, though each call registers anew. A removed value resets XScale, and
+    /// null is compared as a value of its own.
     /// </summary>
     public static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<bool?> XScale<a>() {
       var bindableProperty = new PropertyBinding<bool?>("XScale", true);

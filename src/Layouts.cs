@@ -57,6 +57,8 @@ namespace Fabulous.Eto
     public static partial class DynamicTable
     {
         private static readonly int widgetKey = Widgets.register<global::Eto.Forms.DynamicTable>();
+        private static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Padding?>? padding;
+        private static ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size?>? spacing;
         private static readonly WidgetCollectionAttributeDefinitions.WidgetCollectionAttributeDefinition rows =
             DynamicRows.Define("DynamicTable_Rows", GetRows, target => ((global::Eto.Forms.DynamicTable)target).Table?.FindParent<global::Eto.Forms.DynamicLayout>());
         private static readonly PropertyBinding<bool> visibleBinding = new PropertyBinding<bool>("Visible");

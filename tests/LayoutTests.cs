@@ -166,6 +166,19 @@ public class LayoutTests : Views
     }
 
     [Fact]
+    public void A_dynamic_table_takes_its_padding_and_spacing_under_one_definition_for_every_render()
+    {
+        var (program, layout) = StartLayout(0, _ => Layout(Table<int>().Add(Item<int>("a")).Build().padding(new Padding(3)).spacing(new Size(2, 1))));
+        var table = (Eto.Forms.DynamicTable)layout.Rows[0][0];
+        Assert.Equal((new Padding(3), new Size(2, 1)), (table.Table.Padding, table.Table.Spacing));
+
+        program.Dispatch(1);
+
+        Assert.Equal((new Padding(3), new Size(2, 1)), (table.Padding, table.Spacing));
+        Assert.Equal((Fabulous.Eto.DynamicTable.Padding<object>().Key, Fabulous.Eto.DynamicTable.Spacing<object>().Key), (Fabulous.Eto.DynamicTable.Padding<int>().Key, Fabulous.Eto.DynamicTable.Spacing<int>().Key));
+    }
+
+    [Fact]
     public void A_dynamic_layout_keeps_its_padding_and_spacing_apart_from_the_panels_and_resets_them_when_removed()
     {
         var (program, layout) = StartLayout(true, set =>
