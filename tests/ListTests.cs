@@ -17,6 +17,7 @@ public class ListTests : Views
     // The enum definitions register a new attribute at each call: a program asks once for its type.
     static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Shade> SelectedShade = EnumDropDown.SelectedValue<Shade>();
     static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<Size> SelectedSize = EnumDropDown.SelectedValue<Size>();
+    static readonly ScalarAttributeDefinitions.SimpleScalarAttributeDefinition<FSharpFunc<EnumDropDown<Shade>, FSharpFunc<AddValueEventArgs<Shade>, object>>> AddShade = EnumDropDown.AddValue<Shade>();
 
     static WidgetBuilder<M, X> Empty<M, X>(int key) =>
         new WidgetBuilder<M, X>(key, (ScalarList.empty(), FSharpValueOption<WidgetAttribute[]>.ValueNone, FSharpValueOption<WidgetCollectionAttribute[]>.ValueNone));
@@ -54,7 +55,7 @@ public class ListTests : Views
     {
         var (program, form) = Start<Shade, IForm, Form>(Shade.Medium, shade =>
             FormBuilders.Form<Shade, IControl>(
-                Empty<Shade, IControl>(EnumDropDown.WidgetKey<Shade>()).AddScalar(SelectedShade.WithValue(shade))));
+                Empty<Shade, IControl>(EnumDropDown.WidgetKey<Shade>()).AddScalar(SelectedShade.WithValue(shade)).AddScalar(AddShade.WithValue(Fn<EnumDropDown<Shade>, AddValueEventArgs<Shade>>((_, args) => args.Value)))));
         var dropDown = Assert.IsType<EnumDropDown<Shade>>(form.Content);
         Assert.Equal(3, dropDown.DataStore.Count());
         Assert.Equal(Shade.Medium, dropDown.SelectedValue);
@@ -63,6 +64,10 @@ public class ListTests : Views
 
         Assert.Same(dropDown, form.Content);
         Assert.Equal(Shade.Dark, dropDown.SelectedValue);
+
+        // The user adds a value: the drop-down's own AddValue event sends it as the message.
+        typeof(EnumDropDown<Shade>).GetMethod("OnAddValue", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dropDown, new object[] { new AddValueEventArgs<Shade>(Shade.Light, true) });
+        Assert.Equal(Shade.Light, program.Model);
     }
 
     [Fact]
